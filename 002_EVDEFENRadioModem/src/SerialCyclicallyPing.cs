@@ -1,0 +1,215 @@
+using System;
+using System.IO.Ports;
+using System.Threading;
+
+namespace EVDEFEN.RadioModem
+{
+    public partial class DR400Av2 : IRadioModem
+    {
+        /// <summary>
+        /// Helper class
+        /// </summary>
+        public partial class Service
+        {
+            /// <summary>
+            /// Keeps a serial service session open and, on a background thread, reads
+            /// length-prefixed messages; it answers each one with 92 and raises
+            /// ReceivedPingMessage.
+            /// </summary>
+            public class SerialCyclicallyPing
+            {
+                private string portName;
+                private byte[] remoteInfo;
+                private EServiceDataStructureVersion serviceDataStructureVersion = EServiceDataStructureVersion.None;
+                private SynchronizationContext context;
+                private Thread threadPing;
+                private ushort metrics = 1;
+
+                public event EventHandler ReceivedPingMessage;
+
+                public SerialCyclicallyPing(string portName, ushort metrics, byte[] remoteInfo, EServiceDataStructureVersion serviceDataStructureVersion)
+                {
+                    this.portName = portName;
+                    this.metrics = metrics;
+                    this.remoteInfo = remoteInfo;
+                    this.serviceDataStructureVersion = serviceDataStructureVersion;
+                    this.threadPing = new Thread(new ThreadStart(this.ThreadPing));
+                    // Captured on the constructing thread, so events are raised through that
+                    // thread's context; this value is null if the class is constructed without a
+                    // context.
+                    this.context = SynchronizationContext.Current;
+                    this.SPort = new SerialPort();
+                }
+
+                //Thread
+
+                private SerialPort SPort;
+
+                private bool running;
+
+                private void ThreadPing()
+                {
+                    byte[] temp = new byte[2];
+
+                    byte[] receive = null;
+
+                    while (this.running)
+                    {
+                        try
+                        {
+                            // Each message is a big-endian 16-bit length followed by that many
+                            // bytes; a length of 0 gives an empty array.
+                            temp[0] = (byte)this.SPort.ReadByte();
+
+                            temp[1] = (byte)this.SPort.ReadByte();
+
+                            receive = new byte[(temp[0] << 8) | temp[1]];
+
+                            for (int index = 0; index < receive.Length; index++) receive[index] = (byte)this.SPort.ReadByte();
+                        }
+                        catch (Exception)
+                        {
+                            // A read failure is reported to subscribers as a null message rather
+                            // than ending the loop.
+                            receive = null;
+                        }
+                        finally
+                        {
+                            Thread.Sleep(ETHERNET_WAIT);
+
+                            if (this.SPort.IsOpen)
+                            {
+                                // The 92 is sent again only while the ping is still running; this
+                                // requests the next message.
+                                if (this.running) this.SPort.Write(new byte[] { 92 }, 0, 1);
+
+                                this.context.Send(delegate { this.ReceivedPingMessage.Invoke(receive, EventArgs.Empty); }, null);
+                            }
+                        }
+                    }
+                    // The port is closed only here, after StopPing has cleared running and the
+                    // current cycle has finished.
+                    this.SPort.Close();
+                }
+
+                //------------------------------------------------------------------------------
+
+                public bool StartPing(ushort messageSize)
+                {
+                    try
+                    {
+                        // Without a subscriber, the ping does not start, because the thread calls
+                        // ReceivedPingMessage without a null check.
+                        if (this.ReceivedPingMessage != null)
+                        {
+                            this.SPort = InitSerialCyclicallyPingRemote(this.portName, this.metrics, messageSize);
+
+                            this.SPort.DiscardInBuffer();
+
+                            this.SPort.Write(new byte[] { 49 }, 0, 1);
+
+                            if (this.SPort.ReadByte() != 49)
+                            {
+                                this.SPort.Close();
+
+                                return false;
+                            }
+
+                            this.SPort.Write(ServiceConstant, 0, ServiceConstant.Length);
+
+                            if (this.SPort.ReadByte() != 195)
+                            {
+                                this.SPort.Close();
+
+                                return false;
+                            }
+
+                            this.SPort.Write(new byte[] { 51 }, 0, 1);
+
+                            if (this.SPort.ReadByte() != 51)
+                            {
+                                this.SPort.Close();
+
+                                return false;
+                            }
+
+                            this.SPort.Write(this.remoteInfo, 0, this.remoteInfo.Length);
+
+                            if (this.SPort.ReadByte() != 195)
+                            {
+                                this.SPort.Close();
+
+                                return false;
+                            }
+
+                            if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
+                            {
+                                this.SPort.Write(new byte[] { 55 }, 0, 1);
+
+                                if (this.SPort.ReadByte() != 55)
+                                {
+                                    this.SPort.Close();
+
+                                    return false;
+                                }
+
+                                this.SPort.Write(new byte[] { (byte)this.serviceDataStructureVersion }, 0, 1);
+
+                                if (this.SPort.ReadByte() != (int)this.serviceDataStructureVersion)
+                                {
+                                    this.SPort.Close();
+
+                                    return false;
+                                }
+                            }
+
+                            this.SPort.Write(new byte[] { 92 }, 0, 1);
+
+                            if (this.SPort.ReadByte() != 92)
+                            {
+                                this.SPort.Close();
+
+                                return false;
+                            }
+
+                            //Size message
+                            byte[] buffer = new byte[2];
+                            
+                            buffer[0] = (byte)((messageSize >> 8) & 0xFF);
+                            buffer[1] = (byte)(messageSize & 0xFF);
+
+                            // The requested message size is sent big-endian, and the device does
+                            // not acknowledge it.
+                            this.SPort.Write(buffer, 0, 2);
+
+                            // Must be set before the thread starts, or ThreadPing exits at once.
+                            this.running = true;
+
+                            if (!this.threadPing.IsAlive)
+                            {
+                                this.threadPing = new Thread(new ThreadStart(this.ThreadPing));
+                                this.threadPing.Start();
+                            }
+                            return true;
+                        }
+                        return false;
+                    }
+                    catch (Exception e)
+                    {
+                        this.SPort.Close();
+                        throw e;
+                    }
+                }
+
+                /// <summary>
+                /// Only clears the flag; the thread closes the port after its current read returns.
+                /// </summary>
+                public bool StopPing()
+                {
+                    this.running = false;
+                    return true;
+                }
+            }
+        }
+    }
+}
