@@ -373,7 +373,7 @@ namespace EVDEFEN.RadioModem
                         // With a Default version this step is skipped. Otherwise the version byte
                         // is sent after 0x37 and must come back unchanged, or the method returns
                         // null.
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)      //در صورتی که پیش فرض نباشد ورژن ها یکی باشند
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)      //در صورتی که پیش فرض نباشد ورژن ها یکی باشند
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -450,7 +450,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -518,7 +518,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -586,7 +586,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -654,7 +654,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -722,7 +722,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -790,7 +790,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -859,7 +859,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)
@@ -927,7 +927,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if (serialPort.ReadByte() != 0x37)

@@ -65,7 +65,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -166,7 +166,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -259,7 +259,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -361,7 +361,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -453,7 +453,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -545,7 +545,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -636,7 +636,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -735,7 +735,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -836,7 +836,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -937,7 +937,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -1035,7 +1035,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serialPort.Write(new byte[] { 0x37 }, 0, 1);
                             if ((byte)serialPort.ReadByte() != 0x37)
@@ -1127,7 +1127,7 @@ namespace EVDEFEN.RadioModem
 				            return false;
 				        }
 				        // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-				        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+				        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 				        {
 				            serialPort.Write(new byte[] { 0x37 }, 0, 1);
 				            if ((byte)serialPort.ReadByte() != 0x37)
@@ -1233,7 +1233,7 @@ namespace EVDEFEN.RadioModem
 				            return false;
 				        }
 				        // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-				        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+				        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 				        {
 				            serialPort.Write(new byte[] { 0x37 }, 0, 1);
 				            if ((byte)serialPort.ReadByte() != 0x37)
@@ -1334,7 +1334,7 @@ namespace EVDEFEN.RadioModem
 				            return false;
 				        }
 				        // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-				        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+				        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 				        {
 				            serialPort.Write(new byte[] { 0x37 }, 0, 1);
 				            if ((byte)serialPort.ReadByte() != 0x37)
@@ -1436,7 +1436,7 @@ namespace EVDEFEN.RadioModem
 				            return false;
 				        }
 				        // если версия, отличная от "0", посылаем версию структур связи, иначе не посылаем
-				        if (serviceDataStructureVersion != EServiceDataStructureVersion._0)
+				        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 				        {
 				            serialPort.Write(new byte[] { 0x37 }, 0, 1);
 				            if ((byte)serialPort.ReadByte() != 0x37)

@@ -65,7 +65,7 @@ namespace EVDEFEN.RadioModem
 
                         // The version exchange happens only for a non-Default structure version.
                         // With Default, the command byte goes right after the remote info.
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -171,7 +171,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -263,7 +263,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -355,7 +355,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -448,7 +448,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -524,7 +524,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -616,7 +616,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)
@@ -708,7 +708,7 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.Default)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);
                             if (serviceSerial.ReadByte() != 55)

@@ -363,7 +363,7 @@ namespace EVDEFEN.RadioModem
                             // by the version byte, and each must be echoed back. The order
                             // Service_Start, constant, Service_Remote, remoteInfo, version,
                             // command is the same one StartClone uses.
-                            if (serviceDataStructureVersion != EServiceDataStructureVersion.Version1_0_10)
+                            if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                             {
                                 serialPort.Write(new Byte[] { (Byte)Service.EServiceCommands.Service_OldStructureVersion }, 0, 1);
                                 if (serialPort.ReadByte() != (Byte)Service.EServiceCommands.Service_OldStructureVersion)
@@ -405,13 +405,13 @@ namespace EVDEFEN.RadioModem
                         }
                     }
                     /// <summary>
-                    /// An upload needs both a verified file and a non-null ct. It returns true even
+                    /// An upload needs both a verified file and a non-null EndUpload handler. It returns true even
                     /// when an upload thread is already running, and in that case no second thread
                     /// is started.
                     /// </summary>
                     public Boolean StartUpload()
                     {
-                        if (fileVerify == true && ct != null)
+                        if (fileVerify == true && EndUpload != null)
                         {
                             // While the previous thread is still alive it is reused rather than
                             // replaced, so two uploads never run at once through this instance.
@@ -429,7 +429,7 @@ namespace EVDEFEN.RadioModem
                         }
                     }
                     /// <summary>
-                    /// Cloning needs fileInternal rather than fileVerify, and also a non-null ct.
+                    /// Cloning needs fileInternal rather than fileVerify, and also a non-null EndUpload handler.
                     /// The whole handshake runs on the calling thread, and only ThreadClone runs in
                     /// the background.
                     /// </summary>
@@ -437,7 +437,7 @@ namespace EVDEFEN.RadioModem
                     {
                         // When this precondition fails the method returns false without opening
                         // the port.
-                        if (fileInternal == true && ct != null)
+                        if (fileInternal == true && EndUpload != null)
                         {
                             SerialPort serialPort = new SerialPort();
 
@@ -475,7 +475,7 @@ namespace EVDEFEN.RadioModem
                                 // The version step matches RestartToLoader's, so both paths agree
                                 // on the remote service structure before the final command is
                                 // sent.
-                                if (serviceDataStructureVersion != EServiceDataStructureVersion.Version1_0_10)
+                                if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                                 {
                                     serialPort.Write(new Byte[] { (Byte)Service.EServiceCommands.Service_OldStructureVersion }, 0, 1);
                                     if (serialPort.ReadByte() != (Byte)Service.EServiceCommands.Service_OldStructureVersion)
@@ -538,7 +538,7 @@ namespace EVDEFEN.RadioModem
                         }
                         else
                         {
-                            // A missing internal file or a null ct is reported only as false, the
+                            // A missing internal file or a null EndUpload handler is reported only as false, the
                             // same result as a rejected handshake step.
                             return false;
                         }

@@ -46,7 +46,7 @@ namespace EVDEFEN.RadioModem
                     firmwareVersion = 0;
                     loaderVersion = 0;
                     modemVersion = 0;
-                    serviceDataStructureVersion = EServiceDataStructureVersion.TransparentWithSimplifiedService;
+                    serviceDataStructureVersion = EServiceDataStructureVersion.None;
                 }
 
                 public GetInfo(byte[] InfoArray)
@@ -71,7 +71,7 @@ namespace EVDEFEN.RadioModem
                     }
                     else
                     {
-                        serviceDataStructureVersion = EServiceDataStructureVersion.TransparentAndUniversal;
+                        serviceDataStructureVersion = EServiceDataStructureVersion.None;
                     }
                 }
 

@@ -18,7 +18,6 @@ namespace EVDEFEN.RadioModem
             /// <summary>
             /// Nastavení protokolu
             /// </summary>
-            [Serializable]
             public partial class SetProtocol
             {
                 /// <summary>
@@ -236,7 +235,7 @@ namespace EVDEFEN.RadioModem
                     ethernet.Type = (UInt16)(Array[i++] << 8 | Array[i++]);
                     // The three VSP fields exist only in the V3 layout. For any other version they
                     // keep their constructor defaults.
-                    if (Version == EServiceDataStructureVersion.V3)
+                    if (Version == EServiceDataStructureVersion.v3)
                     {
                         ethernet.VSPMode = (UInt16)(Array[i++] << 8 | Array[i++]);
                         ethernet.VSPRemoteIpAddress = (UInt32)(Array[i++] << 24 | Array[i++] << 16 | Array[i++] << 8 | Array[i++]);
@@ -377,7 +376,7 @@ namespace EVDEFEN.RadioModem
 
                     // Only V2 gets the shorter layout. Any other version value produces the layout
                     // with the VSP fields.
-                    if (Version == EServiceDataStructureVersion.V2)
+                    if (Version == EServiceDataStructureVersion.v2)
                     {
                         // The V2 block is 102 bytes long: 4 new-password bytes, 4 old-password
                         // bytes, the 16-byte name, then 78 bytes of settings. Both password arrays

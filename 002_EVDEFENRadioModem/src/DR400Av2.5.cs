@@ -935,7 +935,7 @@ namespace EVDEFEN.RadioModem
                             }
                             // The structure version exchange is sent only when the version is
                             // known. Undefined skips it.
-                            if (serviceDataStructureVersion != EServiceDataStructureVersion.Undefined)
+                            if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                             {
                                 stream.Write(new byte[] { 0x37 }, 0, 1);
                                 if (stream.ReadByte() != 0x37)

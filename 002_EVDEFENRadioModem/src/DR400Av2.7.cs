@@ -1,4 +1,4 @@
-using DR;
+
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -1039,9 +1039,9 @@ namespace EVDEFEN.RadioModem
 
 					private int fileSize;
 
-					public event EventHandler UploadTick;
+					private EventHandler z; public event EventHandler UploadTick { add { z += value; } remove { z -= value; } }
 
-					public event EventHandler EndUpload;
+					private EventHandler aa; public event EventHandler EndUpload { add { aa += value; } remove { aa -= value; } }
 
 					/// <summary>
 					/// This checks the header and version in the same way as Firmware.

@@ -1,5 +1,5 @@
 using System;
-using DR;
+
 using System.IO;
 using System.Net.Sockets;
 using System.Net;
@@ -659,7 +659,7 @@ namespace EVDEFEN.RadioModem
                         }
                         // The structure version exchange is skipped for VersionNull. Otherwise
                         // command 0x37 is followed by the version byte, and both must be echoed.
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.VersionNull)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             networkStream.Write(new byte[] { 0x37 }, 0, 1);
                             if (networkStream.ReadByte() != 0x37)
@@ -746,7 +746,7 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.VersionNull)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             networkStream.Write(new byte[] { 0x37 }, 0, 1);
                             if (networkStream.ReadByte() != 0x37)
@@ -822,7 +822,7 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.VersionNull)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             networkStream.Write(new byte[] { 0x37 }, 0, 1);
                             if (networkStream.ReadByte() != 0x37)
@@ -898,7 +898,7 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.VersionNull)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             networkStream.Write(new byte[] { 0x37 }, 0, 1);
                             if (networkStream.ReadByte() != 0x37)
@@ -974,7 +974,7 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             return null;
                         }
-                        if (serviceDataStructureVersion != EServiceDataStructureVersion.VersionNull)
+                        if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             networkStream.Write(new byte[] { 0x37 }, 0, 1);
                             if (networkStream.ReadByte() != 0x37)

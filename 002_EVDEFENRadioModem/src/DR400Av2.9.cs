@@ -62,7 +62,7 @@ namespace EVDEFEN.RadioModem
 					    // The structure-version exchange (55, then the version byte, each echoed)
 					    // is sent only for non-default versions. With the default version the
 					    // command code follows remoteInfo directly.
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -164,7 +164,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -246,7 +246,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -328,7 +328,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -410,7 +410,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -492,7 +492,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -574,7 +574,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -656,7 +656,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -739,7 +739,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -806,7 +806,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -888,7 +888,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -971,7 +971,7 @@ namespace EVDEFEN.RadioModem
 						    tcpClient.Close();
 						    return false;
 					    }
-					    if (serviceDataStructureVersion != EServiceDataStructureVersion.Version_Default)
+					    if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
 					    {
 						    networkStream.Write(new byte[] { 55, }, 0, 1);
 						    if (networkStream.ReadByte() != 55)
@@ -1040,8 +1040,8 @@ namespace EVDEFEN.RadioModem
                     private bool fileInternal;
                     private int fileSize;
 
-                    public event EventHandler UploadTick;
-                    public event EventHandler EndUpload;
+                    private EventHandler aw; public event EventHandler UploadTick { add { aw += value; } remove { aw -= value; } }
+                    private EventHandler ax; public event EventHandler EndUpload { add { ax += value; } remove { ax -= value; } }
                     
                     /// <summary>
                     /// A non-null FileName prepares an upload from that file and reads its header

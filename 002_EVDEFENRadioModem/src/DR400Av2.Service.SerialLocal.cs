@@ -849,8 +849,7 @@ namespace EVDEFEN.RadioModem
                     private bool fileVerify; // флаг контроля корректности файла прошивки
                     private int fileSize; // общий размер файла прошивки
 
-                    public event EventHandler UploadTick; // событие на предоставление информации о ходе передачи прошивки
-                    public event EventHandler EndUpload; // событие на предоставление о завершении передачи прошивки
+                    private EventHandler cf, cg; public event EventHandler UploadTick { add { cf += value; } remove { cf -= value; } } // событие на предоставление информации о ходе передачи прошивки
                 }
             }
         }

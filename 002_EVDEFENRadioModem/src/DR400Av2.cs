@@ -2,7 +2,6 @@ using System;
 
 namespace EVDEFEN.RadioModem
 {
-    [Serializable]
     public partial class DR400Av2 : IRadioModem
     {
         byte[] newPassword;
@@ -99,7 +98,7 @@ namespace EVDEFEN.RadioModem
 
         public TypeDR GetTypeDR()
         {
-            return TypeDR.DR400A_ver2;
+            return TypeDR.DR400Av2;
         }
 
         [Serializable]
@@ -952,7 +951,6 @@ namespace EVDEFEN.RadioModem
             }
         }
 
-        [Serializable]
         public partial class SParameters
         {
             private GetInfo info;

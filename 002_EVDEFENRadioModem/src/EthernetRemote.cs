@@ -67,7 +67,7 @@ namespace EVDEFEN.RadioModem
                         // For ModemItself the whole 0x37 step is skipped. Any other value is sent
                         // as 0x37 followed by the version byte, and each of the two must be echoed
                         // before the command is sent.
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -178,7 +178,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -268,7 +268,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -358,7 +358,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -448,7 +448,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -538,7 +538,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -630,7 +630,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -738,7 +738,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -828,7 +828,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -918,7 +918,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -1008,7 +1008,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -1107,7 +1107,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -1206,7 +1206,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -1303,7 +1303,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
@@ -1401,7 +1401,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.ModemItself)
+                        if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             stream.Write(new byte[] { 0x37 }, 0, 1);
                             if (stream.ReadByte() != 0x37)
