@@ -1,6 +1,5 @@
 using System;
 using EVDEFEN.RadioModem;
-using EVDEFEN.DR400rv1;
 using EVDEFEN.PrivaVio.Tools;
 
 namespace EVDEFEN.PrivaVio

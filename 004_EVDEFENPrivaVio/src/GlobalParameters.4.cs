@@ -1,5 +1,4 @@
-using EVDEFEN.PrivaVio.Tools.RadioModemContainer;
-using EVDEFEN.PrivaVio.Tools.FileViewer;
+using static EVDEFEN.PrivaVio.Tools.RadioModemContainer;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 

@@ -1,5 +1,5 @@
 using System;
-using EVDEFEN.PrivaVio.Tools.RadioModemContainer;
+using static EVDEFEN.PrivaVio.Tools.RadioModemContainer;
 using EVDEFEN.RadioModem;
 
 

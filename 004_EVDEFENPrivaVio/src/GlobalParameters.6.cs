@@ -8,7 +8,7 @@ namespace EVDEFEN.PrivaVio
     /// Static operations that push a setting from RadioModemContainer.RMC.Active to the entries of
     /// RMC.Controls.
     /// </summary>
-    internal static class GlobalParameters
+    internal static partial class GlobalParameters
     {
         // -------------------- SquelchLevel -------------------- //
         public static void SquelchLevel( Boolean all )

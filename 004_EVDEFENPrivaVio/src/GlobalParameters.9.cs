@@ -5,7 +5,7 @@ namespace EVDEFEN.PrivaVio
     /// <summary>
     /// Контейнер для глобальных параметров, которые доступны в любой части программы.
     /// </summary>
-    static class GlobalParameters
+    static partial class GlobalParameters
     {
         /// <summary>
         /// Copies the active modem's BIISMode to every other DR400Av2 modem in the container.

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
-using EVDEFEN.RadioModem.DR400Av2;
+using static EVDEFEN.RadioModem.DR400Av2;
 using EVDEFEN.PrivaVio.DR400A_v1.View;
 using EVDEFEN.PrivaVio.DR400A_v2.View;
 using EVDEFEN.PrivaVio.Tools;

@@ -6,11 +6,6 @@ using EVDEFEN;
 using EVDEFEN.Tools;
 using EVDEFEN.PrivaVio;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.PrivaVio.Tools.Communication;
-using EVDEFEN.PrivaVio.Tools.CommunicationVariables;
-using EVDEFEN.PrivaVio.Tools.ConfigParameters;
-using EVDEFEN.PrivaVio.Tools.RadioModemTypes;
-using EVDEFEN.PrivaVio.Tools.RadioModemTypes.TestProperties;
 using EVDEFEN.PrivaVio.View;
 
 namespace EVDEFEN.PrivaVio

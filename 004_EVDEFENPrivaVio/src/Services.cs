@@ -6,12 +6,7 @@ using EVDEFEN.PrivaVio.Dialogs;
 using EVDEFEN.PrivaVio.DR400A_v0;
 using EVDEFEN.PrivaVio.DR400A_v1;
 using EVDEFEN.PrivaVio.DR400A_v2;
-using EVDEFEN.PrivaVio.InfoDRs;
-using EVDEFEN.PrivaVio.SettingsDRs;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.DRDR400A;
-using EVDEFEN.DR400A_v1;
-using EVDEFEN.DR400A_v2;
 using EVDEFEN.RadioModem;
 using System.Resources;
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
             toolStripProgressBar = ToolStripProgressBar;
         }
 
-        public Tools.RadioModemControl LocalRead_Modem()
+        public EVDEFEN.PrivaVio.Tools.RadioModemControl LocalRead_Modem()
         {
             Byte[] retja;
             RadioModem.DR400 rm;
@@ -59,7 +59,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     // sections keep their defaults.
                     rm.AllParameters.Modem = new RadioModem.DR400.SParameters.SetModem(retja);
                     toolStripProgressBar.PerformStep();
-                    return new Tools.RadioModemControl(rm);
+                    return new EVDEFEN.PrivaVio.Tools.RadioModemControl(rm);
                 }
                 else
                 {

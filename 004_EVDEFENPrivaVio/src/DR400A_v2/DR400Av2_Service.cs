@@ -8,14 +8,14 @@ using System.Windows.Forms;
 
 
 using System.Xml.Serialization;
-using EVDEFEN.RadioModem.DR400Av2;
+using static EVDEFEN.RadioModem.DR400Av2;
 using EVDEFEN.PrivaVio.DR400A_v2.Tools;
 using EVDEFEN.PrivaVio.Dialogs;
 using EVDEFEN.PrivaVio.DR400A_v2.View;
 
-using EVDEFEN.RadioModem.DR400Av2.Service;
-using EVDEFEN.RadioModem.DR400Av2;
-using EVDEFEN.RadioModem.DR400Av2.SParameters;
+using static EVDEFEN.RadioModem.DR400Av2.Service;
+using static EVDEFEN.RadioModem.DR400Av2;
+using static EVDEFEN.RadioModem.DR400Av2.SParameters;
 
 
 

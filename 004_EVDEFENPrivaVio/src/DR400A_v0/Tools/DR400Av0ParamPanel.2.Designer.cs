@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using EVDEFEN.DR400.Driver;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.PrivaVio.DR400A_v0.Radio;
 using EVDEFEN.Tools;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.Tools

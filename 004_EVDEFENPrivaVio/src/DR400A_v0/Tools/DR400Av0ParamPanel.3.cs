@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using EVDEFEN.RadioModem;
-using EVDEFEN.RadioModem.DR400_v0;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.UI;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
 {

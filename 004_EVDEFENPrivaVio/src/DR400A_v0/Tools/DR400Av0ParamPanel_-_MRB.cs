@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using EVDEFEN.PrivaVio.DR.Radio;
-using EVDEFEN.PrivaVio.DR400v0;
 using System.Xml.Serialization;
-using EVDEFEN.PrivaVio.DR400A_v0.Radio;
-using DR_Base_v2.Dialogs;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
 {

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using EVDEFEN.PrivaVio.DR400A_v0.Model;
-using EVDEFEN.PrivaVio.DR400A_KIT;
 //
 // Версия 2.0
 //

@@ -1,7 +1,7 @@
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
     using System.Windows.Forms;
-    using EVDEFEN.RadioModem.DR400.SParameters;
+    using static EVDEFEN.RadioModem.DR400.SParameters;
 
 
     public partial class DR400_RadioV1Parameters : Form

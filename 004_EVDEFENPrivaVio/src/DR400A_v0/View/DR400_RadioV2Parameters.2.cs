@@ -1,11 +1,4 @@
 using System.Windows.Forms;
-using DR400Av2;
-using DR400Av.View;
-using DR400Av2.Services;
-using DR400Av1.Services;
-using DR400Av1.ErrorStatistics;
-using EVDEFEN.Common;
-using DR400Av2.Common;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using EVDEFEN.RadioModem.DR400.SParameters;
+using static EVDEFEN.RadioModem.DR400.SParameters;
 using EVDEFEN.Tools;
 
-using EVDEFEN.RadioModem.HCI;
 
-using EVDEFEN.RadioModem.DR400.Actions;
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
     public partial class DR400_RadioV2Parameters : Form

@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using EVDEFEN.RadioModem.DR400;
-using EVDEFEN.RadioModem.DR400.Service;
-using EVDEFEN.RadioModem.DR400.LocalSerial;
-using EVDEFEN.RadioModem.DR400.SParameters;
+using static EVDEFEN.RadioModem.DR400;
+using static EVDEFEN.RadioModem.DR400.Service;
+using static EVDEFEN.RadioModem.DR400.SParameters;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {

@@ -9,8 +9,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Dialogs
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;
-        private Tools.IpAddressBox ipBox1;
-        private Tools.AddressBox addressBox1;
+        private EVDEFEN.Tools.IpAddressBox ipBox1;
+        private EVDEFEN.Tools.AddressBox addressBox1;
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using EVDEFEN.RadioModem;
-using EVDEFEN.RadioModem.DR400Av2;
+using static EVDEFEN.RadioModem.DR400Av2;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.PrivaVio.Tools.RadioModemContainer;
+using static EVDEFEN.PrivaVio.Tools.RadioModemContainer;
 
 namespace EVDEFEN.PrivaVio.DR400A_v2.View
 {
