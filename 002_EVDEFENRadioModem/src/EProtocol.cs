@@ -35,3 +35,16 @@ namespace EVDEFEN.RadioModem
     public enum EBIISMode : ushort { Master = 0, Slave = 1 }
     public enum EMiniNetMode : ushort { Master = 0, Slave = 1 }
 }
+
+namespace EVDEFEN.RadioModem
+{
+    /// <summary>
+    /// Polarity of a DR400 radio channel record (DR400.SParameters channel ChannelsPolarity byte):
+    /// normal indexes the channel table by the active channel, reversed by 15 - active channel.
+    /// </summary>
+    public static class EChannelsPolarity
+    {
+        public const byte Normal = 0;
+        public const byte Reversed = 1;
+    }
+}

@@ -24,13 +24,13 @@ namespace EVDEFEN.PrivaVio
             // still runs.
             switch (Type)
             {
-                case TypeDR.DR400Av3:
+                case TypeDR.DR400Av2:
                     for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
                     {
                         TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
                         switch (type)
                         {
-                            case TypeDR.DR400Av3:
+                            case TypeDR.DR400Av2:
                                 tempDR2 = (DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem;
                                 // The value is compared before it is written, so a modem that
                                 // already holds the frequency is not flagged as Changed. This
@@ -41,7 +41,7 @@ namespace EVDEFEN.PrivaVio
                                     RadioModemContainer.RMC.Controls[i].Changed = true;
                                 }
                                 break;
-                            case TypeDR.DR400Av2:
+                            case TypeDR.DR400Av1:
                                 // This generation keeps separate receive and send frequencies.
                                 // Both are set to the single source value, so any split between
                                 // them is lost.
@@ -54,7 +54,7 @@ namespace EVDEFEN.PrivaVio
                                         RadioModemContainer.RMC.Controls[i].Changed = true;
                                     }
                                 break;
-                            case TypeDR.DR400Av1:
+                            case TypeDR.DR400:
                                 if (all)
                                 {
                                     // RadioV1 is checked first, and RadioV2 is used only when
@@ -105,13 +105,13 @@ namespace EVDEFEN.PrivaVio
                     break;
                 // In this branch the source value is the active modem's ReceiveFrequency. Its
                 // SendFrequency is never read.
-                case TypeDR.DR400Av2:
+                case TypeDR.DR400Av1:
                     for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
                     {
                         TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
                         switch (type)
                         {
-                            case TypeDR.DR400Av3:
+                            case TypeDR.DR400Av2:
                                 // Unlike the branch above, here the DR400Av3 modems are the other
                                 // generation, so they are updated only when all is true.
                                 if (all)
@@ -124,7 +124,7 @@ namespace EVDEFEN.PrivaVio
                                     }
                                 }
                                 break;
-                            case TypeDR.DR400Av2:
+                            case TypeDR.DR400Av1:
                                 tempDR = (DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem;
                                 // Only ReceiveFrequency is compared. A modem whose SendFrequency
                                 // differs but whose receive value already matches is left
@@ -136,7 +136,7 @@ namespace EVDEFEN.PrivaVio
                                     RadioModemContainer.RMC.Controls[i].Changed = true;
                                 }
                                 break;
-                            case TypeDR.DR400Av1:
+                            case TypeDR.DR400:
                                 if (all)
                                 {
                                     if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1 != null)
@@ -191,11 +191,11 @@ namespace EVDEFEN.PrivaVio
             DR400Av1 tempDR;
             switch (Type)
             {
-                case TypeDR.DR400Av3:
+                case TypeDR.DR400Av2:
                     for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
                     {
                         TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
-                        if (type == TypeDR.DR400Av3)
+                        if (type == TypeDR.DR400Av2)
                         {
                             tempDR2 = (DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem;
                             // The filters below are reset only when the rate actually changes. A
@@ -225,11 +225,11 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case TypeDR.DR400Av2:
+                case TypeDR.DR400Av1:
                     for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
                     {
                         TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
-                        if (type == TypeDR.DR400Av2)
+                        if (type == TypeDR.DR400Av1)
                         {
                             tempDR = (DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem;
                             // DR400Av2 modems store the rate as Modem.BaudRate rather than

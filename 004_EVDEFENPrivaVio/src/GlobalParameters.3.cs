@@ -17,12 +17,12 @@ namespace EVDEFEN.PrivaVio
       // matching class on every access, so the type check and the cast must stay in step.
       switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
       {
-        case TypeDR.DR400A:
+        case TypeDR.DR400Av2:
           for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
           {
             switch (RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR())
             {
-              case TypeDR.DR400A:
+              case TypeDR.DR400Av2:
                 // The active modem is also in Controls. It always compares equal to itself and is
                 // skipped, so it is never marked Changed.
                 if (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.RadioModem.Power == ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.RadioModem.Power)
@@ -42,7 +42,7 @@ namespace EVDEFEN.PrivaVio
                 RadioModemContainer.RMC.Controls[i].Changed = true;
                 break;
 
-              case TypeDR.DR400v1:
+              case TypeDR.DR400:
                 // Other hardware generations are converted only when all is true. Same-type modems
                 // below are updated regardless of all.
                 if (all == true)
@@ -122,7 +122,7 @@ namespace EVDEFEN.PrivaVio
           {
             switch (RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR())
             {
-              case TypeDR.DR400A:
+              case TypeDR.DR400Av2:
                 // A DR400A target takes the DR400Av1 level without conversion, and only when all
                 // is true.
                 if ((all == false) || (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.RadioModem.Power == ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Radio.Power))
@@ -138,7 +138,7 @@ namespace EVDEFEN.PrivaVio
                 RadioModemContainer.RMC.Controls[i].Changed = true;
                 break;
 
-              case TypeDR.DR400v1:
+              case TypeDR.DR400:
                 if (all == true)
                 {
                   if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1 != null)
@@ -219,13 +219,13 @@ namespace EVDEFEN.PrivaVio
     {
       switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
       {
-        case TypeDR.DR400A:
+        case TypeDR.DR400Av2:
           for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
           {
             TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
             // On DR400A the protocol sits directly under AllParameters, not under Parameters as on
             // DR400Av1.
-            if ((type == TypeDR.DR400A) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.Type != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.Type))
+            if ((type == TypeDR.DR400Av2) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.Type != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.Type))
             {
               ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.Type = ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.Type;
               RadioModemContainer.RMC.Controls[i].Changed = true;
@@ -256,12 +256,12 @@ namespace EVDEFEN.PrivaVio
     {
       switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
       {
-        case TypeDR.DR400A:
+        case TypeDR.DR400Av2:
           for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
           {
             TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
             // The DR400A field is Security.RemoteConfig.
-            if ((type == TypeDR.DR400A) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RemoteConfig != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Security.RemoteConfig))
+            if ((type == TypeDR.DR400Av2) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RemoteConfig != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Security.RemoteConfig))
             {
               ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RemoteConfig = ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Security.RemoteConfig;
               RadioModemContainer.RMC.Controls[i].Changed = true;
@@ -293,12 +293,12 @@ namespace EVDEFEN.PrivaVio
     {
       switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
       {
-        case TypeDR.DR400A:
+        case TypeDR.DR400Av2:
           for (int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++)
           {
             TypeDR type = RadioModemContainer.RMC.Controls[i].RadioModem.GetTypeDR();
             // On DR400A the repeat value is held under Settings.
-            if ((type == TypeDR.DR400A) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Settings.Repeat != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Settings.Repeat))
+            if ((type == TypeDR.DR400Av2) && (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Settings.Repeat != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Settings.Repeat))
             {
               ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Settings.Repeat = ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Settings.Repeat;
               RadioModemContainer.RMC.Controls[i].Changed = true;

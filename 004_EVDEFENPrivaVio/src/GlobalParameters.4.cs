@@ -17,11 +17,11 @@ namespace EVDEFEN.PrivaVio
             // touched. This holds even when they have a field with the same name.
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     // The active modem is also in RMC.Controls. Its value always equals itself, so
                     // it is skipped by the inequality test and never flagged as changed.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig;
                             // The Changed flag is set only when the value actually differs. Modems
@@ -30,9 +30,9 @@ namespace EVDEFEN.PrivaVio
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictConfig = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictConfig;
                             RMC.Controls[i].Changed = true;
@@ -52,17 +52,17 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN1 = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN1;
                             RMC.Controls[i].Changed = true;
@@ -80,17 +80,17 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN2 = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN2;
                             RMC.Controls[i].Changed = true;
@@ -108,17 +108,17 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN3 = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN3;
                             RMC.Controls[i].Changed = true;
@@ -136,17 +136,17 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.Security.RestrictSN4 = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.Security.RestrictSN4;
                             RMC.Controls[i].Changed = true;
@@ -165,21 +165,21 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BaudRate != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BaudRate)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BaudRate != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BaudRate)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BaudRate = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BaudRate;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     // For the 400Av1, only the 232 baud rate decides whether a modem is updated.
                     // When it differs, both the 232 and the 485 values are copied from the active
                     // modem. A modem whose 232 rate already matches keeps its own 485 rate, even
                     // if that differs.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.BaudRate = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.BaudRate;
@@ -200,19 +200,19 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BufferSize != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BufferSize)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BufferSize != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BufferSize)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.BufferSize = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.BufferSize;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     // For the 400Av1 only the SerialPort232 buffer size is compared and copied.
                     // The 485 port's buffer size is left as it is on each modem.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BufferSize != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BufferSize)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BufferSize != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BufferSize)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BufferSize = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BufferSize;
                             RMC.Controls[i].Changed = true;
@@ -230,19 +230,19 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.DataBits != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.DataBits)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.DataBits != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.DataBits)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.DataBits = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.DataBits;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     // As with the baud rate, the 232 value is the only one compared. Both the 232
                     // and 485 data bits are then copied from the active modem.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.DataBits = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.DataBits;
@@ -261,19 +261,19 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.FlowControl != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.FlowControl)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.FlowControl != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.FlowControl)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.FlowControl = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.FlowControl;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     // For the 400Av1 only SerialPort232 flow control is compared and copied. The
                     // 485 port is not touched here.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.FlowControl != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.FlowControl)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.FlowControl != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.FlowControl)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.FlowControl = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.FlowControl;
                             RMC.Controls[i].Changed = true;
@@ -291,21 +291,21 @@ namespace EVDEFEN.PrivaVio
         {
             switch (RMC.Active.RadioModem.GetTypeDR())
             {
-                case RadioModem.TypeDR._400Av2:
+                case RadioModem.TypeDR.DR400Av2:
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.Parity != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.Parity)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av2 && ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.Parity != ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.Parity)
                         {
                             ((DR400Av2)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort.Parity = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort.Parity;
                             RMC.Controls[i].Changed = true;
                         }
                     break;
-                case RadioModem.TypeDR._400Av1:
+                case RadioModem.TypeDR.DR400Av1:
                     // The 232 parity is the only value compared. When it differs, both the 232 and
                     // 485 parity are copied. For example, if the active modem has 232 set to Even
                     // and 485 set to None, and another modem has 232 set to Odd, that modem ends
                     // up with 232 Even and 485 None.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR._400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity)
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.Parity = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.Parity;

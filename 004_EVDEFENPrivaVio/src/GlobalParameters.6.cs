@@ -20,12 +20,12 @@ namespace EVDEFEN.PrivaVio
             // too.
             switch( RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() )
             {
-                case _RM.TypeDR.DR400AV2:
+                case _RM.TypeDR.DR400Av2:
                     for( int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++ )
                     {
                         switch( RadioModemContainer.RMC.Controls[ i ].RadioModem.GetTypeDR() )
                         {
-                            case _RM.TypeDR.DR400AV2:
+                            case _RM.TypeDR.DR400Av2:
                                 // A modem already at the source level is skipped by continue and
                                 // is not marked Changed. The same holds for the active modem
                                 // itself if it is in Controls. Each as-cast relies on GetTypeDR
@@ -38,7 +38,7 @@ namespace EVDEFEN.PrivaVio
                                 // after a value was actually written.
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400AV1:
+                            case _RM.TypeDR.DR400Av1:
                                 // DR400AV1 targets are updated only when all is true. The DR400AV2
                                 // level is copied as it stands, with no conversion between the
                                 // two.
@@ -135,12 +135,12 @@ namespace EVDEFEN.PrivaVio
                 // The DR400AV1 source reads Parameters.Radio.SquelchLevel rather than
                 // Parameters.RadioModem.SquelchLevel. The rules match the DR400AV2 branch:
                 // same-type modems always, other generations only with all.
-                case _RM.TypeDR.DR400AV1:
+                case _RM.TypeDR.DR400Av1:
                     for( int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++ )
                     {
                         switch( RadioModemContainer.RMC.Controls[ i ].RadioModem.GetTypeDR() )
                         {
-                            case _RM.TypeDR.DR400AV2:
+                            case _RM.TypeDR.DR400Av2:
                                 // DR400AV2 targets are included only with all. The DR400AV1 level
                                 // is copied without conversion.
                                 if( !all || ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
@@ -148,7 +148,7 @@ namespace EVDEFEN.PrivaVio
                                 ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400AV1:
+                            case _RM.TypeDR.DR400Av1:
                                 // Same-type copies run whether or not all is set. Equal levels are
                                 // skipped and not marked.
                                 if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )

@@ -15,14 +15,14 @@ namespace EVDEFEN.PrivaVio
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
                 // The DR400A model is always handled through the DR400Av2 parameter layout.
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     // The active modem is also in Controls. Its own value always equals itself, so
                     // it is never marked changed by this loop.
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This model check must stay ahead of the cast below. Without it, a modem
                         // of another model would make the DR400Av2 cast throw.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             // The value is written and the modem flagged only when it differs.
                             // Modems that already match keep their current Changed state. Changed
@@ -65,12 +65,12 @@ namespace EVDEFEN.PrivaVio
             // own cast.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This check must stay ahead of the cast. It is the only thing that makes
                         // the DR400Av2 cast valid.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Other.SynchronisationSize != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Other.SynchronisationSize)
                             {
@@ -107,12 +107,12 @@ namespace EVDEFEN.PrivaVio
             // in Ethernet.MyPort, so the two branches cannot be merged by field name.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This model filter keeps the DR400Av2 cast from failing on modems of
                         // another model.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.LocalPort != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.LocalPort)
                             {
@@ -150,11 +150,11 @@ namespace EVDEFEN.PrivaVio
             // property's type.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This filter must run before the DR400Av2 cast.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.VSPRemoteIpAddress != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.VSPRemoteIpAddress)
                             {
@@ -190,12 +190,12 @@ namespace EVDEFEN.PrivaVio
             // uses Ethernet.ToPort.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
 
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This filter must run before the DR400Av2 cast.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.VSPRemotePort != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.VSPRemotePort)
                             {
@@ -227,9 +227,9 @@ namespace EVDEFEN.PrivaVio
         public static void EthernetVSPMode()
         {
             // Activ is DR400A
-            if(EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+            if(EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                 for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
-                    { if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                    { if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                              {
                                  // VSPMode is only copied when the active modem is a DR400A. With
                                  // a DR400 active, no modem changes, but Refresh still runs.
@@ -254,10 +254,10 @@ namespace EVDEFEN.PrivaVio
             // modem of its model.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             // On DR400Av2 this field sits under AllParameters.Protocol. On
                             // DR400Av1 it sits under AllParameters.Parameters.Protocol.
@@ -302,12 +302,12 @@ namespace EVDEFEN.PrivaVio
         public static void UniversalMode()
         {
             // Activ is DR400A
-            if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+            if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                 for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                 {
                     // UniversalMode exists only in the DR400Av2 path. With a DR400 active, nothing
                     // is copied before the Refresh.
-                    if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                    if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                     {
                         if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Protocol.UniversalMode != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.UniversalMode)
                         {
@@ -333,10 +333,10 @@ namespace EVDEFEN.PrivaVio
             // Protocol.UniversalPosition and DR400Av1 uses Parameters.Protocol.AddressPosition.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Protocol.UniversalPosition != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.UniversalPosition)
                             {
@@ -378,10 +378,10 @@ namespace EVDEFEN.PrivaVio
             // DR400Av1 uses Parameters.Protocol.AddressSize.
             switch (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR())
             {
-                case EVDEFEN.RadioModem.TypeDR.DR400A:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av2:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Protocol.UniversalSize != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.UniversalSize)
                             {
@@ -421,12 +421,12 @@ namespace EVDEFEN.PrivaVio
         public static void IEC_870_5_101Mode()
         {
             // Activ is DR400A
-            if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+            if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                 for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                 {
                     // The IEC 870-5-101 mode is handled only for the DR400A model. For any other
                     // active model, this loop is skipped entirely.
-                    if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400A)
+                    if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av2)
                     {
                         if (((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Protocol.IEC_870_5_101Mode != ((EVDEFEN.RadioModem.DR400Av2)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Protocol.IEC_870_5_101Mode)
                         {

@@ -131,7 +131,7 @@ namespace EVDEFEN.PrivaVio
                     this.pingToolStripButton.Enabled = true;
 
                     break;
-                case TypeDR.DR400A:
+                case TypeDR.DR400Av1:
                     this.addRadioToolStripMenuItem.Visible = false;
 
                     this.convertToolStripMenuItem.Visible = true;
@@ -431,7 +431,7 @@ namespace EVDEFEN.PrivaVio
                     // unchanged.
                     case TypeDR.DR400Av2:
                         break;
-                    case TypeDR.DR400A:
+                    case TypeDR.DR400Av1:
                         DR400Av1_Convert();
                         break;
                     case TypeDR.DR400:

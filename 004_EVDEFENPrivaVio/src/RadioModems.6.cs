@@ -340,7 +340,7 @@ namespace EVDEFEN.PrivaVio
                         {
                             // DR400A_v1 controls are skipped here and are not written by this
                             // path.
-                            if (radioModemControl.RadioModem.GetTypeDR() != TypeDR.DR400A_v1)
+                            if (radioModemControl.RadioModem.GetTypeDR() != TypeDR.DR400Av1)
                             {
                                 // RemoteWrite sends the parameters of RMC.Active, so Active is
                                 // switched to each target before the call.

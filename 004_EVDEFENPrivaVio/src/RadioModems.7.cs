@@ -74,8 +74,8 @@ namespace EVDEFEN.PrivaVio
                 // version shows no dialog although the status already reports a successful read.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         DR400Av2_StatisticParametersView view = new DR400Av2_StatisticParametersView(new SetStatisticParameters(read));
                         if (view.ShowDialog() == DialogResult.OK)
                         {
@@ -172,8 +172,8 @@ namespace EVDEFEN.PrivaVio
                 // leave the status at "read" with no window shown.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         //Формируем нужные объекты
                         DR400Av2_AirProtocolView v = new DR400Av2_AirProtocolView(new SetAirProtocol(read));
                         //Правим все параметры
@@ -277,8 +277,8 @@ namespace EVDEFEN.PrivaVio
                 // without a dialog.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         //Формируем нужные объекты
                         DR400Av2_CompatibilityView v = new DR400Av2_CompatibilityView(new SetCompatibility(read));
                         //Правим все параметры
@@ -399,13 +399,13 @@ namespace EVDEFEN.PrivaVio
                 // version, using its own parser and view for the older byte layout.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av1:
+                    case EServiceDataStructureVersion.v1:
                         DR400Av1_DiagnosticView bv1 = new DR400Av1_DiagnosticView(new RadioModem.DR400Av1.GetDiagnostic(read));
                         bv1.ShowDialog();
                         break;
 
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         DR400Av2_DiagnosticView bv2 = new DR400Av2_DiagnosticView(new RadioModem.DR400Av2.GetDiagnostic(read));
                         bv2.ShowDialog();
                         break;
@@ -491,8 +491,8 @@ namespace EVDEFEN.PrivaVio
                 // BER data is parsed only for the listed structure versions.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         DR400Av2_BerView bv2 = new DR400Av2_BerView(new GetBer(read));
                         bv2.ShowDialog();
                         break;
@@ -570,8 +570,8 @@ namespace EVDEFEN.PrivaVio
                 // Statistic bytes are parsed only for the listed structure versions.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         DR400Av2_StatisticView v = new DR400Av2_StatisticView(new GetStatistic(read));
                         v.ShowDialog();
                         break;
@@ -629,8 +629,8 @@ namespace EVDEFEN.PrivaVio
                 // The listened-modem list is parsed only for the listed structure versions.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EServiceDataStructureVersion.DR400Av2_1:
-                    case EServiceDataStructureVersion.DR400Av2_3:
+                    case EServiceDataStructureVersion.v2:
+                    case EServiceDataStructureVersion.v3:
                         DR400Av2_StatisticOfListenedModemModemView v = new DR400Av2_StatisticOfListenedModemModemView(new GetStatisticOfListenedModem_List(read));
                         v.ShowDialog();
                         break;

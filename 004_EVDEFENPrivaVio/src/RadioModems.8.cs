@@ -277,7 +277,7 @@ namespace EVDEFEN.PrivaVio {
                         RadioModemControl dr = RadioModemContainer.RMC.GetRadioModemControl(((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address);
                         // Entries that have no control, or whose control is not a v1 modem, are
                         // skipped.
-                        if (dr != null && dr.RadioModem.GetTypeDR() == dr400.TypeDR.dr400av1) {
+                        if (dr != null && dr.RadioModem.GetTypeDR() == dr400.TypeDR.DR400Av1) {
                             RadioModemContainer.RMC.Active = dr;
                             if (service.ServiceDR400Av1.RemoteWrite()) {
                                 toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");

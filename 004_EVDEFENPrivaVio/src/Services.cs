@@ -290,7 +290,7 @@ namespace EVDEFEN.PrivaVio
                         // The transparent target address is only rewritten while the protocol is
                         // in Transparent mode. In any other mode, a matching value is left as it
                         // is.
-                        if (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.Type == ModeProtocol.Transparent)
+                        if (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.Type == (UInt16)EProtocol.Transparent)
                         {
                             if (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Protocol.TransparentToAddress == oldAddress)
                             {

@@ -85,7 +85,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     // A null structure version or firmware 207 or lower (207 stops, 208 passes)
                     // opens the firmware dialog instead of returning the bytes. Every Local read
                     // below goes through this gate.
-                    if (ACTIVE_MODEMINFO.ServiceDataStructureVersion == EVDEFEN.RadioModem.EServiceDataStructureVersion.nullData ||
+                    if (ACTIVE_MODEMINFO.ServiceDataStructureVersion == EVDEFEN.RadioModem.EServiceDataStructureVersion.None ||
                             ACTIVE_MODEMINFO.FirmwareVersion <= 207)
                     {
                         FirmwParamView = new EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_FirmwareView();
@@ -1371,7 +1371,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                                 // dialog. OK repeats the whole read with the same remoteInfo, with
                                 // no limit on the number of rounds. Any other answer returns
                                 // false.
-                                if (ACTIVE_MODEMINFO.ServiceDataStructureVersion == EVDEFEN.RadioModem.EServiceDataStructureVersion.nullData ||
+                                if (ACTIVE_MODEMINFO.ServiceDataStructureVersion == EVDEFEN.RadioModem.EServiceDataStructureVersion.None ||
                                     ACTIVE_MODEMINFO.FirmwareVersion <= 207)
                                 {
                                     FirmwParamView = new EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_FirmwareView();
@@ -1435,7 +1435,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                 // trace line.
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
-                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.version1:
+                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.v1:
                         {
                             toolStripProgressBar.Maximum = 70;
 
@@ -1559,8 +1559,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             // own parameters.
                             return new RadioModemControl(DR400_V1);
                         }
-                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.version2:
-                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.version3:
+                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.v2:
+                    case EVDEFEN.RadioModem.EServiceDataStructureVersion.v3:
                         {
                             // The version2/3 path takes eight steps including the Info step
                             // already done, so the bar grows from 70 to 80 and keeps the value of
@@ -2313,7 +2313,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     // false and nothing written.
                     switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                     {
-                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.version1:
+                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.v1:
                             {
                                 // Seven PerformStep calls at the ToolStripProgressBar default Step
                                 // of 10 fill 0 to 70. That count covers the Info step already
@@ -2564,8 +2564,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                                 toolStripProgressBar.PerformStep();
                                 return true;
                             }
-                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.version2:
-                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.version3:
+                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.v2:
+                        case EVDEFEN.RadioModem.EServiceDataStructureVersion.v3:
                             {
                                 // The version2/3 path has eight steps including the Info step
                                 // already taken, so the bar is stretched to 80. The value already

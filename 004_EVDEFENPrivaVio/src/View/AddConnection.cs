@@ -129,7 +129,7 @@ namespace EVDEFEN.PrivaVio.View
                     case RadioModem.TypeDR.DR400Av2:
                         ((RadioModem.DR400Av2)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem).AllParameters.Connections.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[d])).RadioModem.RM_ID, (ushort)d);
                         break;
-                    case RadioModem.TypeDR.DR400A:
+                    case RadioModem.TypeDR.DR400Av1:
                         ((RadioModem.DR400Av1)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem).AllParameters.Connections.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[d])).RadioModem.RM_ID, (ushort)d);
                         break;
                 }
@@ -139,7 +139,7 @@ namespace EVDEFEN.PrivaVio.View
                     case RadioModem.TypeDR.DR400Av2:
                         ((RadioModem.DR400Av2)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[d])).RadioModem).AllParameters.Connections.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem.RM_ID, (ushort)d);
                         break;
-                    case RadioModem.TypeDR.DR400A:
+                    case RadioModem.TypeDR.DR400Av1:
                         ((RadioModem.DR400Av1)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[d])).RadioModem).AllParameters.Connections.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem.RM_ID, (ushort)d);
                         break;
                 }
@@ -156,7 +156,7 @@ namespace EVDEFEN.PrivaVio.View
                         case RadioModem.TypeDR.DR400Av2:
                             ((RadioModem.DR400Av2)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[x])).RadioModem).AllParameters.Retranslations.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem.RM_ID, Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[c])).RadioModem.RM_ID, (ushort)x, (ushort)(c - x));
                             break;
-                        case RadioModem.TypeDR.DR400A:
+                        case RadioModem.TypeDR.DR400Av1:
                             ((RadioModem.DR400Av1)Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[x])).RadioModem).AllParameters.Retranslations.Add(Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[0])).RadioModem.RM_ID, Tools.RadioModemContainer.RMC.GetRadioModemControl(Services.StringToAddress((string)listBox1.Items[c])).RadioModem.RM_ID, (ushort)x, (ushort)(c - x));
                             break;
                     }

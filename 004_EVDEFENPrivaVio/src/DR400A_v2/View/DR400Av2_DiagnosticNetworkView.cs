@@ -28,7 +28,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                 {
                     // Repeaters are skipped. Only connections that match a known control produce a
                     // row, so the list can be shorter than Connections.
-                    if (RMC.Controls[x].RadioModem.GetTypeDR() != TypeDR.IF400ARepeater && RMC.Controls[x].RadioModem.RM_ID == ((DR400Av2)RMC.Connected.RadioModem).AllParameters.Connections[i].Address)
+                    if (RMC.Controls[x].RadioModem.GetTypeDR() != TypeDR.None && RMC.Controls[x].RadioModem.RM_ID == ((DR400Av2)RMC.Connected.RadioModem).AllParameters.Connections[i].Address)
                     {
                         // The row text starts with the address because the ping handlers read the
                         // station back from this text with StringToAddress. Keep the address at
@@ -200,12 +200,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                                 // type gets just the header.
                                 switch (RMC_Control1.RadioModem.GetTypeDR())
                                 {
-                                    case TypeDR.IF400A:
+                                    case TypeDR.DR400Av2:
                                         EVDEFEN.RadioModem.DR400Av2.GetDiagnostic diag = new EVDEFEN.RadioModem.DR400Av2.GetDiagnostic(this.diagnostics[i]);
                                         writer.WriteLine(string.Format("          {0} {1:F2} V     {2} {3:F2} A    {4} {5:F2} V     {6} {7:F2} A", "RxUcc", diag.RxUcc, "RxIcc", diag.RxIcc, "TxUcc", diag.TxUcc, "TxIcc", diag.TxIcc));
                                         writer.WriteLine(string.Format("          {0} {1:F2} W        {2} {3}           {4} {5:F2} C      {6} {7:F2} A",        "PWR", diag.PWR, "SWR", diag.SWR, "TEMP", diag.TEMP, "ModemIcc", diag.ModemIcc));
                                         break;
-                                    case TypeDR.IF400A_v4:
+                                    case TypeDR.DR400Av1:
                                         // The v4 type is parsed with the DR400Av1 diagnostic
                                         // layout, which has no ModemIcc value.
                                         EVDEFEN.RadioModem.DR400Av1.GetDiagnostic diag4 = new EVDEFEN.RadioModem.DR400Av1.GetDiagnostic(this.diagnostics[i]);
