@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using EVDEFEN.RadioModem;
+using EVDEFEN.PrivaVio.Tools;
+using static EVDEFEN.RadioModem.DR400Av2.Service;
+
+namespace EVDEFEN.PrivaVio.DR400A_v2.View
+{
+    /// <summary>
+    /// Plain layout pieces shared by the DR400Av2 dialogs (built in code, no designer), and the
+    /// local/remote read the self-driven dialogs use.
+    /// </summary>
+    internal static class DR400Av2_ViewLayout
+    {
+        /// <summary>Sets the usual fixed-dialog look and returns the two-column table that holds the rows.</summary>
+        public static TableLayoutPanel Dialog(Form form, string text)
+        {
+            form.Text = text;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.AutoSize = true;
+            form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(10) };
+            form.Controls.Add(table);
+            return table;
+        }
+
+        /// <summary>Adds a caption and a control on a new row; a null caption lets the control span both columns.</summary>
+        public static T Row<T>(TableLayoutPanel table, string caption, T control) where T : Control
+        {
+            int row = table.RowCount++;
+            if (caption != null) table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
+            table.Controls.Add(control, caption != null ? 1 : 0, row);
+            if (caption == null) table.SetColumnSpan(control, 2);
+            return control;
+        }
+
+        /// <summary>A read-only value row.</summary>
+        public static Label Value(TableLayoutPanel table, string caption, object value)
+        {
+            return Row(table, caption, new Label { Text = Convert.ToString(value), AutoSize = true, Anchor = AnchorStyles.Left, BorderStyle = BorderStyle.Fixed3D });
+        }
+
+        /// <summary>A number box whose start value is kept inside its range.</summary>
+        public static NumericUpDown Number(decimal minimum, decimal maximum, decimal value, int decimals = 0)
+        {
+            return new NumericUpDown { Minimum = minimum, Maximum = maximum, DecimalPlaces = decimals, Value = Math.Max(minimum, Math.Min(maximum, value)), Width = 120 };
+        }
+
+        /// <summary>A details list with the given column captions.</summary>
+        public static ListView List(int width, int height, params string[] columns)
+        {
+            ListView list = new ListView { View = System.Windows.Forms.View.Details, FullRowSelect = true, GridLines = true, MultiSelect = false, HideSelection = false, Width = width, Height = height };
+            foreach (string column in columns) list.Columns.Add(column, -2);
+            return list;
+        }
+
+        /// <summary>OK (and Cancel when the caller writes back) on the last row; Escape closes.</summary>
+        public static void Buttons(Form form, TableLayoutPanel table, bool withCancel)
+        {
+            FlowLayoutPanel flow = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.Right, WrapContents = false };
+            Button ok = new Button { Text = withCancel ? "OK" : "Close", DialogResult = withCancel ? DialogResult.OK : DialogResult.Cancel };
+            flow.Controls.Add(ok);
+            form.AcceptButton = ok;
+            form.CancelButton = ok;
+            if (withCancel)
+            {
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                flow.Controls.Add(cancel);
+                form.CancelButton = cancel;
+            }
+            Row(table, null, flow);
+        }
+
+        /// <summary>
+        /// Reads from the modem the main form works on: the active modem through the connected one
+        /// when they differ (remote), otherwise the connected modem itself (local); serial or
+        /// Ethernet as chosen for the service. Null on a refused step or an exception.
+        /// </summary>
+        public static byte[] Read(string what, Func<EthernetLocal, byte[]> ethernetLocal, Func<SerialLocal, byte[]> serialLocal,
+                                  Func<EthernetRemote, byte[]> ethernetRemote, Func<SerialRemote, byte[]> serialRemote)
+        {
+            bool remote = Services.CheckState() == Services.ServiceState.Remote;
+            Trace.Write(Environment.NewLine + DateTime.Now.ToLongTimeString() + ": " + (remote ? "Remote read " : "Local read ") + what + ": ");
+            try
+            {
+                byte[] read;
+                if (remote)
+                {
+                    IRadioModem active = RadioModemContainer.RMC.Active.RadioModem;
+                    if (Services.ServiceName == "ETH")
+                        read = ethernetRemote(new EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, Services.GetMetricConToAct(), active.RemoteInfo(), active.RM_ServiceDataStructureVersion));
+                    else
+                        read = serialRemote(new SerialRemote(Services.ServiceName, Services.GetMetricConToAct(), active.RemoteInfo(), active.RM_ServiceDataStructureVersion));
+                }
+                else if (Services.ServiceName == "ETH")
+                    read = ethernetLocal(new EthernetLocal(Services.ServiceIpAddress, Services.ServicePort));
+                else
+                    read = serialLocal(new SerialLocal(Services.ServiceName));
+                Trace.Write(read != null ? "OK" : "Err");
+                return read;
+            }
+            catch (Exception ex)
+            {
+                Trace.Write("Err" + Environment.NewLine + ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>Formats a modem date (year offset from 2000) as text.</summary>
+        public static string Date(DR400Av2.DRDateTime dateTime)
+        {
+            return string.Format("{0:0000}-{1:00}-{2:00} {3:00}:{4:00}:{5:00}", dateTime.Year + 2000, dateTime.Month, dateTime.Day, dateTime.Hour, dateTime.Minute, dateTime.Second);
+        }
+    }
+}
