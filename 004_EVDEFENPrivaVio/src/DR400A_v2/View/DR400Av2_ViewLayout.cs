@@ -58,6 +58,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             return list;
         }
 
+        /// <summary>Sizes every column to its contents after the items are in.</summary>
+        public static void Fit(ListView list)
+        {
+            foreach (ColumnHeader column in list.Columns) column.Width = -2;
+        }
+
         /// <summary>OK (and Cancel when the caller writes back) on the last row; Escape closes.</summary>
         public static void Buttons(Form form, TableLayoutPanel table, bool withCancel)
         {
