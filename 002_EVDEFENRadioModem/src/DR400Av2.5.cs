@@ -1170,6 +1170,10 @@ namespace EVDEFEN.RadioModem
                 return tcpClient;
             }
 
+            // The endpoint a local Ethernet firmware upload tries first (192.168.168.1:10000); the
+            // program sets it from its configuration.
+            public static System.Net.IPEndPoint FirmwareIpPoint = new System.Net.IPEndPoint(27830464L, 10000);
+
             private static System.Net.Sockets.TcpClient InitTcpFirmware(System.Net.IPEndPoint ipPoint)
             {
                 System.Net.Sockets.TcpClient tcpClient = new System.Net.Sockets.TcpClient();
@@ -1178,7 +1182,7 @@ namespace EVDEFEN.RadioModem
                 // to the endpoint given.
                 try
                 {
-                    tcpClient.Connect(new System.Net.IPEndPoint(27830464L, 10000));
+                    tcpClient.Connect(FirmwareIpPoint);
                 }
                 catch (System.Exception)
                 {

@@ -22,6 +22,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
         /// </summary>
         private const Int32 TIMEOUT = 3500;
         private const Int32 PORT = 59;
+        /// <summary>
+        /// Unit i of the data tests is reached at this address plus i in the last byte, on
+        /// UNIT_PORT (appSettings TesterUnitIpAddress / TesterUnitPort; 192.168.168.200 and 59).
+        /// </summary>
+        private static readonly IPAddress UNIT_IP = IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["TesterUnitIpAddress"] ?? "192.168.168.200");
+        private static readonly Int32 UNIT_PORT = Int32.Parse(System.Configuration.ConfigurationManager.AppSettings["TesterUnitPort"] ?? PORT.ToString());
         #endregion
 
         #region Event
@@ -768,7 +774,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
 
                         // IPEndPoint takes the address as a long in network order, so the lowest
                         // byte here becomes the first octet.
-                        IPEndPoint RemoteIpEndPoint = new IPEndPoint((UInt32)((200 + i) << 24 | 168 << 16 | 168 << 8 | 192), PORT);
+                        IPEndPoint RemoteIpEndPoint = new IPEndPoint((UInt32)(BitConverter.ToUInt32(UNIT_IP.GetAddressBytes(), 0) + ((UInt32)i << 24)), UNIT_PORT);
                         for (Int32 j = 0; j < PocetSprav; j++)
                         {
                             try
@@ -1384,7 +1390,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                         Int32 correct = 0;
                         Int32 missed = 0;
 
-                        IPEndPoint RemoteIpEndPoint = new IPEndPoint((UInt32)((200 + i) << 24 | 168 << 16 | 168 << 8 | 192), PORT);
+                        IPEndPoint RemoteIpEndPoint = new IPEndPoint((UInt32)(BitConverter.ToUInt32(UNIT_IP.GetAddressBytes(), 0) + ((UInt32)i << 24)), UNIT_PORT);
                         for (Int32 j = 0; j < PocetSprav; j++)
                         {
                             try
