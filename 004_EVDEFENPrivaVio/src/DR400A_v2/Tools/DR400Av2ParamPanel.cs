@@ -1,10 +1,8 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
 using EVDEFEN.Tools;
 using EVDEFEN.PrivaVio.Tools;
-using EVDEFEN.PrivaVio.DR400A_v2.Dialogs;
 using SP = EVDEFEN.RadioModem.DR400Av2.SParameters;
 using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 
@@ -15,16 +13,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
     /// edit is written straight into the model and marks the modem Changed; the labels' context
     /// menus copy a setting to the other modems through GlobalParameters.
     /// </summary>
-    public class DR400Av2ParamPanel : UserControl
+    public class DR400Av2ParamPanel : ModemParamPanel
     {
-        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-        private readonly ParamGrid grid = new ParamGrid(), protocol = new ParamGrid();
-        private readonly ParamTable connections = new ParamTable("Address", "Metrics");
-        private readonly ParamTable retranslations = new ParamTable("Address 1", "Address 2", "Metrics 1", "Metrics 2");
-        private readonly ParamTable serialNats = new ParamTable("Device", "Address");
-        private readonly ParamTable ethernetNats = new ParamTable("IP address", "Address");
-        private readonly AddressBox myAddress;
-
         private static DR400Av2 M { get { return (DR400Av2)RMC.Active.RadioModem; } }
         private static SP A { get { return M.AllParameters; } }
         private static SP.SetParameters P { get { return A.Parameters; } }
@@ -33,16 +23,18 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
         private static readonly string[] protocolNames = { "Transparent", "Universal", "DNP3", "IEC 870-5-103", "IEC 870-5-104", "IEC 870-5-101", "Siemens 3964R", "Allen-Bradley DF1", "COMLI", "SINAUT ST7", "MODBUS", "BIIS", "Topcon GSM", "MiniNet" };
         private static readonly long[] protocolValues = { 1, 2, 3, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 17 };
         private static readonly string[] masterSlave = { "Master", "Slave" };
-        private static readonly long[] zeroOne = { 0, 1 };
+
+        protected override bool Shows(IRadioModem radioModem)
+        {
+            return radioModem is DR400Av2;
+        }
 
         public DR400Av2ParamPanel()
         {
-            Dock = DockStyle.Fill;
-            ParamGrid g = grid;
+            ParamGrid g = AddPage("Parameters");
             g.Header("General");
             g.TextRow("Name", 16, () => P.Name.Name, v => P.Name.Name = v);
-            myAddress = g.Address("My address", () => P.Settings.MyAddress, v => { if (!myAddress.Used) P.Settings.MyAddress = (ushort)v; });
-            myAddress.LeaveWithNewAddress += (s, e) => { if (RMC.Active != null) Services.AddressChanged(myAddress.OldAddress, myAddress.Address); };
+            MyAddressRow(g, () => P.Settings.MyAddress, v => P.Settings.MyAddress = (ushort)v);
             g.Address("Broadcast address", () => P.Settings.BroadcastAddress, v => P.Settings.BroadcastAddress = (ushort)v, GlobalParameters.BroadcastAddress);
             g.Combo("Synchronisation period", new[] { "500 ms", "1000 ms" }, new long[] { 500, 1000 }, () => P.Settings.SynchronisationPeriod, v => P.Settings.SynchronisationPeriod = (ushort)v, GlobalParameters.SynchronisationPeriod);
             g.Num("Spontanity", 0, 50, () => P.Settings.Spontanity, v => P.Settings.Spontanity = (ushort)v, GlobalParameters.Spontanity);
@@ -50,29 +42,28 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
             g.Num("Repeats", 0, 5, () => P.Settings.Repeat, v => P.Settings.Repeat = (ushort)v, GlobalParameters.Repeats);
 
             g.Header("Radio");
-            NumericUpDown f = g.Num("Frequency [Hz]", 403000000, 470000000, () => P.RadioModem.Frequency, v => P.RadioModem.Frequency = (uint)v, () => GlobalParameters.Frequency(false), () => GlobalParameters.Frequency(true));
-            f.Increment = 12500;
+            g.Num("Frequency [Hz]", 403000000, 470000000, () => P.RadioModem.Frequency, v => P.RadioModem.Frequency = (uint)v, () => GlobalParameters.Frequency(false), () => GlobalParameters.Frequency(true)).Increment = 12500;
             g.Combo("Power", PowerNames, Range(0, 9), () => P.RadioModem.Power, v => P.RadioModem.Power = (byte)v, () => GlobalParameters.Power(false), () => GlobalParameters.Power(true));
             g.Combo("Squelch level", SquelchNames, Range(0, 14), () => P.RadioModem.SquelchLevel, v => P.RadioModem.SquelchLevel = (byte)v, () => GlobalParameters.SquelchLevel(false), () => GlobalParameters.SquelchLevel(true));
             g.Combo("Modulation rate", new[] { "9600 bit/s", "19200 bit/s" }, new long[] { 9600, 19200 }, () => P.RadioModem.ModulationRate, v => P.RadioModem.ModulationRate = (ushort)v, GlobalParameters.ModulationRate);
             g.Num("Squelch run-up [dB]", 1, 25, () => P.Other.SquelchRunUp, v => P.Other.SquelchRunUp = (byte)v);
             g.Num("Squelch run-down [dB]", 1, 25, () => P.Other.SquelchRunDown, v => P.Other.SquelchRunDown = (byte)v);
-            g.Combo("AF filter", new[] { "Wide", "Narrow" }, zeroOne, () => P.Other.AfFilter, v => P.Other.AfFilter = (byte)v);
+            g.Combo("AF filter", new[] { "Wide", "Narrow" }, ZeroOne, () => P.Other.AfFilter, v => P.Other.AfFilter = (byte)v);
             g.Combo("IF filter", new[] { "25 kHz", "12.5 kHz" }, new long[] { 0, 2 }, () => P.Other.IfFilter, v => P.Other.IfFilter = (byte)v);
             g.Num("Synchronisation size", 1, 16, () => P.Other.SynchronisationSize, v => P.Other.SynchronisationSize = (ushort)v, GlobalParameters.SynchronisationSize);
 
             g.Header("Security");
-            PasswordRows(g);
+            PasswordRows(g, () => M.OldPassword, v => M.OldPassword = v, () => M.NewPassword, v => M.NewPassword = v);
             g.Num("PIN code", 0, 9999, () => P.Security.PinCode, v => P.Security.PinCode = (uint)v);
-            g.Combo("Remote configuration", new[] { "Disabled", "Enabled" }, zeroOne, () => P.Security.RemoteConfig, v => P.Security.RemoteConfig = (ushort)v, GlobalParameters.RemoteConfig);
-            g.Combo("Restricted configuration", new[] { "Disabled", "Enabled" }, zeroOne, () => P.Security.RestrictConfig, v => P.Security.RestrictConfig = (ushort)v, GlobalParameters.RestrictConfig);
+            g.Combo("Remote configuration", OnOff, ZeroOne, () => P.Security.RemoteConfig, v => P.Security.RemoteConfig = (ushort)v, GlobalParameters.RemoteConfig);
+            g.Combo("Restricted configuration", OnOff, ZeroOne, () => P.Security.RestrictConfig, v => P.Security.RestrictConfig = (ushort)v, GlobalParameters.RestrictConfig);
             g.Num("Allowed S/N 1", 0, 65535, () => P.Security.RestrictSN1, v => P.Security.RestrictSN1 = (ushort)v, GlobalParameters.RestrictSN1);
             g.Num("Allowed S/N 2", 0, 65535, () => P.Security.RestrictSN2, v => P.Security.RestrictSN2 = (ushort)v, GlobalParameters.RestrictSN2);
             g.Num("Allowed S/N 3", 0, 65535, () => P.Security.RestrictSN3, v => P.Security.RestrictSN3 = (ushort)v, GlobalParameters.RestrictSN3);
             g.Num("Allowed S/N 4", 0, 65535, () => P.Security.RestrictSN4, v => P.Security.RestrictSN4 = (ushort)v, GlobalParameters.RestrictSN4);
 
             g.Header("Serial port");
-            g.Combo("Baud rate", new[] { "600", "1200", "2400", "4800", "9600", "14400", "19200", "38400", "57600", "115200" }, new long[] { 600, 1200, 2400, 4800, 9600, 14400, 19200, 38400, 57600, 115200 }, () => P.SerialPort.BaudRate, v => P.SerialPort.BaudRate = (uint)v, GlobalParameters.SerialBaudRate);
+            g.Combo("Baud rate", BaudRates, BaudRateValues, () => P.SerialPort.BaudRate, v => P.SerialPort.BaudRate = (uint)v, GlobalParameters.SerialBaudRate);
             g.Combo("Data bits", new[] { "5", "6", "7", "8" }, new long[] { 0x00, 0x20, 0x40, 0x60 }, () => P.SerialPort.DataBits, v => P.SerialPort.DataBits = (ushort)v, GlobalParameters.SerialDataBits);
             g.Combo("Parity", new[] { "None", "Odd", "Even" }, new long[] { 0, 2, 6 }, () => P.SerialPort.Parity, v => P.SerialPort.Parity = (ushort)v, GlobalParameters.SerialParity);
             g.Combo("Stop bits", new[] { "1", "2" }, new long[] { 0xFFF7, 0x0008 }, () => P.SerialPort.StopBits, v => P.SerialPort.StopBits = (ushort)v, GlobalParameters.SerialStopBits);
@@ -93,82 +84,39 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
             g.Combo("Ethernet type", new[] { "Service", "TCP", "UDP", "IP", "Virtual serial port" }, new long[] { 1, 2, 3, 4, 5 }, () => P.Ethernet.Type,
                 v => { P.Ethernet.Type = (ushort)v; if (v != 1) P.SerialPort.Type = 1; }, GlobalParameters.EthernetType);
             Func<bool> vsp = () => P.Ethernet.Type == 5;
-            g.Combo("VSP mode", new[] { "TCP", "UDP" }, zeroOne, () => P.Ethernet.VSPMode, v => P.Ethernet.VSPMode = (ushort)v, GlobalParameters.EthernetVSPMode, null, vsp);
+            g.Combo("VSP mode", new[] { "TCP", "UDP" }, ZeroOne, () => P.Ethernet.VSPMode, v => P.Ethernet.VSPMode = (ushort)v, GlobalParameters.EthernetVSPMode, null, vsp);
             g.Ip("VSP remote IP address", () => P.Ethernet.VSPRemoteIpAddress, v => P.Ethernet.VSPRemoteIpAddress = (uint)v, GlobalParameters.EthernetRemoteIpAddress, vsp);
             g.Num("VSP remote port", 0, 65535, () => P.Ethernet.VSPRemotePort, v => P.Ethernet.VSPRemotePort = (ushort)v, GlobalParameters.EthernetRemotePort, null, vsp);
 
-            g = protocol;
+            g = AddPage("Protocol");
             g.Combo("Protocol", protocolNames, protocolValues, () => Pr.Type, v => Pr.Type = (ushort)v, GlobalParameters.Protocol);
             g.Address("To address", () => Pr.TransparentToAddress, v => Pr.TransparentToAddress = (ushort)v, GlobalParameters.TransparentToAddress, Is(EProtocol.Transparent));
-            g.Combo("Mode", new[] { "Length", "ETX" }, zeroOne, () => Pr.UniversalMode, v => Pr.UniversalMode = (ushort)v, GlobalParameters.UniversalMode, null, Is(EProtocol.Universal));
+            g.Combo("Mode", new[] { "Length", "ETX" }, ZeroOne, () => Pr.UniversalMode, v => Pr.UniversalMode = (ushort)v, GlobalParameters.UniversalMode, null, Is(EProtocol.Universal));
             g.Combo("Address size", new[] { "8 bit", "16 bit" }, new long[] { 8, 16 }, () => Pr.UniversalSize, v => Pr.UniversalSize = (ushort)v, GlobalParameters.UniversalSize, null, Is(EProtocol.Universal));
             g.Num("Address position", 1, 2000, () => Pr.UniversalPosition, v => Pr.UniversalPosition = (ushort)v, GlobalParameters.UniversalPosition, null, Is(EProtocol.Universal));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.IEC_870_5_101Mode, v => Pr.IEC_870_5_101Mode = (ushort)v, GlobalParameters.IEC_870_5_101Mode, null, Is(EProtocol.IEC_870_5_101));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.IEC_870_5_101Mode, v => Pr.IEC_870_5_101Mode = (ushort)v, GlobalParameters.IEC_870_5_101Mode, null, Is(EProtocol.IEC_870_5_101));
             g.Combo("Address size", new[] { "8 bit", "16 bit" }, new long[] { 8, 16 }, () => Pr.IEC_870_5_101Size, v => Pr.IEC_870_5_101Size = (ushort)v, GlobalParameters.IEC_870_5_101Size, null, Is(EProtocol.IEC_870_5_101));
-            g.Combo("Priority", new[] { "Low", "High" }, zeroOne, () => Pr.Siemens_3964RPriority, v => Pr.Siemens_3964RPriority = (ushort)v, GlobalParameters.Siemens_3964RPriority, null, Is(EProtocol.Siemens_3964R));
+            g.Combo("Priority", new[] { "Low", "High" }, ZeroOne, () => Pr.Siemens_3964RPriority, v => Pr.Siemens_3964RPriority = (ushort)v, GlobalParameters.Siemens_3964RPriority, null, Is(EProtocol.Siemens_3964R));
             g.Num("Repeats", 0, 5, () => Pr.Siemens_3964RRepeats, v => Pr.Siemens_3964RRepeats = (ushort)v, GlobalParameters.Siemens_3964RRepeats, null, Is(EProtocol.Siemens_3964R));
             g.Num("Time-out [ms]", 100, 1000, () => Pr.Siemens_3964RTimeOut, v => Pr.Siemens_3964RTimeOut = (ushort)v, GlobalParameters.Siemens_3964RTimeOut, null, Is(EProtocol.Siemens_3964R));
-            g.Combo("Check sum", new[] { "BCC", "CRC" }, zeroOne, () => Pr.Allen_Bradley_DF1CheckSum, v => Pr.Allen_Bradley_DF1CheckSum = (ushort)v, GlobalParameters.Allen_Bradley_DF1CheckSum, null, Is(EProtocol.Allen_Bradley_DF1));
+            g.Combo("Check sum", new[] { "BCC", "CRC" }, ZeroOne, () => Pr.Allen_Bradley_DF1CheckSum, v => Pr.Allen_Bradley_DF1CheckSum = (ushort)v, GlobalParameters.Allen_Bradley_DF1CheckSum, null, Is(EProtocol.Allen_Bradley_DF1));
             g.Num("Repeats", 0, 5, () => Pr.Allen_Bradley_DF1Repeats, v => Pr.Allen_Bradley_DF1Repeats = (ushort)v, GlobalParameters.Allen_Bradley_DF1Repeats, null, Is(EProtocol.Allen_Bradley_DF1));
             g.Num("Time-out [ms]", 1, 2000, () => Pr.Allen_Bradley_DF1TimeOut, v => Pr.Allen_Bradley_DF1TimeOut = (ushort)v, GlobalParameters.Allen_Bradley_DF1TimeOut, null, Is(EProtocol.Allen_Bradley_DF1));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.ComliMode, v => Pr.ComliMode = (ushort)v, GlobalParameters.ComliMode, null, Is(EProtocol.COMLI_Tesmec));
-            g.Combo("Intercharacter", new[] { "Off", "On" }, zeroOne, () => Pr.ComliIntercharacter, v => Pr.ComliIntercharacter = (ushort)v, GlobalParameters.ComliIntercharacter, null, Is(EProtocol.COMLI_Tesmec));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.ComliMode, v => Pr.ComliMode = (ushort)v, GlobalParameters.ComliMode, null, Is(EProtocol.COMLI_Tesmec));
+            g.Combo("Intercharacter", new[] { "Off", "On" }, ZeroOne, () => Pr.ComliIntercharacter, v => Pr.ComliIntercharacter = (ushort)v, GlobalParameters.ComliIntercharacter, null, Is(EProtocol.COMLI_Tesmec));
             g.Num("Link time-out [ms]", 1, 32767, () => Pr.ComliLinkTimeOut, v => Pr.ComliLinkTimeOut = (ushort)v, GlobalParameters.ComliLinkTimeOut, null, Is(EProtocol.COMLI_Tesmec));
             g.Num("TC time-out [ms]", 0, 5000, () => Pr.ComliTcTimeOut, v => Pr.ComliTcTimeOut = (ushort)v, GlobalParameters.ComliTcTimeOut, null, Is(EProtocol.COMLI_Tesmec));
             g.Num("Server address", 0, 65535, () => Pr.ComliServerAddress, v => Pr.ComliServerAddress = (ushort)v, GlobalParameters.ComliServerAddress, null, Is(EProtocol.COMLI_Tesmec));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.Sinaut_ST7Mode, v => Pr.Sinaut_ST7Mode = (ushort)v, GlobalParameters.Sinaut_ST7Mode, null, Is(EProtocol.SINAUT_ST7));
-            g.Combo("Transmission mode", new[] { "RTU", "ASCII" }, zeroOne, () => Pr.ModbusTransmissionMode, v => Pr.ModbusTransmissionMode = (ushort)v, GlobalParameters.ModbusTransmissionMode, null, Is(EProtocol.MODBUS));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.ModbusMode, v => Pr.ModbusMode = (ushort)v, GlobalParameters.ModbusMode, null, Is(EProtocol.MODBUS));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.BIISMode, v => Pr.BIISMode = (ushort)v, GlobalParameters.BIISMode, null, Is(EProtocol.BIIS));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.Sinaut_ST7Mode, v => Pr.Sinaut_ST7Mode = (ushort)v, GlobalParameters.Sinaut_ST7Mode, null, Is(EProtocol.SINAUT_ST7));
+            g.Combo("Transmission mode", new[] { "RTU", "ASCII" }, ZeroOne, () => Pr.ModbusTransmissionMode, v => Pr.ModbusTransmissionMode = (ushort)v, GlobalParameters.ModbusTransmissionMode, null, Is(EProtocol.MODBUS));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.ModbusMode, v => Pr.ModbusMode = (ushort)v, GlobalParameters.ModbusMode, null, Is(EProtocol.MODBUS));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.BIISMode, v => Pr.BIISMode = (ushort)v, GlobalParameters.BIISMode, null, Is(EProtocol.BIIS));
             g.Num("Time-out [ms]", 0, 5000, () => Pr.BIISTimeOut, v => Pr.BIISTimeOut = (ushort)v, GlobalParameters.BIISTimeOut, null, Is(EProtocol.BIIS));
             g.Address("To address", () => Pr.Topcon_gsmToAddress, v => Pr.Topcon_gsmToAddress = (ushort)v, GlobalParameters.Topcon_gsmToAddress, Is(EProtocol.Topcon_GSM));
-            g.Combo("Mode", masterSlave, zeroOne, () => Pr.MiniNetMode, v => Pr.MiniNetMode = (ushort)v, GlobalParameters.MiniNetMode, null, Is(EProtocol.MiniNet));
+            g.Combo("Mode", masterSlave, ZeroOne, () => Pr.MiniNetMode, v => Pr.MiniNetMode = (ushort)v, GlobalParameters.MiniNetMode, null, Is(EProtocol.MiniNet));
 
-            connections.Count = () => A.Connections.Length;
-            connections.Item = i => new[] { Services.AddressToString(A.Connections[i].Address, true), A.Connections[i].Metrics.ToString() };
-            connections.AddRecord = () => EditConnection(-1, new ushort[] { 0, 1 });
-            connections.EditRecord = i => EditConnection(i, new[] { A.Connections[i].Address, A.Connections[i].Metrics });
-            connections.DeleteRecord = i => A.Connections.RemoveAt(i);
-
-            retranslations.Count = () => A.Retranslations.Length;
-            retranslations.Item = i => { SP.SetRetranslations.SetRetranslation r = A.Retranslations[i]; return new[] { Services.AddressToString(r.Address1, true), Services.AddressToString(r.Address2, true), r.Metrics1.ToString(), r.Metrics2.ToString() }; };
-            retranslations.AddRecord = () => EditRetranslation(-1, new ushort[] { 0, 0, 1, 1 });
-            retranslations.EditRecord = i => { SP.SetRetranslations.SetRetranslation r = A.Retranslations[i]; return EditRetranslation(i, new[] { r.Address1, r.Address2, r.Metrics1, r.Metrics2 }); };
-            retranslations.DeleteRecord = i => A.Retranslations.RemoveAt(i);
-
-            serialNats.Count = () => A.SerialNats.Length;
-            serialNats.Item = i => new[] { A.SerialNats[i].Device.ToString(), Services.AddressToString(A.SerialNats[i].Address, true) };
-            serialNats.AddRecord = () => EditSerialNat(-1);
-            serialNats.EditRecord = EditSerialNat;
-            serialNats.DeleteRecord = i => A.SerialNats.RemoveAt(i);
-
-            ethernetNats.Count = () => A.EthernetNats.Length;
-            ethernetNats.Item = i => new[] { IpAddressBox.IpAddressMSBToString(A.EthernetNats[i].IpAddress, false), Services.AddressToString(A.EthernetNats[i].Address, true) };
-            ethernetNats.AddRecord = () => EditEthernetNat(-1);
-            ethernetNats.EditRecord = EditEthernetNat;
-            ethernetNats.DeleteRecord = i => A.EthernetNats.RemoveAt(i);
-
-            grid.Edited += Edited;
-            protocol.Edited += Edited;
-            foreach (ParamTable t in new[] { connections, retranslations, serialNats, ethernetNats }) t.Edited += Edited;
-            foreach (Control c in new Control[] { grid, protocol, connections, retranslations, serialNats, ethernetNats })
-            {
-                TabPage page = new TabPage { AutoScroll = true };
-                page.Controls.Add(c);
-                tabs.TabPages.Add(page);
-            }
-            Controls.Add(tabs);
+            AddTables(() => A.Connections, () => A.Retranslations, () => A.SerialNats, () => A.EthernetNats);
             LanguageRefresh();
-        }
-
-        internal static string[] PowerNames = { "0.01 W", "0.05 W", "0.1 W", "0.25 W", "0.5 W", "1 W", "2 W", "3 W", "4 W", "5 W" };
-        internal static string[] SquelchNames = { "-118 dBm", "-115 dBm", "-112 dBm", "-110 dBm", "-108 dBm", "-106 dBm", "-104 dBm", "-102 dBm", "-100 dBm", "-98 dBm", "-96 dBm", "-94 dBm", "-92 dBm", "-90 dBm", "-88 dBm" };
-
-        internal static long[] Range(long from, long to)
-        {
-            long[] r = new long[to - from + 1];
-            for (int i = 0; i < r.Length; i++) r[i] = from + i;
-            return r;
         }
 
         private static Func<bool> Is(EProtocol p)
@@ -177,114 +125,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
         }
 
         /// <summary>
-        /// Password rows shared in form by both generations: "Password" is the one the program logs in
-        /// with (OldPassword), "New password" the one the next write sets. While both are equal,
-        /// editing the first moves the second with it, so a write does not change the password.
-        /// </summary>
-        private static void PasswordRows(ParamGrid g)
-        {
-            g.TextRow("Password", 4, () => Encoding.ASCII.GetString(M.OldPassword), v =>
-            {
-                if (v.Length != 4) return;
-                bool same = Encoding.ASCII.GetString(M.NewPassword) == Encoding.ASCII.GetString(M.OldPassword);
-                M.OldPassword = Encoding.ASCII.GetBytes(v);
-                if (same) M.NewPassword = Encoding.ASCII.GetBytes(v);
-            });
-            g.TextRow("New password", 4, () => Encoding.ASCII.GetString(M.NewPassword), v => { if (v.Length == 4) M.NewPassword = Encoding.ASCII.GetBytes(v); });
-        }
-
-        private static bool EditConnection(int index, ushort[] v)
-        {
-            v = ParamTable.Ask(index < 0 ? "Add connection" : "Edit connection", new[] { "Address", "Metrics" }, new[] { true, false }, new decimal[] { 0, 1 }, v);
-            if (v == null) return false;
-            if (index < 0) A.Connections.Add(v[0], v[1]);
-            else A.Connections.Edit(index, v[0], v[1]);
-            return true;
-        }
-
-        private static bool EditRetranslation(int index, ushort[] v)
-        {
-            v = ParamTable.Ask(index < 0 ? "Add retranslation" : "Edit retranslation", new[] { "Address 1", "Address 2", "Metrics 1", "Metrics 2" }, new[] { true, true, false, false }, new decimal[] { 0, 0, 1, 1 }, v);
-            if (v == null) return false;
-            if (index < 0) A.Retranslations.Add(v[0], v[1], v[2], v[3]);
-            else A.Retranslations.Edit(index, v[0], v[1], v[2], v[3]);
-            return true;
-        }
-
-        private static bool EditSerialNat(int index)
-        {
-            using (DialogSerialNat d = new DialogSerialNat(ParamGrid.T(index < 0 ? "Add" : "Edit")))
-            {
-                if (index >= 0)
-                {
-                    d.Device = A.SerialNats[index].Device;
-                    d.Address = A.SerialNats[index].Address;
-                }
-                if (d.ShowDialog() != DialogResult.OK) return false;
-                if (index < 0) A.SerialNats.Add(d.Device, d.Address);
-                else A.SerialNats.Edit(index, d.Device, d.Address);
-                return true;
-            }
-        }
-
-        private static bool EditEthernetNat(int index)
-        {
-            using (DialogEthernetNat d = new DialogEthernetNat(ParamGrid.T(index < 0 ? "Add" : "Edit")))
-            {
-                if (index >= 0)
-                {
-                    d.IPaddress = A.EthernetNats[index].IpAddress;
-                    d.Address = A.EthernetNats[index].Address;
-                }
-                if (d.ShowDialog() != DialogResult.OK) return false;
-                if (index < 0) A.EthernetNats.Add(d.IPaddress, d.Address);
-                else A.EthernetNats.Edit(index, d.IPaddress, d.Address);
-                return true;
-            }
-        }
-
-        private void Edited(object sender, EventArgs e)
-        {
-            // An address already taken by another modem is shown marked and not applied.
-            if (sender == myAddress && myAddress.Used) return;
-            RMC.Active.Changed = true;
-            if (sender == myAddress)
-            {
-                RMC.Active.TabIndex = M.RM_ID;
-                RMC.IdentityChange();
-            }
-            if (sender == connections || sender == retranslations || sender == myAddress) RMC.RefreshRoutes();
-            RMC.Refresh();
-        }
-
-        public override void Refresh()
-        {
-            if (RMC.Active != null && RMC.Active.RadioModem is DR400Av2)
-            {
-                myAddress.AlredyUsed = RMC.AlredyUsed(M.RM_ID);
-                grid.RefreshValues();
-                protocol.RefreshValues();
-                foreach (ParamTable t in new[] { connections, retranslations, serialNats, ethernetNats }) t.RefreshValues();
-            }
-            base.Refresh();
-        }
-
-        public void LanguageRefresh()
-        {
-            string[] pages = { "Parameters", "Protocol", "Connections", "Retranslations", "Serial NAT", "Ethernet NAT" };
-            for (int i = 0; i < pages.Length; i++) tabs.TabPages[i].Text = ParamGrid.T(pages[i]);
-            grid.LanguageRefresh();
-            protocol.LanguageRefresh();
-            foreach (ParamTable t in new[] { connections, retranslations, serialNats, ethernetNats }) t.LanguageRefresh();
-        }
-
-        /// <summary>
         /// Checks the active DR400Av2's parameters against the unit's Info (read just before a
         /// write): null when the unit supports them, otherwise the setting ([0]) and the firmware
         /// version that supports it ([1]), which the caller joins around MB_Text_isff. The VSP
-        /// Ethernet type exists only in the V3 parameter block (firmware 2.1.3 taken as the first
-        /// with it); the protocols the library's older
-        /// Range.Type list lacks (DNP3, IEC 870-5-103/104, MiniNet) need firmware 2.1.0.
+        /// Ethernet type exists only in the V3 parameter block (firmware 2.1.3 taken as the first with
+        /// it); the protocols the library's older Range.Type list lacks (DNP3, IEC 870-5-103/104,
+        /// MiniNet) need firmware 2.1.0.
         /// </summary>
         public static string[] CheckParameters()
         {
