@@ -214,7 +214,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
                 // The settings are snapshotted before the link check. If the active modem is not a
                 // DR400, the cast throws, and the catch turns that into a false return.
-                retja = ((RadioModem.DR400)Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Modem.ToArray();
+                retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Modem.ToArray();
 
                 if (Services.ServiceName == "ETH")
                 {
@@ -263,7 +263,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     toolStripProgressBar.PerformStep();
                     // The channel is serialized again on every pass from the active modem, so
                     // edits made during the loop can reach later channels.
-                    retja = ((RadioModem.DR400)Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1.Channels[i].ToArray();
+                    retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1.Channels[i].ToArray();
 
                     // Channels before i have already been sent by this point. Returning false here
                     // or below leaves the modem with a mix of new and old channels.
@@ -323,7 +323,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                 for (int i = 0; i < 16; i++)
                 {
                     toolStripProgressBar.PerformStep();
-                    retja = ((RadioModem.DR400)Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2.Channels[i].ToArray();
+                    retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2.Channels[i].ToArray();
 
                     if (Services.ServiceName == "ETH")
                     {

@@ -52,10 +52,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 progressBar1.PerformStep();
                 // The service is checked inside the loop, before each channel, so reading stops as
                 // soon as the link is a network connection.
-                if (DR400A_v0.Services.ServiceName == "ETH")
+                if (Services.ServiceName == "ETH")
                 {
-                    DR400A_v0.ControlMessages.Message = (rema.GetString("MB_Text_ive"));
-                    DR400A_v0.ControlMessages.MessageError();
+                    ControlMessages.Message = (rema.GetString("MB_Text_ive"));
+                    ControlMessages.MessageError();
                     // Every early exit turns the buttons back on but leaves the progress bar
                     // visible.
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
@@ -63,15 +63,15 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 }
                 // A new serial link is opened for every channel; a null reply means the read
                 // failed and the whole read is abandoned.
-                temp = new EVDEFEN.RadioModem.DR400.Service.SerialLocal(DR400A_v0.Services.ServiceName).ReadRadioV1Channel(i);
+                temp = new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV1Channel(i);
                 if (temp != null)
                 {
                     temp.CopyTo(temp2, i * 14);
                 }
                 else
                 {
-                    DR400A_v0.ControlMessages.Message = (rema.GetString("MB_Text_cf"));
-                    DR400A_v0.ControlMessages.MessageError();
+                    ControlMessages.Message = (rema.GetString("MB_Text_cf"));
+                    ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;
                 }
@@ -106,10 +106,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 progressBar1.PerformStep();
 
                 temp = srv1.Channels[i].ToArray();
-                if (DR400A_v0.Services.ServiceName == "ETH")
+                if (Services.ServiceName == "ETH")
                 {
-                    DR400A_v0.ControlMessages.Message = (rema.GetString("MB_Text_ive"));
-                    DR400A_v0.ControlMessages.MessageError();
+                    ControlMessages.Message = (rema.GetString("MB_Text_ive"));
+                    ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;
                 }
@@ -117,18 +117,18 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 // already written stay on the device.
                 if (temp != null)
                 {
-                    if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(DR400A_v0.Services.ServiceName).WriteRadioV1Channel(i, temp))
+                    if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV1Channel(i, temp))
                     {
-                        DR400A_v0.ControlMessages.Message = (rema.GetString("MB_Text_cf"));
-                        DR400A_v0.ControlMessages.MessageError();
+                        ControlMessages.Message = (rema.GetString("MB_Text_cf"));
+                        ControlMessages.MessageError();
                         button1.Enabled = button2.Enabled = button3.Enabled = true;
                         return;
                     }
                 }
                 else
                 {
-                    DR400A_v0.ControlMessages.Message = (rema.GetString("MB_Text_irtf"));
-                    DR400A_v0.ControlMessages.MessageError();
+                    ControlMessages.Message = (rema.GetString("MB_Text_irtf"));
+                    ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;
                 }

@@ -43,37 +43,37 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 // If the combo box starts with no selection (SelectedIndex -1) and the stored
                 // value matches none of these cases, it stays blank. After an earlier redraw it
                 // keeps what that redraw set instead.
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower16.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower16.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower16.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower16.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower16.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower16.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower16.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower16.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower16.SelectedIndex = 8;
                     break;
                 // Index 9 is the highest power index set. A combo box with fewer than ten items
                 // throws here only when a channel actually holds TxPowerLevel_10, so a short list
                 // goes unnoticed until such a value is read.
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower16.SelectedIndex = 9;
                     break;
             }
@@ -84,52 +84,52 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // An unlisted value leaves the old selection, as with power.
             switch (srv2.Channels[0].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch16.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch16.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch16.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch16.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch16.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch16.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch16.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch16.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch16.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch16.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch16.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch16.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch16.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch16.SelectedIndex = 13;
                     break;
                 // Index 14 is the highest squelch index. As with the power list, a combo box
                 // shorter than fifteen items fails only when a channel holds
                 // RxSquelchLevel_12800uV.
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch16.SelectedIndex = 14;
                     break;
             }
@@ -147,10 +147,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // matching item in each AF combo box.
             switch (srv2.Channels[0].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter16.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter16.SelectedIndex = 1;
                     break;
             }
@@ -163,13 +163,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 // Setting SelectedIndex to the index it already has raises no
                 // SelectedIndexChanged. Redrawing unchanged data therefore fires no combo box
                 // events; only changed fields do.
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter16.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter16.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter16.SelectedIndex = 2;
                     break;
             }
@@ -184,83 +184,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Same power rule as above: TxPowerLevel_4 gives index 3, the fourth item.
             switch (srv2.Channels[1].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower17.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower17.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower17.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower17.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower17.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower17.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower17.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower17.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower17.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower17.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_200uV gives index 5, the sixth item, as in every channel.
             switch (srv2.Channels[1].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch17.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch17.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch17.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch17.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch17.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch17.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch17.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch17.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch17.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch17.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch17.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch17.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch17.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch17.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch17.SelectedIndex = 14;
                     break;
             }
@@ -272,22 +272,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[1].RunDownSqulch;
             switch (srv2.Channels[1].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter17.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter17.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[1].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter17.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter17.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter17.SelectedIndex = 2;
                     break;
             }
@@ -301,83 +301,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // TxPowerLevel_2 gives index 1, the level number minus one.
             switch (srv2.Channels[2].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower18.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower18.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower18.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower18.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower18.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower18.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower18.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower18.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower18.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower18.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_1250uV gives index 9, the tenth of fifteen items.
             switch (srv2.Channels[2].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch18.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch18.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch18.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch18.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch18.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch18.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch18.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch18.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch18.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch18.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch18.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch18.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch18.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch18.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch18.SelectedIndex = 14;
                     break;
             }
@@ -387,10 +387,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[2].RunDownSqulch;
             switch (srv2.Channels[2].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter18.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter18.SelectedIndex = 1;
                     break;
             }
@@ -398,13 +398,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // least three items.
             switch (srv2.Channels[2].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter18.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter18.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter18.SelectedIndex = 2;
                     break;
             }
@@ -416,34 +416,34 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[3].TxFrequency;
             switch (srv2.Channels[3].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower19.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower19.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower19.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower19.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower19.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower19.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower19.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower19.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower19.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower19.SelectedIndex = 9;
                     break;
             }
@@ -451,49 +451,49 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // numbers, only their order.
             switch (srv2.Channels[3].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch19.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch19.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch19.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch19.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch19.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch19.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch19.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch19.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch19.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch19.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch19.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch19.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch19.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch19.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch19.SelectedIndex = 14;
                     break;
             }
@@ -505,22 +505,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // box already showed.
             switch (srv2.Channels[3].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter19.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter19.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[3].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter19.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter19.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter19.SelectedIndex = 2;
                     break;
             }
@@ -532,83 +532,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[4].TxFrequency;
             switch (srv2.Channels[4].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower20.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower20.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower20.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower20.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower20.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower20.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower20.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower20.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower20.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower20.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_5000uV gives index 12, three steps below the last.
             switch (srv2.Channels[4].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch20.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch20.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch20.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch20.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch20.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch20.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch20.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch20.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch20.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch20.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch20.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch20.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch20.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch20.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch20.SelectedIndex = 14;
                     break;
             }
@@ -620,23 +620,23 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[4].RunDownSqulch;
             switch (srv2.Channels[4].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter20.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter20.SelectedIndex = 1;
                     break;
             }
             // IfFilterBandWidth_20 gives index 1, between the 25 and 12 entries.
             switch (srv2.Channels[4].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter20.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter20.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter20.SelectedIndex = 2;
                     break;
             }
@@ -649,83 +649,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[5].TxFrequency;
             switch (srv2.Channels[5].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower21.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower21.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower21.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower21.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower21.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower21.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower21.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower21.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower21.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower21.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_32uV gives index 1, the second item.
             switch (srv2.Channels[5].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch21.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch21.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch21.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch21.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch21.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch21.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch21.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch21.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch21.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch21.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch21.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch21.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch21.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch21.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch21.SelectedIndex = 14;
                     break;
             }
@@ -735,22 +735,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[5].RunDownSqulch;
             switch (srv2.Channels[5].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter21.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter21.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[5].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter21.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter21.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter21.SelectedIndex = 2;
                     break;
             }
@@ -764,83 +764,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // TxPowerLevel_9 gives index 8, one below the highest.
             switch (srv2.Channels[6].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower22.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower22.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower22.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower22.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower22.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower22.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower22.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower22.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower22.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower22.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_320uV gives index 6.
             switch (srv2.Channels[6].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch22.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch22.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch22.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch22.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch22.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch22.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch22.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch22.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch22.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch22.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch22.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch22.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch22.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch22.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch22.SelectedIndex = 14;
                     break;
             }
@@ -850,22 +850,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[6].RunDownSqulch;
             switch (srv2.Channels[6].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter22.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter22.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[6].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter22.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter22.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter22.SelectedIndex = 2;
                     break;
             }
@@ -877,83 +877,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[7].TxFrequency;
             switch (srv2.Channels[7].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower23.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower23.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower23.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower23.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower23.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower23.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower23.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower23.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower23.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower23.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_7900uV gives index 13, one below the last.
             switch (srv2.Channels[7].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch23.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch23.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch23.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch23.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch23.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch23.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch23.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch23.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch23.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch23.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch23.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch23.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch23.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch23.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch23.SelectedIndex = 14;
                     break;
             }
@@ -963,22 +963,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[7].RunDownSqulch;
             switch (srv2.Channels[7].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter23.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter23.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[7].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter23.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter23.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter23.SelectedIndex = 2;
                     break;
             }
@@ -991,83 +991,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[8].TxFrequency;
             switch (srv2.Channels[8].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower24.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower24.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower24.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower24.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower24.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower24.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower24.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower24.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower24.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower24.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_2000uV gives index 10.
             switch (srv2.Channels[8].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch24.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch24.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch24.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch24.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch24.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch24.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch24.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch24.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch24.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch24.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch24.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch24.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch24.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch24.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch24.SelectedIndex = 14;
                     break;
             }
@@ -1078,23 +1078,23 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[8].RunDownSqulch;
             switch (srv2.Channels[8].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter24.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter24.SelectedIndex = 1;
                     break;
             }
             // The IF mapping here is the same descending order as for channel 0: 25, 20, 12.
             switch (srv2.Channels[8].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter24.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter24.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter24.SelectedIndex = 2;
                     break;
             }
@@ -1105,83 +1105,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[9].TxFrequency;
             switch (srv2.Channels[9].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower25.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower25.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower25.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower25.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower25.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower25.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower25.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower25.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower25.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower25.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_130uV gives index 4.
             switch (srv2.Channels[9].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch25.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch25.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch25.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch25.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch25.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch25.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch25.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch25.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch25.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch25.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch25.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch25.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch25.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch25.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch25.SelectedIndex = 14;
                     break;
             }
@@ -1191,22 +1191,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[9].RunDownSqulch;
             switch (srv2.Channels[9].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter25.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter25.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[9].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter25.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter25.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter25.SelectedIndex = 2;
                     break;
             }
@@ -1217,83 +1217,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[10].TxFrequency;
             switch (srv2.Channels[10].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower26.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower26.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower26.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower26.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower26.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower26.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower26.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower26.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower26.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower26.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_500uV gives index 7, the middle of the fifteen items.
             switch (srv2.Channels[10].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch26.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch26.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch26.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch26.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch26.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch26.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch26.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch26.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch26.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch26.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch26.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch26.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch26.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch26.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch26.SelectedIndex = 14;
                     break;
             }
@@ -1304,22 +1304,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // AfFilter_IN3002000DOWN gives index 1; each AF combo box needs at least two items.
             switch (srv2.Channels[10].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter26.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter26.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[10].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter26.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter26.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter26.SelectedIndex = 2;
                     break;
             }
@@ -1330,83 +1330,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[11].TxFrequency;
             switch (srv2.Channels[11].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower27.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower27.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower27.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower27.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower27.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower27.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower27.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower27.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower27.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower27.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_3200uV gives index 11.
             switch (srv2.Channels[11].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch27.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch27.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch27.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch27.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch27.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch27.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch27.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch27.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch27.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch27.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch27.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch27.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch27.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch27.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch27.SelectedIndex = 14;
                     break;
             }
@@ -1416,22 +1416,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[11].RunDownSqulch;
             switch (srv2.Channels[11].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter27.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter27.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[11].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter27.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter27.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter27.SelectedIndex = 2;
                     break;
             }
@@ -1442,83 +1442,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[12].TxFrequency;
             switch (srv2.Channels[12].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower28.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower28.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower28.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower28.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower28.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower28.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower28.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower28.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower28.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower28.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_50uV gives index 2.
             switch (srv2.Channels[12].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch28.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch28.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch28.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch28.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch28.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch28.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch28.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch28.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch28.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch28.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch28.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch28.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch28.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch28.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch28.SelectedIndex = 14;
                     break;
             }
@@ -1528,23 +1528,23 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[12].RunDownSqulch;
             switch (srv2.Channels[12].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter28.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter28.SelectedIndex = 1;
                     break;
             }
             // IfFilterBandWidth_25 gives index 0, the first item.
             switch (srv2.Channels[12].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter28.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter28.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter28.SelectedIndex = 2;
                     break;
             }
@@ -1555,83 +1555,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[13].TxFrequency;
             switch (srv2.Channels[13].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower29.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower29.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower29.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower29.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower29.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower29.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower29.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower29.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower29.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower29.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_790uV gives index 8.
             switch (srv2.Channels[13].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch29.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch29.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch29.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch29.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch29.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch29.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch29.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch29.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch29.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch29.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch29.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch29.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch29.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch29.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch29.SelectedIndex = 14;
                     break;
             }
@@ -1642,22 +1642,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[13].RunDownSqulch;
             switch (srv2.Channels[13].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter29.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter29.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[13].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter29.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter29.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter29.SelectedIndex = 2;
                     break;
             }
@@ -1668,83 +1668,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[14].TxFrequency;
             switch (srv2.Channels[14].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower30.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower30.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower30.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower30.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower30.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower30.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower30.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower30.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower30.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower30.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_20uV gives index 0, the first item.
             switch (srv2.Channels[14].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch30.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch30.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch30.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch30.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch30.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch30.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch30.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch30.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch30.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch30.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch30.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch30.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch30.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch30.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch30.SelectedIndex = 14;
                     break;
             }
@@ -1755,22 +1755,22 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // AfFilter_IN3001000DOWN gives index 0.
             switch (srv2.Channels[14].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter30.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter30.SelectedIndex = 1;
                     break;
             }
             switch (srv2.Channels[14].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter30.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter30.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter30.SelectedIndex = 2;
                     break;
             }
@@ -1782,83 +1782,83 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[15].TxFrequency;
             switch (srv2.Channels[15].Power)
             {
-                case TxPowerLevel.TxPowerLevel_1:
+                case 0:
                     comboBoxPower31.SelectedIndex = 0;
                     break;
-                case TxPowerLevel.TxPowerLevel_2:
+                case 1:
                     comboBoxPower31.SelectedIndex = 1;
                     break;
-                case TxPowerLevel.TxPowerLevel_3:
+                case 2:
                     comboBoxPower31.SelectedIndex = 2;
                     break;
-                case TxPowerLevel.TxPowerLevel_4:
+                case 3:
                     comboBoxPower31.SelectedIndex = 3;
                     break;
-                case TxPowerLevel.TxPowerLevel_5:
+                case 4:
                     comboBoxPower31.SelectedIndex = 4;
                     break;
-                case TxPowerLevel.TxPowerLevel_6:
+                case 5:
                     comboBoxPower31.SelectedIndex = 5;
                     break;
-                case TxPowerLevel.TxPowerLevel_7:
+                case 6:
                     comboBoxPower31.SelectedIndex = 6;
                     break;
-                case TxPowerLevel.TxPowerLevel_8:
+                case 7:
                     comboBoxPower31.SelectedIndex = 7;
                     break;
-                case TxPowerLevel.TxPowerLevel_9:
+                case 8:
                     comboBoxPower31.SelectedIndex = 8;
                     break;
-                case TxPowerLevel.TxPowerLevel_10:
+                case 9:
                     comboBoxPower31.SelectedIndex = 9;
                     break;
             }
             // RxSquelchLevel_12800uV gives index 14, the last item.
             switch (srv2.Channels[15].SquelchLevel)
             {
-                case RxSquelchLevel.RxSquelchLevel_20uV:
+                case 0:
                     comboBoxSquelch31.SelectedIndex = 0;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_32uV:
+                case 1:
                     comboBoxSquelch31.SelectedIndex = 1;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_50uV:
+                case 2:
                     comboBoxSquelch31.SelectedIndex = 2;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_80uV:
+                case 3:
                     comboBoxSquelch31.SelectedIndex = 3;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_130uV:
+                case 4:
                     comboBoxSquelch31.SelectedIndex = 4;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_200uV:
+                case 5:
                     comboBoxSquelch31.SelectedIndex = 5;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_320uV:
+                case 6:
                     comboBoxSquelch31.SelectedIndex = 6;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_500uV:
+                case 7:
                     comboBoxSquelch31.SelectedIndex = 7;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_790uV:
+                case 8:
                     comboBoxSquelch31.SelectedIndex = 8;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_1250uV:
+                case 9:
                     comboBoxSquelch31.SelectedIndex = 9;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_2000uV:
+                case 10:
                     comboBoxSquelch31.SelectedIndex = 10;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_3200uV:
+                case 11:
                     comboBoxSquelch31.SelectedIndex = 11;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_5000uV:
+                case 12:
                     comboBoxSquelch31.SelectedIndex = 12;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_7900uV:
+                case 13:
                     comboBoxSquelch31.SelectedIndex = 13;
                     break;
-                case RxSquelchLevel.RxSquelchLevel_12800uV:
+                case 14:
                     comboBoxSquelch31.SelectedIndex = 14;
                     break;
             }
@@ -1868,10 +1868,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[15].RunDownSqulch;
             switch (srv2.Channels[15].AfFilter)
             {
-                case AfFilter.AfFilter_IN3001000DOWN:
+                case 0:
                     comboBoxAfFilter31.SelectedIndex = 0;
                     break;
-                case AfFilter.AfFilter_IN3002000DOWN:
+                case 1:
                     comboBoxAfFilter31.SelectedIndex = 1;
                     break;
             }
@@ -1879,13 +1879,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // channels been copied to the screen.
             switch (srv2.Channels[15].IfFilter)
             {
-                case IfFilterBandWidth.IfFilterBandWidth_25:
+                case 0:
                     comboBoxIfFilter31.SelectedIndex = 0;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_20:
+                case 1:
                     comboBoxIfFilter31.SelectedIndex = 1;
                     break;
-                case IfFilterBandWidth.IfFilterBandWidth_12:
+                case 2:
                     comboBoxIfFilter31.SelectedIndex = 2;
                     break;
             }
