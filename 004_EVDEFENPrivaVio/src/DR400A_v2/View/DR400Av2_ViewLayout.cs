@@ -84,12 +84,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
         /// <summary>
         /// Reads from the modem the main form works on: the active modem through the connected one
         /// when they differ (remote), otherwise the connected modem itself (local); serial or
-        /// Ethernet as chosen for the service. Null on a refused step or an exception.
+        /// Ethernet as chosen for the service. Null on a refused step or an exception. Commands
+        /// that exist only locally pass null for the remote readers.
         /// </summary>
         public static byte[] Read(string what, Func<EthernetLocal, byte[]> ethernetLocal, Func<SerialLocal, byte[]> serialLocal,
                                   Func<EthernetRemote, byte[]> ethernetRemote, Func<SerialRemote, byte[]> serialRemote)
         {
-            bool remote = Services.CheckState() == Services.ServiceState.Remote;
+            bool remote = ethernetRemote != null && Services.CheckState() == Services.ServiceState.Remote;
             Trace.Write(Environment.NewLine + DateTime.Now.ToLongTimeString() + ": " + (remote ? "Remote read " : "Local read ") + what + ": ");
             try
             {
