@@ -364,8 +364,8 @@ namespace EVDEFEN.PrivaVio
       this.RightToolStripPanel = new ToolStripPanel { Name = "RightToolStripPanel", Dock = DockStyle.Right, Orientation = Orientation.Vertical };
       this.TopToolStripPanel.SuspendLayout();
       this.BottomToolStripPanel.SuspendLayout();
-      this.TopToolStripPanel.Controls.Add(this.toolStrip1);
       this.TopToolStripPanel.Controls.Add(this.menuStrip1);
+      this.TopToolStripPanel.Controls.Add(this.toolStrip1);
       this.BottomToolStripPanel.Controls.Add(this.statusStrip1);
 
       this.SuspendLayout();
