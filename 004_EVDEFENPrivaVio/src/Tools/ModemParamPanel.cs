@@ -17,7 +17,7 @@ namespace EVDEFEN.PrivaVio.Tools
     /// </summary>
     public abstract class ModemParamPanel : UserControl
     {
-        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill, Multiline = true };
         private readonly List<string> pageKeys = new List<string>();
         private readonly List<ParamGrid> grids = new List<ParamGrid>();
         private readonly List<ParamTable> tables = new List<ParamTable>();

@@ -33,7 +33,6 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.Tools
             g.Num("Max. message length", 0, 65535, () => P.Modem.MaxMessLength, v => P.Modem.MaxMessLength = (ushort)v, GlobalParameters.SynchronisationPeriod);
             g.Num("Repeats", 0, 5, () => P.Modem.Repeat, v => P.Modem.Repeat = (ushort)v, GlobalParameters.Repeats);
 
-            g.Header("Protocol");
             // Transparent and Universal are the model's EProtocolType; 4 and 5 are the codes the
             // conversion to DR400Av2 carries over (Range.Type: JohnsonDx, AmitApe).
             g.Combo("Protocol", new[] { "Transparent", "Universal", "Johnson DX", "AMIT APE" }, new long[] { 1, 2, 4, 5 }, () => P.Protocol.Type, v => P.Protocol.Type = (ushort)v, GlobalParameters.Protocol);
