@@ -46,7 +46,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
             for (int i = 0; i < rows.GetLength(0); i++)
             {
                 table.Controls.Add(new Label { Text = (string)rows[i, 0], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
-                table.Controls.Add(new TextBox { Name = "textBox" + i, Text = string.Format("{0:F2}", rows[i, 1]), ReadOnly = true, Width = 80, TextAlign = HorizontalAlignment.Right }, 1, i);
+                table.Controls.Add(new TextBox { Name = "textBox" + i, Text = string.Format("{0:F2}", rows[i, 1]), ReadOnly = true, TabStop = false, Width = 80, TextAlign = HorizontalAlignment.Right }, 1, i);
                 table.Controls.Add(new Label { Text = (string)rows[i, 2], AutoSize = true, Anchor = AnchorStyles.Left }, 2, i);
             }
             Button close = new Button { Text = "Close", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Right };

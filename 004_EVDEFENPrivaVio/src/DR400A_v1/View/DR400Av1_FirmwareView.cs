@@ -35,26 +35,30 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         {
             using (OpenFileDialog ofd = new OpenFileDialog { Title = "Open firmware", Filter = "Firmware files (*.bin)|*.bin|All files (*.*)|*.*" })
             {
-                if (ofd.ShowDialog(this) != DialogResult.OK) return;
-                try
-                {
-                    this.firmware = new DR400Av2.Service.SerialLocal.Firmware(Services.ServiceName, ofd.FileName);
-                    this.firmware.UploadTick += this.firmware_UploadTick;
-                    this.firmware.EndUpload += this.firmware_EndUpload;
-                }
-                catch (Exception ex)
-                {
-                    this.firmware = null;
-                    this.labelStatus.Text = "The file cannot be read: " + ex.Message;
-                }
-                this.textFile.Text = ofd.FileName;
-                bool ok = this.firmware != null && this.firmware.FileVerify;
-                this.labelVersion.Text = this.firmware == null ? "" : string.Format("Version {0}, {1} bytes", this.firmware.FileVersion, this.firmware.FileSize);
-                if (this.firmware != null) this.labelStatus.Text = ok ? "Ready to upload." : "This is not a valid firmware file (version 2.0.8 or newer).";
-                this.buttonUpload.Enabled = ok;
-                this.progressBar1.Value = 0;
-                this.progressBar1.Maximum = ok ? Math.Max(1, this.firmware.FileSize) : 1;
+                if (ofd.ShowDialog(this) == DialogResult.OK) this.LoadFile(ofd.FileName);
             }
+        }
+
+        private void LoadFile(string fileName)
+        {
+            this.textFile.Text = fileName;
+            try
+            {
+                this.firmware = new DR400Av2.Service.SerialLocal.Firmware(Services.ServiceName, fileName);
+                this.firmware.UploadTick += this.firmware_UploadTick;
+                this.firmware.EndUpload += this.firmware_EndUpload;
+            }
+            catch (Exception ex)
+            {
+                this.firmware = null;
+                this.labelStatus.Text = "The file cannot be read: " + ex.Message;
+            }
+            bool ok = this.firmware != null && this.firmware.FileVerify;
+            this.labelVersion.Text = this.firmware == null ? "" : string.Format("Version {0}, {1} bytes", this.firmware.FileVersion, this.firmware.FileSize);
+            if (this.firmware != null) this.labelStatus.Text = ok ? "Ready to upload." : "This is not a valid firmware file (version 2.0.8 or newer).";
+            this.buttonUpload.Enabled = ok;
+            this.progressBar1.Value = 0;
+            this.progressBar1.Maximum = ok ? Math.Max(1, this.firmware.FileSize) : 1;
         }
 
         private void buttonUpload_Click(object sender, EventArgs e)

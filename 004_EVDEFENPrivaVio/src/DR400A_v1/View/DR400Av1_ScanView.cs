@@ -38,18 +38,18 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         {
             Rectangle area = this.panelChart.ClientRectangle;
             e.Graphics.Clear(Color.White);
-            for (int db = -100; db < 0; db += 20)
-            {
-                int y = area.Bottom - (db + 120) * area.Height / 120;
-                e.Graphics.DrawLine(Pens.LightGray, 0, y, area.Width, y);
-                e.Graphics.DrawString(db + " dBm", this.Font, Brushes.Gray, 2, y - this.Font.Height);
-            }
-            if (this.rssi.Length == 0) return;
-            float width = (float)area.Width / this.rssi.Length;
+            float width = this.rssi.Length == 0 ? 0 : (float)area.Width / this.rssi.Length;
             for (int i = 0; i < this.rssi.Length; i++)
             {
                 int height = Math.Max(0, Math.Min(120, this.rssi[i] + 120)) * area.Height / 120;
                 e.Graphics.FillRectangle(Brushes.SteelBlue, i * width, area.Bottom - height, Math.Max(1f, width - 1), height);
+            }
+            // The scale goes on top of the bars so it stays readable.
+            for (int db = -100; db < 0; db += 20)
+            {
+                int y = area.Bottom - (db + 120) * area.Height / 120;
+                e.Graphics.DrawLine(Pens.Gray, 0, y, area.Width, y);
+                e.Graphics.DrawString(db + " dBm", this.Font, Brushes.Black, 2, y - this.Font.Height);
             }
         }
 
