@@ -54,7 +54,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
             this.actives = new RadioButton[this.frequencies.Length];
             for (int i = 0; i < this.frequencies.Length; i++)
             {
-                this.frequencies[i] = new NumericUpDown { Name = "numericFrequency" + i, DecimalPlaces = 6, Increment = 0.0125m, Minimum = 0, Maximum = uint.MaxValue / 1000000m, Width = 150, TextAlign = HorizontalAlignment.Right };
+                this.frequencies[i] = new NumericUpDown { Name = "numericFrequency" + i, DecimalPlaces = 6, Increment = 0.0125m, Minimum = 0, Maximum = uint.MaxValue / 1000000m, Width = 130 };
                 this.actives[i] = new RadioButton { Name = "radioActive" + i, AutoSize = true, Anchor = AnchorStyles.None };
                 table.Controls.Add(new Label { Text = (i + 1).ToString(), AutoSize = true, Anchor = AnchorStyles.Left }, 0, i + 1);
                 table.Controls.Add(this.frequencies[i], 1, i + 1);
