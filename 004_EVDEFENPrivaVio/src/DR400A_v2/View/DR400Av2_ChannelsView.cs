@@ -19,17 +19,18 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             this.setChannels = setChannels;
             TableLayoutPanel table = Dialog(this, "Channels");
             Row(table, null, new Label { Text = "Active channel and frequency [MHz]", AutoSize = true });
+            TableLayoutPanel grid = Grid(table);
             int count = setChannels.Frequency.Length;
             this.numericUpDownFrequency = new NumericUpDown[count];
             this.radioButtonActive = new RadioButton[count];
             for (int i = 0; i < count; i++)
             {
-                int row = table.RowCount++;
+                int row = grid.RowCount++;
                 this.radioButtonActive[i] = new RadioButton { Text = "Channel " + (i + 1), AutoSize = true, Checked = setChannels.ActiveChannel == i };
                 this.numericUpDownFrequency[i] = Number(0, uint.MaxValue / 1000000m, setChannels.Frequency[i] / 1000000m, 6);
                 this.numericUpDownFrequency[i].Increment = 0.0125m;
-                table.Controls.Add(this.radioButtonActive[i], 0, row);
-                table.Controls.Add(this.numericUpDownFrequency[i], 1, row);
+                grid.Controls.Add(this.radioButtonActive[i], 0, row);
+                grid.Controls.Add(this.numericUpDownFrequency[i], 1, row);
             }
             // An active channel out of range selects the first one, so OK always names a channel.
             if (setChannels.ActiveChannel >= count && count > 0) this.radioButtonActive[0].Checked = true;

@@ -21,7 +21,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             this.addressBoxAddress.Address = 1;
             this.numericUpDownCount = Row(table, "Number of remote modems", Number(1, 1000, 10));
             this.comboBoxType = Row(table, "Network type", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 });
-            this.comboBoxType.Items.AddRange(new object[] { "Tree (central modem to all)", "Star" });
+            this.comboBoxType.Items.AddRange(new object[] { "Tree (all)", "Star" });
             this.comboBoxType.SelectedIndex = 0;
             this.comboBoxProtocol = Row(table, "Protocol", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 });
             this.comboBoxProtocol.Items.AddRange(new object[] { "Transparent (point-to-point)", "Universal (NAT)" });

@@ -120,7 +120,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             item.EnsureVisible();
             int all = this.answered + this.lost;
             this.labelCounters.Text = string.Format("Sent {0}, answered {1}, lost {2} ({3:F0} %)", all, this.answered, this.lost, 100.0 * this.lost / all);
-            if (all == 1) Fit(this.listViewPing);
+            Fit(this.listViewPing);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             this.listBoxAddress = Row(table, "Listened modems (" + list.Address.Length + ")", new ListBox { Width = 200, Height = 120 });
             foreach (ushort address in list.Address) this.listBoxAddress.Items.Add(Services.AddressToString(address, true));
             this.labelDateTime = Value(table, "Modem date and time", "");
-            this.listViewStatistic = Row(table, null, List(520, 150, "", "Period 1", "Period 2", "Period 3", "Period 4"));
+            this.listViewStatistic = Row(table, null, List(600, 150, "", "Period 1", "Period 2", "Period 3", "Period 4"));
             Buttons(this, table, false);
             this.listBoxAddress.SelectedIndexChanged += (s, e) =>
             {

@@ -13,7 +13,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
     /// </summary>
     internal static class DR400Av2_ViewLayout
     {
-        /// <summary>Sets the usual fixed-dialog look and returns the two-column table that holds the rows.</summary>
+        /// <summary>
+        /// Sets the usual fixed-dialog look and returns the one-column table that holds the rows:
+        /// captioned rows go into two-column grids, other controls take a whole row (no column
+        /// spans, which not every layout engine sizes).
+        /// </summary>
         public static TableLayoutPanel Dialog(Form form, string text)
         {
             form.Text = text;
@@ -23,25 +27,40 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
             form.StartPosition = FormStartPosition.CenterParent;
             form.AutoSize = true;
             form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(10) };
+            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 1, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(10) };
             form.Controls.Add(table);
             return table;
         }
 
-        /// <summary>Adds a caption and a control on a new row; a null caption lets the control span both columns.</summary>
+        /// <summary>The two-column grid at the end of the table, started anew after a whole-row control.</summary>
+        public static TableLayoutPanel Grid(TableLayoutPanel table)
+        {
+            TableLayoutPanel grid = table.Controls.Count > 0 ? table.Controls[table.Controls.Count - 1] as TableLayoutPanel : null;
+            if (grid != null && "grid".Equals(grid.Tag)) return grid;
+            grid = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = Padding.Empty, Tag = "grid" };
+            table.Controls.Add(grid, 0, table.RowCount++);
+            return grid;
+        }
+
+        /// <summary>Adds a caption and a control on a new grid row; a null caption gives the control a whole row.</summary>
         public static T Row<T>(TableLayoutPanel table, string caption, T control) where T : Control
         {
-            int row = table.RowCount++;
-            if (caption != null) table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            table.Controls.Add(control, caption != null ? 1 : 0, row);
-            if (caption == null) table.SetColumnSpan(control, 2);
+            if (caption == null)
+            {
+                table.Controls.Add(control, 0, table.RowCount++);
+                return control;
+            }
+            TableLayoutPanel grid = Grid(table);
+            int row = grid.RowCount++;
+            grid.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
+            grid.Controls.Add(control, 1, row);
             return control;
         }
 
         /// <summary>A read-only value row.</summary>
         public static Label Value(TableLayoutPanel table, string caption, object value)
         {
-            return Row(table, caption, new Label { Text = Convert.ToString(value), AutoSize = true, Anchor = AnchorStyles.Left, BorderStyle = BorderStyle.Fixed3D });
+            return Row(table, caption, new Label { Text = Convert.ToString(value), AutoSize = true, MinimumSize = new System.Drawing.Size(80, 0), Anchor = AnchorStyles.Left, BorderStyle = BorderStyle.Fixed3D });
         }
 
         /// <summary>A number box whose start value is kept inside its range.</summary>
