@@ -853,7 +853,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
             this.collapsiblePanel3.Controls.Add(this.tabControl1);
             this.collapsiblePanel3.Controls.Add(this.tableLayoutPanel3);
             resources.ApplyResources(this.collapsiblePanel3, "collapsiblePanel3");
-            this.collapsiblePanel3.ExpandedHeight = 300;
+            this.collapsiblePanel3.ExpandedHeight = 260;
             this.collapsiblePanel3.Mode = EVDEFEN.Tools.CollapsiblePanel.CollapsibleMode.Open;
             this.collapsiblePanel3.Name = "collapsiblePanel3";
             //tabControl1

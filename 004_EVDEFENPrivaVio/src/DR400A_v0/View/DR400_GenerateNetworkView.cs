@@ -60,7 +60,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 table.Controls.Add(new Label { Text = captions[i], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
                 table.Controls.Add(values[i], 1, i);
             }
-            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
+            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
             Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
             buttons.Controls.AddRange(new Control[] { ok, cancel });

@@ -75,11 +75,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             AddRow(common, "Channels polarity", this.comboBoxChannelsPolarity);
             AddRow(common, "Transmit", this.comboBoxTransmit);
             common.Dock = DockStyle.Top;
-            this.button1 = new Button { Text = "Read", AutoSize = true };
+            this.button1 = new Button { Name = "button1", Text = "Read", AutoSize = true };
             this.button1.Click += new EventHandler(this.button1_Click);
-            this.button2 = new Button { Text = "Write", AutoSize = true };
+            this.button2 = new Button { Name = "button2", Text = "Write", AutoSize = true };
             this.button2.Click += new EventHandler(this.button2_Click);
-            this.button3 = new Button { Text = "Close", AutoSize = true, DialogResult = DialogResult.OK };
+            this.button3 = new Button { Name = "button3", Text = "Close", AutoSize = true, DialogResult = DialogResult.OK };
             this.progressBar1 = new ProgressBar { Step = 10, Width = 200, Visible = false, Margin = new Padding(3, 6, 3, 3) };
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Padding = new Padding(4) };
             buttons.Controls.AddRange(new Control[] { this.button1, this.button2, this.button3, this.progressBar1 });
@@ -126,7 +126,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
         {
             int row = table.RowCount++;
             table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) }, 0, row);
+            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Margin = new Padding(3, 6, 3, 3) }, 0, row);
             value.Dock = DockStyle.Fill;
             table.Controls.Add(value, 1, row);
         }
