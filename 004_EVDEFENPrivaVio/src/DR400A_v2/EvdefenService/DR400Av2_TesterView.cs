@@ -75,10 +75,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
             left.Controls.Add(buttons, 0, 6);
             left.SetColumnSpan(buttons, 2);
 
-            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 250, FixedPanel = FixedPanel.Panel1 };
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             split.Panel1.Controls.Add(left);
             split.Panel2.Controls.Add(this.listView1);
             this.Controls.Add(split);
+            this.Load += delegate { split.SplitterDistance = 270; };
             this.CancelButton = this.buttonClose;
             this.buttonStart.Click += new EventHandler(this.buttonStart_Click);
             this.FormClosing += new FormClosingEventHandler(this.TesterView_FormClosing);
