@@ -1,0 +1,36 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EVDEFEN.PrivaVio;
+using EVDEFEN.PrivaVio.Tools;
+using EVDEFEN.RadioModem;
+using Xunit;
+
+namespace EVDEFEN.Tests
+{
+    public class MainFormTests
+    {
+        internal static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        [Fact]
+        public void MainFormHasItsMenusAndFileNewLeavesAnEmptyProject()
+        {
+            using (var form = new RadioModems(new string[0]))
+            {
+                var menu = Field<MenuStrip>(form, "menuStrip1");
+                var tops = menu.Items.OfType<ToolStripMenuItem>().Select(i => i.Name).ToList();
+                Assert.Contains("fileToolStripMenuItem", tops);
+                Assert.Contains("editToolStripMenuItem", tops);
+                Assert.Contains("helpToolStripMenuItem", tops);
+                Assert.Contains("portsToolStripMenuItem", tops);
+
+                RadioModemContainer.RMC.Controls.Add(new RadioModemControl(new DR400Av2()));
+                Assert.Equal(1, RadioModemContainer.RMC.Controls.Count);
+                Field<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
+                Assert.Equal(0, RadioModemContainer.RMC.Controls.Count);
+                Assert.Null(RadioModemContainer.RMC.Active);
+            }
+        }
+    }
+}
