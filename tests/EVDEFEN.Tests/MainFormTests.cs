@@ -26,9 +26,9 @@ namespace EVDEFEN.Tests
                 Assert.Contains("portsToolStripMenuItem", tops);
 
                 RadioModemContainer.RMC.Controls.Add(new RadioModemControl(new DR400Av2()));
-                Assert.Equal(1, RadioModemContainer.RMC.Controls.Count);
+                Assert.Single(RadioModemContainer.RMC.Controls);
                 Field<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
-                Assert.Equal(0, RadioModemContainer.RMC.Controls.Count);
+                Assert.Empty(RadioModemContainer.RMC.Controls);
                 Assert.Null(RadioModemContainer.RMC.Active);
             }
         }
