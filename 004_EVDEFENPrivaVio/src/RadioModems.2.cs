@@ -207,7 +207,7 @@ namespace EVDEFEN.PrivaVio
 
 
                         file = fs.Name;
-                        String[] projectName = file.Split('\\');
+                        String[] projectName = file.Split('\\', '/');
                         projectName = projectName[projectName.Length - 1].Split('.');
                         if (projectName[1] == "kwp")
                         {
@@ -298,7 +298,7 @@ namespace EVDEFEN.PrivaVio
                             formatter.Serialize(stream, projectProperties);
 
                             file = saveFileDialog1.FileName;
-                            String[] projectName = file.Split('\\');
+                            String[] projectName = file.Split('\\', '/');
                             projectName = projectName[projectName.Length - 1].Split('.');
                             this.Text = projectName[0] + " - " + Application.ProductName + " " + Application.ProductVersion;
                         }

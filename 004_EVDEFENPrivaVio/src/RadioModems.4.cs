@@ -388,7 +388,7 @@ namespace EVDEFEN.PrivaVio
                     RadioModemContainer.RMC.RefreshRoutes();
                     RadioModemContainer.RMC.Refresh();
                     file = stream.Name;
-                    string[] strFile = file.Split('\\');
+                    string[] strFile = file.Split('\\', '/');
                     strFile = strFile[strFile.Length - 1].Split('.');
                     Text = strFile[0] + " - " + Application.ProductName + " " + Application.ProductVersion;
                 }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace EVDEFEN.PrivaVio.Properties
 {
@@ -9,31 +10,19 @@ namespace EVDEFEN.PrivaVio.Properties
     internal static class Resources
     {
         private static Bitmap read, write, delete;
-        private static Icon addRadioModem, moveRadioModem, moveChangedRadioModem;
 
         internal static Bitmap Read { get { return read ?? (read = Blank()); } }
         internal static Bitmap Write { get { return write ?? (write = Blank()); } }
         internal static Bitmap Delete { get { return delete ?? (delete = Blank()); } }
-        internal static Icon AddRadioModem { get { return addRadioModem ?? (addRadioModem = BlankCursor()); } }
-        internal static Icon MoveRadioModem { get { return moveRadioModem ?? (moveRadioModem = BlankCursor()); } }
-        internal static Icon MoveChangedRadioModem { get { return moveChangedRadioModem ?? (moveChangedRadioModem = BlankCursor()); } }
+        // Map cursors: a Cursor handle, which new Cursor(handle) takes on every platform (an icon
+        // handle is no X cursor under Mono); standard shapes stand in for the missing art.
+        internal static Cursor AddRadioModem { get { return Cursors.Cross; } }
+        internal static Cursor MoveRadioModem { get { return Cursors.SizeAll; } }
+        internal static Cursor MoveChangedRadioModem { get { return Cursors.NoMove2D; } }
 
         private static Bitmap Blank()
         {
             return new Bitmap(16, 16);
-        }
-
-        private static Icon BlankCursor()
-        {
-            using (Bitmap b = new Bitmap(32, 32))
-            {
-                using (Graphics g = Graphics.FromImage(b))
-                {
-                    g.DrawLine(Pens.Black, 16, 4, 16, 28);
-                    g.DrawLine(Pens.Black, 4, 16, 28, 16);
-                }
-                return Icon.FromHandle(b.GetHicon());
-            }
         }
     }
 }
