@@ -35,14 +35,14 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                // The DR400 model is always handled through the DR400Av1 layout. In this method
+                // The DR400Av1 model has its own layout. In this method
                 // its branch copies Modem.MaxMessLength, not a Settings field.
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        // This check guards the DR400Av1 cast, just as the DR400A check does
+                        // This check guards the DR400Av1 cast, just as the DR400Av2 check does
                         // above.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Modem.MaxMessLength != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Modem.MaxMessLength)
                             {
@@ -80,12 +80,12 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This check must stay ahead of the cast. It is the only thing that makes
                         // the DR400Av1 cast valid.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Other.SynchronisationSize != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Other.SynchronisationSize)
                             {
@@ -122,12 +122,12 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This model filter keeps the DR400Av1 cast from failing on modems of
                         // another model.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.MyPort != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.MyPort)
                             {
@@ -164,11 +164,11 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This filter must run before the DR400Av1 cast.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.ToIpAddress != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.ToIpAddress)
                             {
@@ -205,11 +205,11 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // This filter must run before the DR400Av1 cast.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Ethernet.ToPort != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Ethernet.ToPort)
                             {
@@ -278,12 +278,12 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
                         // The DR400 branch has no protocol Type check, so every DR400 whose
                         // ToAddress differed is flagged.
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             if (((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem).AllParameters.Parameters.Protocol.ToAddress != ((EVDEFEN.RadioModem.DR400Av1)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Protocol.ToAddress)
                             {
@@ -351,10 +351,10 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             // The DR400 branch flags every differing modem, with no protocol Type
                             // check.
@@ -396,10 +396,10 @@ namespace EVDEFEN.PrivaVio
                         }
                     }
                     break;
-                case EVDEFEN.RadioModem.TypeDR.DR400:
+                case EVDEFEN.RadioModem.TypeDR.DR400Av1:
                     for (Int32 Controls = 0; Controls < EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls.Count; Controls++)
                     {
-                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400)
+                        if (EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Controls[Controls].RadioModem.GetTypeDR() == EVDEFEN.RadioModem.TypeDR.DR400Av1)
                         {
                             // The DR400 branch flags every modem whose AddressSize differed,
                             // whatever its protocol.

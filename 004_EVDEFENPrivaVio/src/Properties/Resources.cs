@@ -1,39 +1,27 @@
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace EVDEFEN.PrivaVio.Properties
 {
     /// <summary>
-    /// The program's images and map cursors. The original art is not in the tree: these are blank
-    /// placeholders of the right kind and size.
+    /// The program's images and map cursors. The original art is not in the tree: the images are blank
+    /// placeholders of the right kind and size, the map cursors the system's own (a cursor's handle must be
+    /// one the windowing system made, or new Cursor(handle) fails under X11).
     /// </summary>
     internal static class Resources
     {
         private static Bitmap read, write, delete;
-        private static Icon addRadioModem, moveRadioModem, moveChangedRadioModem;
 
         internal static Bitmap Read { get { return read ?? (read = Blank()); } }
         internal static Bitmap Write { get { return write ?? (write = Blank()); } }
         internal static Bitmap Delete { get { return delete ?? (delete = Blank()); } }
-        internal static Icon AddRadioModem { get { return addRadioModem ?? (addRadioModem = BlankCursor()); } }
-        internal static Icon MoveRadioModem { get { return moveRadioModem ?? (moveRadioModem = BlankCursor()); } }
-        internal static Icon MoveChangedRadioModem { get { return moveChangedRadioModem ?? (moveChangedRadioModem = BlankCursor()); } }
+        internal static Cursor AddRadioModem { get { return Cursors.Cross; } }
+        internal static Cursor MoveRadioModem { get { return Cursors.SizeAll; } }
+        internal static Cursor MoveChangedRadioModem { get { return Cursors.Hand; } }
 
         private static Bitmap Blank()
         {
             return new Bitmap(16, 16);
-        }
-
-        private static Icon BlankCursor()
-        {
-            using (Bitmap b = new Bitmap(32, 32))
-            {
-                using (Graphics g = Graphics.FromImage(b))
-                {
-                    g.DrawLine(Pens.Black, 16, 4, 16, 28);
-                    g.DrawLine(Pens.Black, 4, 16, 28, 16);
-                }
-                return Icon.FromHandle(b.GetHicon());
-            }
         }
     }
 }
