@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace EVDEFEN.PrivaVio.Properties
 {
     /// <summary>
-    /// The program's images and map cursors. The original art is not in the tree: these are blank
-    /// placeholders of the right kind and size.
+    /// The program's images and map cursors. The original art is not in the tree: the images are blank
+    /// placeholders of the right kind and size, the map cursors the system's own (a cursor's handle must be
+    /// one the windowing system made, or new Cursor(handle) fails under X11).
     /// </summary>
     internal static class Resources
     {
@@ -14,11 +15,9 @@ namespace EVDEFEN.PrivaVio.Properties
         internal static Bitmap Read { get { return read ?? (read = Blank()); } }
         internal static Bitmap Write { get { return write ?? (write = Blank()); } }
         internal static Bitmap Delete { get { return delete ?? (delete = Blank()); } }
-        // Map cursors: a Cursor handle, which new Cursor(handle) takes on every platform (an icon
-        // handle is no X cursor under Mono); standard shapes stand in for the missing art.
         internal static Cursor AddRadioModem { get { return Cursors.Cross; } }
         internal static Cursor MoveRadioModem { get { return Cursors.SizeAll; } }
-        internal static Cursor MoveChangedRadioModem { get { return Cursors.NoMove2D; } }
+        internal static Cursor MoveChangedRadioModem { get { return Cursors.Hand; } }
 
         private static Bitmap Blank()
         {
