@@ -126,6 +126,8 @@ namespace EVDEFEN.PrivaVio
 
         void portsToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            // The list is closed before ETH opens its dialog (an open drop-down under a modal window breaks Mono's menu tracking).
+            portsToolStripMenuItem.DropDown.Close();
             service.serviceName = e.ClickedItem.Text;
             portsToolStripMenuItem.Text = Services.ServiceName;
             ipPointToolStripMenuItem.Text = EVDEFEN.Tools.IpAddressBox.IpAddressToString(Services.ServiceIpAddress, false) + " : " + Services.ServicePort.ToString();

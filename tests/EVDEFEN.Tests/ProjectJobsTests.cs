@@ -111,5 +111,158 @@ namespace EVDEFEN.Tests
                 Assert.StartsWith("two - ", form.Text);
             }
         }
+
+        [Fact]
+        public void ImportTakesTheModemListFromAKwpAndNamesTheProjectKrm()
+        {
+            Directory.CreateDirectory(Dir);
+            string path = Path.Combine(Dir, "old.kwp");
+            var old = new DR400Av2 { RM_ID = 0x0205, RM_Name = "Hill" };
+            old.AllOtherParameters = null;
+            var list = new ArrayList { new RadioModemControl(old) { Position = new Point(900, 50) } };
+            using (var fs = File.Create(path))
+            using (var cs = new CryptoStream(fs, new DESCryptoServiceProvider().CreateEncryptor(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new byte[8]), CryptoStreamMode.Write))
+                new BinaryFormatter().Serialize(cs, list);
+            using (var answers = new ModalAnswerer { Answer = f => FileDialogAnswer(f, path) })
+            using (var form = NewForm())
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                Click(form, "importToolStripMenuItem");
+                var c = RadioModemContainer.RMC.Controls[0];
+                Assert.Single(RadioModemContainer.RMC.Controls);
+                Assert.Equal("Hill", c.RadioModem.RM_Name);
+                Assert.NotNull(((DR400Av2)c.RadioModem).AllOtherParameters);
+                var pp = Field<PrivaVio.View.ProjectProperties>(form, "projectProperties");
+                Assert.Equal(900 + 252, pp.ProjectSize.Width);
+                Assert.Equal(pp.GetCoordinate(c.Position, 0).Longitude, c.Coordinate.Longitude);
+                Assert.Equal(Path.Combine(Dir, "old.krm"), Field<string>(form, "file"));
+                Assert.StartsWith("old - ", form.Text);
+            }
+        }
+
+        [Fact]
+        public void AddPlaceEscapeConnectAndDeleteThroughTheEditHandlersAndKeys()
+        {
+            using (var answers = new ModalAnswerer { Answer = f => DialogResult.OK })
+            using (var form = NewForm())
+            {
+                form.Show();
+                var first = Place(form, new DR400Av2(), 7, "A", 50, 50);
+                var key = new Action<Keys>(k => Call(form, "RadioModemControl_KeyUp", first, new KeyEventArgs(k)));
+                var mapClick = new Action<int, int>((x, y) => Call(form, "RadioModemContainer_MouseClick", Field<Control>(form, "radioModemContainer1"), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)));
+                Click(form, "addRadioModemToolStripMenuItem");
+                Assert.Contains(answers.Seen, s => s.StartsWith("Radio modem type|"));
+                key(Keys.Escape);
+                Assert.Null(Field<object>(form, "newAdding"));
+                Assert.Single(RadioModemContainer.RMC.Controls);
+
+                key(Keys.Insert);
+                Click(form, "toolStripMenuItem17");
+                mapClick(400, 300);
+                var added = RadioModemContainer.RMC.Active;
+                Assert.Equal(2, RadioModemContainer.RMC.Controls.Count);
+                Assert.Equal(8, added.RadioModem.RM_ID);
+                Assert.Equal(new Point(200, 150), added.Position);
+                Assert.Equal(new Point(400 - 16, 300 - 16), added.Location);
+                Assert.Equal(Field<PrivaVio.View.ProjectProperties>(form, "projectProperties").GetCoordinate(added.Position, 0).Latitude, added.Coordinate.Latitude);
+
+                Call(form, "RadioModemControl_KeyUp", added, new KeyEventArgs(Keys.Home));
+                Assert.Same(added, RadioModemContainer.RMC.Connected);
+                Call(form, "RadioModemControl_KeyUp", added, new KeyEventArgs(Keys.Home));
+                Assert.Null(RadioModemContainer.RMC.Connected);
+                Click(form, "setAsConnectToolStripButton");
+                Assert.Same(added, RadioModemContainer.RMC.Connected);
+
+                Call(form, "RadioModemControl_KeyUp", added, new KeyEventArgs(Keys.Delete));
+                Assert.Null(RadioModemContainer.RMC.Connected);
+                Assert.Same(first, RadioModemContainer.RMC.Active);
+                Click(form, "deleteRadioModemToolStripButton");
+                Assert.Empty(RadioModemContainer.RMC.Controls);
+                Assert.False(Field<ToolStripItem>(form, "deleteRadioModemToolStripMenuItem").Enabled);
+                Call(form, "deleteRadioModemToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("0,000000", Field<ToolStripItem>(form, "latitudeToolStripLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void CoordinatesOutsideTheCornersAreRefusedAndDraggingMovesTheModem()
+        {
+            using (var answers = new ModalAnswerer())
+            using (var form = NewForm())
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                var m = Place(form, new DR400Av2(), 1, "A", 100, 100);
+                answers.Answer = f => Coordinates(f, 50m, 17.5m);
+                Click(form, "coordinatesToolStripMenuItem");
+                Assert.Contains(answers.Seen, s => s.Contains("outside the working area"));
+                Assert.Equal(new Point(100, 100), m.Position);
+
+                var move = new MouseEventArgs(MouseButtons.Left, 0, 16 + 100, 16 + 50, 0);
+                Call(form, "RadioModemControl_MouseMove", m, move);
+                Assert.NotEqual(Cursors.Default, Field<Control>(form, "radioModemContainer1").Cursor);
+                Call(form, "RadioModemControl_MouseMove", m, move);
+                var pp = Field<PrivaVio.View.ProjectProperties>(form, "projectProperties");
+                Assert.Equal(pp.GetCoordinate(new Point(200, 150), 0).Latitude.ToString("F6"), Field<ToolStripItem>(form, "latitudeToolStripLabel").Text);
+                Call(form, "RadioModemControl_MouseUp", m, move);
+                Assert.Equal(new Point(200, 150), m.Position);
+                Assert.Equal(pp.GetCoordinate(new Point(200, 150), 0).Longitude, m.Coordinate.Longitude);
+                Assert.Equal(Cursors.Default, Field<Control>(form, "radioModemContainer1").Cursor);
+            }
+        }
+
+        [Fact]
+        public void ViewTogglesNamesAndRoutesAndZoomScalesTheMap()
+        {
+            using (var form = NewForm())
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                var map = Field<RadioModemContainer>(form, "radioModemContainer1");
+                var m = Place(form, new DR400Av2(), 1, "A", 100, 80);
+                Click(form, "namesToolStripMenuItem");
+                Click(form, "routesToolStripMenuItem");
+                Assert.False(map.ShowName || map.ShowRoute || Field<ToolStripMenuItem>(form, "namesToolStripMenuItem").Checked);
+                var size = Field<PrivaVio.View.ProjectProperties>(form, "projectProperties").ProjectSize;
+                Click(form, "toolStripMenuItem8");
+                Assert.Equal("200%", Field<ToolStripItem>(form, "toolStripSplitButton1").Text);
+                Assert.True(Field<ToolStripMenuItem>(form, "toolStripMenuItem17").Checked);
+                Assert.Equal(new Point(200 - 16, 160 - 16), m.Location);
+                Assert.Equal(new Size(size.Width * 2, size.Height * 2), map.Size);
+                Click(form, "toolStripMenuItem10");
+                Assert.False(Field<ToolStripMenuItem>(form, "toolStripMenuItem8").Checked);
+                Assert.Equal(new Point(25 - 16, 20 - 16), m.Location);
+            }
+        }
+
+        [Fact]
+        public void ContextMenuAddsARadioToADr400AndConvertKeepsTheMappedValues()
+        {
+            using (var form = NewForm())
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                var dr = new DR400();
+                var c = Place(form, dr, 0, "", 60, 60);
+                dr.AllParameters.Modem.MyID = 0x0309;
+                dr.AllParameters.Modem.ToID = 0x0301;
+                Click(form, "radioV1ToolStripMenuItem");
+                Assert.NotNull(dr.AllParameters.RadioV1);
+                var freq = dr.AllParameters.RadioV1.Channels[dr.AllParameters.Modem.ActiveChannel].RxFrequency;
+                Click(form, "convertToolStripMenuItem");
+                var v2 = Assert.IsType<DR400Av2>(c.RadioModem);
+                Assert.Equal(0x0309, v2.AllParameters.Parameters.Settings.MyAddress);
+                Assert.Equal(freq, v2.AllParameters.Parameters.RadioModem.Frequency);
+                Assert.Equal(0x0301, v2.AllParameters.Connections[0].Address);
+
+                var v1 = new DR400Av1();
+                v1.AllParameters.Parameters.Name.Name = "Old";
+                v1.AllParameters.Parameters.Protocol.MyAddress = 0x0102;
+                v1.AllParameters.Parameters.Modem.BaudRate = 9600;
+                var c1 = Place(form, v1, 0x0102, "Old", 90, 90);
+                Click(form, "convertToolStripMenuItem");
+                var w = Assert.IsType<DR400Av2>(c1.RadioModem);
+                Assert.Equal("Old", w.AllParameters.Parameters.Name.Name);
+                Assert.Equal(0x0102, w.AllParameters.Parameters.Settings.MyAddress);
+                Assert.Equal(new[] { 9600u, 1u, 2u }, new uint[] { w.AllParameters.Parameters.RadioModem.ModulationRate, w.AllParameters.Parameters.Other.AfFilter, w.AllParameters.Parameters.Other.IfFilter });
+            }
+        }
     }
 }

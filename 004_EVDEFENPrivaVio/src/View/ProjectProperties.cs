@@ -94,8 +94,9 @@ namespace EVDEFEN.PrivaVio.View
             this.AutoSize = true;
             this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             TableLayoutPanel t = new TableLayoutPanel { ColumnCount = 3, AutoSize = true, Dock = DockStyle.Fill, Padding = new Padding(8) };
-            this.numericWidth = Number(10, 100000, 0);
-            this.numericHeight = Number(10, 100000, 0);
+            // At most 16000 px: at 200 % the map must stay within the 32767 px a window can have.
+            this.numericWidth = Number(10, 16000, 0);
+            this.numericHeight = Number(10, 16000, 0);
             this.textImage = new TextBox { Width = 260 };
             Button browse = new Button { Text = "...", AutoSize = true };
             browse.Click += (s, e) =>
@@ -148,8 +149,8 @@ namespace EVDEFEN.PrivaVio.View
 
         private void ShowValues()
         {
-            this.numericWidth.Value = this.projectSize.Width;
-            this.numericHeight.Value = this.projectSize.Height;
+            this.numericWidth.Value = Math.Max(this.numericWidth.Minimum, Math.Min(this.numericWidth.Maximum, this.projectSize.Width));
+            this.numericHeight.Value = Math.Max(this.numericHeight.Minimum, Math.Min(this.numericHeight.Maximum, this.projectSize.Height));
             this.textImage.Text = this.imageFileName ?? "";
             this.numericTop.Value = (decimal)this.topRight.Latitude;
             this.numericBottom.Value = (decimal)this.bottomLeft.Latitude;
