@@ -6,6 +6,7 @@
 //
 // ModemSim.exe [--av2 PTY] [--av1 PTY] [--dr400 PTY] [--host 127.0.0.1] [--service-port 8888]
 //              [--echo-host 127.0.0.1] [--echo-tcp 59] [--echo-udp 5959] [--ready FILE] [--trace 1]
+//              [--dr400-port /dev/ttyUSB2]   (the program's side of the DR400 line, see Dr400.Greet)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +34,12 @@ namespace ModemSim
 
             if (o.ContainsKey("av2")) Start(() => Service.Serve(Serial(o["av2"], "av2"), av2));
             if (o.ContainsKey("av1")) Start(() => Service.Serve(Serial(o["av1"], "av1"), av1));
-            if (o.ContainsKey("dr400")) { var d = new Dr400(Serial(o["dr400"], "dr400")); Start(d.Serve); }
+            if (o.ContainsKey("dr400"))
+            {
+                var d = new Dr400(Serial(o["dr400"], "dr400"));
+                Start(d.Serve);
+                if (o.ContainsKey("dr400-port")) Start(() => d.Greet(o["dr400-port"]));
+            }
 
             var service = new TcpListener(IPAddress.Parse(o["host"]), int.Parse(o["service-port"]));
             service.Start();
@@ -98,6 +104,7 @@ namespace ModemSim
         byte[] eeprom = { 4, 22, 5, 1, 5, 1, 1, 0, 0, 0, 0, 9, 1, 0, 50, 50 };
         byte[] working;
         readonly byte[] radioV1 = new byte[224], radioV2 = new byte[224];
+        DateTime lastInput;
         // Command → (argument bytes, ASCII digits?, first EEPROM index).
         static readonly Dictionary<string, int[]> Sets = new Dictionary<string, int[]> {
             { "J", new[] { 2, 0, 10 } }, { "I", new[] { 2, 0, 8 } }, { "Y", new[] { 2, 0, 14 } },
@@ -130,6 +137,7 @@ namespace ModemSim
                 for (;;)
                 {
                     int b = l.Read(-1);
+                    lastInput = DateTime.Now;
                     try { Byte(b); }
                     catch (Quiet) { }
                 }
@@ -204,7 +212,27 @@ namespace ModemSim
             if (set == null) return;
             if (set[1] == 0) arg.CopyTo(working, set[2]);
             else working[set[2]] = (byte)(arg.Length == 1 ? arg[0] - '0' : (arg[0] - '0') * 10 + arg[1] - '0');
-            if (name == "EC") Say("15.>");
+            Say("15.>");
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int inotify_init();
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int inotify_add_watch(int fd, string path, uint mask);
+        [System.Runtime.InteropServices.DllImport("libc")] static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
+
+        // The modem prints its prompt when the host resets it with a DTR pulse after opening the
+        // port (and then discards it). A pty carries no DTR, so an open of the program's side that
+        // is followed by 40 ms of silence stands for it; the radio talks at once and gets none.
+        public void Greet(string port)
+        {
+            int fd = inotify_init();
+            if (fd < 0 || inotify_add_watch(fd, port, 0x20 /* IN_OPEN */) < 0) { Console.WriteLine("cannot watch " + port); return; }
+            byte[] events = new byte[4096];
+            while ((long)read(fd, events, (IntPtr)events.Length) > 0)
+            {
+                DateTime opened = DateTime.Now;
+                Thread.Sleep(40);
+                if (lastInput < opened) Say("43.>");
+            }
         }
     }
 }
