@@ -152,7 +152,7 @@ namespace ModemSim
             int ch;
             switch (b)
             {
-                case 0x60: l.Write(0x55, 0x1E); return;
+                case 0x60: l.Read(); l.Write(0x55, 0x1E); return;   // 60 00
                 case 0x50:
                 case 0x51:
                     l.Write(0x55);
