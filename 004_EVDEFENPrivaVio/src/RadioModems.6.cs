@@ -259,6 +259,13 @@ namespace EVDEFEN.PrivaVio
                             // placeholder that carries the target RM_ID before the call.
                             RadioModemContainer.RMC.Active = radioModemControl;
                             radioModemControl = service.ServiceDR400Av2.RemoteRead();
+                            // A DR400Av1 unit's Info is read only into a DR400Av1 placeholder.
+                            if (radioModemControl == null && RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion == EServiceDataStructureVersion.None)
+                            {
+                                RadioModemContainer.RMC.Active = new RadioModemControl(new DR400Av1());
+                                RadioModemContainer.RMC.Active.RadioModem.RM_ID = ((DR400Av2) RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[k].Address;
+                                radioModemControl = service.ServiceDR400Av2.RemoteRead();
+                            }
                             if (radioModemControl != null)
                             {
                                 toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");

@@ -29,7 +29,10 @@ namespace ModemSim
                 av2, av1,
                 new Modem(false, "DR400Av2 unit 2", 3200342, 2, metric1(1)),
                 new Modem(false, "DR400Av2 unit 3", 3200343, 3, metric1(1)),
-                new Modem(true, "DR400Av1 unit 4", 1100785, 4, metric1(1)) });
+                new Modem(true, "DR400Av1 unit 4", 1100785, 4, metric1(1)),
+                // Out of every connection table, for the firmware gates: 2.0.9 with the V2 structure, and 2.0.7.
+                new Modem(false, "DR400Av2 unit 6", 3200346, 6, metric1(1)) { Firmware = 209, Structure = 2 },
+                new Modem(false, "DR400Av2 unit 7", 3200347, 7, metric1(1)) { Firmware = 207 } });
 
             if (o.ContainsKey("av2")) Start(() => Service.Serve(Serial(o["av2"], "av2"), av2));
             if (o.ContainsKey("av1")) Start(() => Service.Serve(Serial(o["av1"], "av1"), av1));

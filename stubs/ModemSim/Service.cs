@@ -181,7 +181,7 @@ namespace ModemSim
                 case 0x65:
                     p = l.Read(3, l.Silence);
                     List<Modem> heard;
-                    lock (Network) heard = Network.Where(x => x != m && !x.V1 == !m.V1).ToList();
+                    lock (Network) heard = Network.Where(x => x != m && !x.V1 == !m.V1 && x.Firmware > 209).ToList();
                     reply = m.ListenedModem(p[0], p[1] << 8 | p[2], heard);
                     break;
                 case 0xA8: Loader(l, m); return;
@@ -309,7 +309,7 @@ namespace ModemSim
             };
             l.Write(record(18, new byte[0]));
             List<Modem> others;
-            lock (Network) others = Network.Where(x => x != m && !x.V1).ToList();
+            lock (Network) others = Network.Where(x => x != m && !x.V1 && x.Firmware > 209).ToList();
             for (int n = 0; ; n++)
             {
                 int b;
