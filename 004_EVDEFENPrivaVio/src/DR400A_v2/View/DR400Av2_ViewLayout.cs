@@ -60,7 +60,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
         /// <summary>A read-only value row.</summary>
         public static Label Value(TableLayoutPanel table, string caption, object value)
         {
-            return Row(table, caption, new Label { Text = Convert.ToString(value), AutoSize = true, MinimumSize = new System.Drawing.Size(80, 0), Anchor = AnchorStyles.Left, BorderStyle = BorderStyle.Fixed3D });
+            return Row(table, caption, new Label { Text = Convert.ToString(value), AutoSize = true, MinimumSize = new System.Drawing.Size(80, 20), Anchor = AnchorStyles.Left, BorderStyle = BorderStyle.Fixed3D });
         }
 
         /// <summary>A number box whose start value is kept inside its range.</summary>
