@@ -100,6 +100,7 @@ namespace EVDEFEN.PrivaVio
                 WebResponse response = request.GetResponse();
                 StreamReader responser = new StreamReader(response.GetResponseStream());
                 String webVersion = responser.ReadToEnd();
+                response.Close();
                 if (webVersion == Application.ProductVersion)
                 {
                     if (sender != null) MessageBox.Show(rema.GetString("MB_Text_ulv"), rema.GetString("MB_Caption_Latest"), MessageBoxButtons.OK, MessageBoxIcon.Information);

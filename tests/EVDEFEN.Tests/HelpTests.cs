@@ -14,26 +14,28 @@ namespace EVDEFEN.Tests
 {
     public class HelpTests
     {
-        /// <summary>Serves one answer over HTTP as the proxy that the update check's request goes through.</summary>
-        private static int ServeOnce(string body)
+        /// <summary>Serves the given answers over HTTP, one per request, as the proxy that the update check's
+        /// requests go through.</summary>
+        private static TcpListener Serve(params string[] bodies)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             new Thread(() =>
             {
-                using (var client = listener.AcceptTcpClient())
-                using (var stream = client.GetStream())
-                {
-                    var request = new StreamReader(stream).ReadLine();
-                    var answer = request.Contains("/src/RadioModems/Version.txt")
-                        ? "HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body
-                        : "HTTP/1.0 404 Not Found\r\nContent-Length: 0\r\n\r\n";
-                    var bytes = Encoding.ASCII.GetBytes(answer);
-                    stream.Write(bytes, 0, bytes.Length);
-                }
+                foreach (var body in bodies)
+                    using (var client = listener.AcceptTcpClient())
+                    using (var stream = client.GetStream())
+                    {
+                        var request = new StreamReader(stream).ReadLine();
+                        var answer = request.Contains("/src/RadioModems/Version.txt")
+                            ? "HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body
+                            : "HTTP/1.0 404 Not Found\r\nContent-Length: 0\r\n\r\n";
+                        var bytes = Encoding.ASCII.GetBytes(answer);
+                        stream.Write(bytes, 0, bytes.Length);
+                    }
                 listener.Stop();
             }) { IsBackground = true }.Start();
-            return ((IPEndPoint)listener.LocalEndpoint).Port;
+            return listener;
         }
 
         [Fact]
@@ -48,20 +50,17 @@ namespace EVDEFEN.Tests
             using (var boxes = new ModalAnswerer { Answer = f => DialogResult.No })
                 try
                 {
-                    WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ServeOnce(site));
-                    check.Invoke(form, new object[] { form, EventArgs.Empty });
-                    Assert.StartsWith(rema.GetString("MB_Caption_Latest"), Assert.Single(boxes.Seen));
+                    // Three checks through one server: each answer must be let go, or the third one waits.
+                    var server = Serve(site, "2.0.9.0", site);
+                    WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+                    foreach (var caption in new[] { "MB_Caption_Latest", "MB_Caption_Older", "MB_Caption_Latest" })
+                    {
+                        check.Invoke(form, new object[] { form, EventArgs.Empty });
+                        Assert.StartsWith(rema.GetString(caption), Assert.Single(boxes.Seen));
+                        boxes.Seen.Clear();
+                    }
 
-                    boxes.Seen.Clear();
-                    WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ServeOnce("2.0.9.0"));
-                    check.Invoke(form, new object[] { form, EventArgs.Empty });
-                    Assert.StartsWith(rema.GetString("MB_Caption_Older"), Assert.Single(boxes.Seen));
-
-                    boxes.Seen.Clear();
-                    var closed = new TcpListener(IPAddress.Loopback, 0);
-                    closed.Start();
-                    WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
-                    closed.Stop();
+                    // The server stopped: the message from the menu, nothing from the check at start.
                     check.Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.Empty(boxes.Seen);
                     check.Invoke(form, new object[] { form, EventArgs.Empty });
