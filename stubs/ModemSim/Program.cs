@@ -5,7 +5,11 @@
 // messages (TCP and UDP). stubs/start-modems starts it on socat pty pairs.
 //
 // ModemSim.exe [--av2 PTY] [--av1 PTY] [--dr400 PTY] [--host 127.0.0.1] [--service-port 8888]
-//              [--echo-host 127.0.0.1] [--echo-tcp 59] [--echo-udp 5959] [--ready FILE] [--trace 1]
+//              [--firmware-port 10000] [--echo-host 127.0.0.1] [--echo-units 4] [--echo-tcp 5959]
+//              [--echo-udp 5959] [--ready FILE] [--trace 1]
+// The firmware port is the endpoint a local Ethernet firmware upload tries first (the program's
+// FirmwareIpAddress/FirmwarePort); the Tester reaches unit i at echo-host + i (TesterUnitIpAddress,
+// TesterUnitPort: one port for TCP and UDP).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +23,7 @@ namespace ModemSim
     {
         static int Main(string[] args)
         {
-            var o = new Dictionary<string, string> { { "host", "127.0.0.1" }, { "service-port", "8888" }, { "echo-host", "127.0.0.1" }, { "echo-tcp", "59" }, { "echo-udp", "5959" } };
+            var o = new Dictionary<string, string> { { "host", "127.0.0.1" }, { "service-port", "8888" }, { "firmware-port", "10000" }, { "echo-host", "127.0.0.1" }, { "echo-units", "4" }, { "echo-tcp", "5959" }, { "echo-udp", "5959" } };
             for (int i = 0; i + 1 < args.Length; i += 2) o[args[i].TrimStart('-')] = args[i + 1];
             Link.Trace = o.ContainsKey("trace");
             Func<ushort, byte[]> metric1 = a => new byte[] { (byte)(a >> 8), (byte)a, 0, 1 };
@@ -38,18 +42,24 @@ namespace ModemSim
             var service = new TcpListener(IPAddress.Parse(o["host"]), int.Parse(o["service-port"]));
             service.Start();
             Start(() => Accept(service, c => Service.Serve(new Link(c.GetStream(), c.GetStream(), true, "tcp " + c.Client.RemoteEndPoint), av2)));
-            IPAddress echoHost = IPAddress.Parse(o["echo-host"]);
+            var firmware = new TcpListener(IPAddress.Parse(o["host"]), int.Parse(o["firmware-port"]));
+            firmware.Start();
+            Start(() => Accept(firmware, c => Service.Serve(new Link(c.GetStream(), c.GetStream(), true, "firmware " + c.Client.RemoteEndPoint), av2)));
+            byte[] echoHost = IPAddress.Parse(o["echo-host"]).GetAddressBytes();
             try
             {
-                var echo = new TcpListener(echoHost, int.Parse(o["echo-tcp"]));
-                echo.Start();
-                Start(() => Accept(echo, c => { using (Stream s = c.GetStream()) s.CopyTo(s); }));
-                var udp = new UdpClient(new IPEndPoint(echoHost, int.Parse(o["echo-udp"])));
-                Start(() => { for (IPEndPoint from = null; ; ) { byte[] d = udp.Receive(ref from); udp.Send(d, d.Length, from); } });
+                for (int i = 0; i < int.Parse(o["echo-units"]); i++, echoHost[3]++)
+                {
+                    var echo = new TcpListener(new IPAddress(echoHost), int.Parse(o["echo-tcp"]));
+                    echo.Start();
+                    Start(() => Accept(echo, c => { using (Stream s = c.GetStream()) s.CopyTo(s); }));
+                    var udp = new UdpClient(new IPEndPoint(new IPAddress(echoHost), int.Parse(o["echo-udp"])));
+                    Start(() => { for (IPEndPoint from = null; ; ) { byte[] d = udp.Receive(ref from); udp.Send(d, d.Length, from); } });
+                }
             }
             catch (SocketException e) { Console.WriteLine("data echo not served: " + e.Message); }
 
-            Console.WriteLine("ModemSim ready: service {0}:{1}, echo {2} tcp {3} udp {4}", o["host"], o["service-port"], o["echo-host"], o["echo-tcp"], o["echo-udp"]);
+            Console.WriteLine("ModemSim ready: service {0}:{1}, firmware {5}, echo {2} (+{6}) tcp {3} udp {4}", o["host"], o["service-port"], o["echo-host"], o["echo-tcp"], o["echo-udp"], o["firmware-port"], o["echo-units"]);
             if (o.ContainsKey("ready")) File.WriteAllText(o["ready"], "ready\n");
             Thread.Sleep(Timeout.Infinite);
             return 0;

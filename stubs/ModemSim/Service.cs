@@ -79,12 +79,14 @@ namespace ModemSim
                     else l.Write(BadCommand);
                     return;
                 case 'K':
-                    // Serial number (local serial only): SC, then 12 bytes, serial number and date first.
+                    // Serial number (local serial only): SC, then 12 bytes: SN u32, date MMYYYY u32,
+                    // modem version u8, 3 zero bytes (big-endian, DR400Av2_SerialNumberView).
                     if (!Expect(l, ServiceConstant, 1)) return;
                     l.Write(Ack);
                     byte[] sn = l.Read(12, l.Silence);
                     local.SerialNumber = Modem.Get32(sn, 0);
                     local.Made = Modem.Get32(sn, 4);
+                    local.Version = sn[8];
                     l.Write(Ack);
                     Log(l, "serial number " + local.SerialNumber);
                     return;
