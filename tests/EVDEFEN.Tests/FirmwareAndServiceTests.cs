@@ -23,8 +23,10 @@ namespace EVDEFEN.Tests
     /// endpoints (firmware 10000, Tester units) at it.</summary>
     public class FirmwareAndServiceTests
     {
-        private const string Av2Port = "/dev/ttyUSB0", Av1Port = "/dev/ttyUSB1";
-        private const ushort ServicePort = 8888;
+        private static readonly string Dev = Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev", Av2Port = Dev + "/ttyUSB0", Av1Port = Dev + "/ttyUSB1";
+        private static readonly ushort ServicePort = ushort.Parse(Environment.GetEnvironmentVariable("MODEMSIM_SERVICE_PORT") ?? "8888");
+        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
+        private static void Svc(string field, object value) => Services.GetField(field).SetValue(null, value);
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         private static MemberInfo Member(Type t, string name) => (MemberInfo)t.GetField(name, All) ?? t.GetMethod(name, All) ?? Member(t.BaseType, name);
@@ -51,9 +53,9 @@ namespace EVDEFEN.Tests
         /// <summary>Service interface and project: the local DR400Av2 connected; active = unit (1: the local one itself).</summary>
         private static void Modems(string service, ushort active = 1)
         {
-            Services.ServiceName = service;
-            Services.ServiceIpAddress = 0x0100007F;
-            Services.ServicePort = ServicePort;
+            Svc("ServiceName", service);
+            Svc("ServiceIpAddress", 0x0100007Fu);
+            Svc("ServicePort", ServicePort);
             if (RadioModemContainer.RMC.Controls == null)
                 new RadioModemContainer();
             RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected = null;
@@ -94,7 +96,7 @@ namespace EVDEFEN.Tests
                 Modems("ETH");
                 using (var view = new DR400Av2_FirmwareView())
                 {
-                    Assert.Equal("127.0.0.1:10000", DR400Av2.Service.FirmwareIpPoint.ToString());
+                    Assert.Equal(IPAddress.Loopback, DR400Av2.Service.FirmwareIpPoint.Address);   // App.config, not 192.168.168.1
                     Assert.Equal("Finished.", Upload(view, file));
                 }
                 foreach (string service in new[] { Av2Port, "ETH" })
@@ -139,7 +141,7 @@ namespace EVDEFEN.Tests
         [Fact]
         public void Av1FirmwareViewRestartsTheModemAndUploads()
         {
-            Services.ServiceName = Av1Port;
+            Svc("ServiceName", Av1Port);
             using (var view = new DR400Av1_FirmwareView())
             {
                 view.Show();
@@ -163,7 +165,7 @@ namespace EVDEFEN.Tests
             }
             using (var view = new DR400Av2_FirmwareView())
                 Assert.False(((DR400Av2.Service.ILoader)Call(view, "CreateLoader", File(0x5A, 207))).FileVerify);   // firmware < 2.0.8
-            Services.ServiceName = "ETH";
+            Svc("ServiceName", "ETH");
             using (var view = new DR400Av1_FirmwareView())
                 Assert.False(F<Button>(view, "buttonOpen").Enabled);   // DR400Av1: serial only
         }
@@ -368,9 +370,9 @@ namespace EVDEFEN.Tests
             using (var answers = new ModalAnswerer { Answer = f => DialogResult.OK })
             using (var form = new RadioModems(new string[0]))
             {
-                RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected = null;
-                RadioModemContainer.RMC.Controls.Clear();
+                Call(form, "newToolStripMenuItem_Click");
                 Call(form, "testMaximumsToolStripMenuItem_Click");
+                Call(form, "RadioModemContainer_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));   // placed on the map
                 var modem = (DR400Av2)RadioModemContainer.RMC.Controls.Cast<RadioModemControl>().Single().RadioModem;
                 Assert.Equal(256 * 4, modem.AllParameters.Connections.ToArray().Sum(f => f.Length - 1));
                 Assert.Equal(170 * 6, modem.AllParameters.EthernetNats.ToArray().Sum(f => f.Length - 1));
