@@ -79,12 +79,14 @@ namespace ModemSim
                     else l.Write(BadCommand);
                     return;
                 case 'K':
-                    // Serial number (local serial only): SC, then 12 bytes, serial number and date first.
+                    // Serial number (local serial only): SC, then 12 bytes: SN u32, date MMYYYY u32,
+                    // modem version u8, 3 zero bytes (big-endian, DR400Av2_SerialNumberView).
                     if (!Expect(l, ServiceConstant, 1)) return;
                     l.Write(Ack);
                     byte[] sn = l.Read(12, l.Silence);
                     local.SerialNumber = Modem.Get32(sn, 0);
                     local.Made = Modem.Get32(sn, 4);
+                    local.Version = sn[8];
                     l.Write(Ack);
                     Log(l, "serial number " + local.SerialNumber);
                     return;
@@ -181,7 +183,7 @@ namespace ModemSim
                 case 0x65:
                     p = l.Read(3, l.Silence);
                     List<Modem> heard;
-                    lock (Network) heard = Network.Where(x => x != m && !x.V1 == !m.V1).ToList();
+                    lock (Network) heard = Network.Where(x => x != m && !x.V1 == !m.V1 && x.Firmware > 209).ToList();
                     reply = m.ListenedModem(p[0], p[1] << 8 | p[2], heard);
                     break;
                 case 0xA8: Loader(l, m); return;
@@ -309,7 +311,7 @@ namespace ModemSim
             };
             l.Write(record(18, new byte[0]));
             List<Modem> others;
-            lock (Network) others = Network.Where(x => x != m && !x.V1).ToList();
+            lock (Network) others = Network.Where(x => x != m && !x.V1 && x.Firmware > 209).ToList();
             for (int n = 0; ; n++)
             {
                 int b;
