@@ -197,7 +197,8 @@ namespace ModemSim
             if (p.Length != 8 || p[1] == 0) return false;
             StatisticActive = (p[0] & 1) != 0;
             StatisticPeriode = p[1];
-            if ((p[0] & 2) != 0) { DateTime? t = Date(p, 2); if (t == null) return false; Skew = t.Value - DateTime.Now; }
+            // b1: the statistics date and time (the start they count from); b2: erase them.
+            if ((p[0] & 2) != 0) { DateTime? t = Date(p, 2); if (t == null) return false; StatisticStart = t.Value; }
             if ((p[0] & 4) != 0) StatisticStart = Now;
             return true;
         }
