@@ -209,7 +209,7 @@ namespace ModemSim
         double Seconds(int k)
         {
             if (!StatisticActive || Periodes() - k < 0) return 0;
-            return Math.Min((Now - PeriodeStart(k)).TotalSeconds, StatisticPeriode * 3600.0);
+            return Math.Max(0, Math.Min((Now - PeriodeStart(k)).TotalSeconds, StatisticPeriode * 3600.0));
         }
 
         public byte[] Statistic(ushort link)
