@@ -18,7 +18,8 @@ namespace EVDEFEN.Tests
     public class ProjectJobsTests : IDisposable
     {
         private static readonly string Dir = Path.Combine(Path.GetTempPath(), "evdefen-project-tests");
-        private static readonly string OptionsFile = Path.Combine(Application.StartupPath, Application.ProductName + ".opt");
+        private static readonly string OptionsFile = Path.Combine(Application.StartupPath,
+            ((AssemblyProductAttribute)Attribute.GetCustomAttribute(typeof(RadioModems).Assembly, typeof(AssemblyProductAttribute))).Product + ".opt");
 
         // The options file the program keeps beside itself (here: beside the test host) is removed after each test.
         public void Dispose() => File.Delete(OptionsFile);
@@ -63,6 +64,7 @@ namespace EVDEFEN.Tests
         private static RadioModems NewForm(params string[] args)
         {
             new PrivaVio.View.OptionsParameters { CheckForUpdate = false }.Save();
+            RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected = null;
             return new RadioModems(args);
         }
 
@@ -262,6 +264,110 @@ namespace EVDEFEN.Tests
                 Assert.Equal("Old", w.AllParameters.Parameters.Name.Name);
                 Assert.Equal(0x0102, w.AllParameters.Parameters.Settings.MyAddress);
                 Assert.Equal(new[] { 9600u, 1u, 2u }, new uint[] { w.AllParameters.Parameters.RadioModem.ModulationRate, w.AllParameters.Parameters.Other.AfFilter, w.AllParameters.Parameters.Other.IfFilter });
+            }
+        }
+
+        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
+
+        private static object Svc(string name) => Services.GetField(name).GetValue(null);
+
+        private static void Svc(string name, object value) => Services.GetField(name).SetValue(null, value);
+
+        [Fact]
+        public void PortsListTheSerialLinksAndEthAndTheEnteredIpPointServesTheRead()
+        {
+            Svc("ServiceIpAddress", 0x01A8A8C0u);
+            using (var answers = new ModalAnswerer())
+            using (var form = NewForm())
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                var ports = Field<ToolStripMenuItem>(form, "portsToolStripMenuItem");
+                var names = ports.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+                Assert.Contains("/dev/ttyUSB0", names);
+                Assert.Equal("ETH", names.Last());
+                ToolStripItem eth = ports.DropDownItems[names.Count - 1];
+
+                var v1 = Place(form, new DR400Av1(), 5, "V1", 50, 50);
+                Call(form, "portsToolStripMenuItem_DropDownItemClicked", ports, new ToolStripItemClickedEventArgs(eth));
+                Assert.Contains(answers.Seen, t => t.Contains("cannot be served over Ethernet"));
+                Assert.NotEqual("ETH", Svc("ServiceName"));
+                Click(form, "deleteRadioModemToolStripMenuItem");
+
+                answers.Answer = f =>
+                {
+                    Field<EVDEFEN.Tools.IpAddressBox>(f, "ipAddressBox").IpAddress = 0x0100007F;
+                    Field<NumericUpDown>(f, "numericPort").Value = 8888;
+                    return DialogResult.OK;
+                };
+                Call(form, "portsToolStripMenuItem_DropDownItemClicked", ports, new ToolStripItemClickedEventArgs(eth));
+                Assert.Equal("ETH", Svc("ServiceName"));
+                Assert.Equal(0x0100007Fu, Svc("ServiceIpAddress"));
+                Assert.Equal("127.0.0.1 : 8888", Field<ToolStripItem>(form, "ipPointToolStripMenuItem").Text);
+                Assert.Equal("ETH", ports.Text);
+
+                answers.Answer = f => DialogResult.Cancel;
+                var local = Place(form, new DR400Av2(), 1, "", 100, 100);
+                Click(form, "setAsConnectedToolStripMenuItem");
+                Click(form, "readToolStripMenuItem");
+                Assert.Equal("DR400Av2 local", local.RadioModem.RM_Name);
+            }
+        }
+
+        [Fact]
+        public void OptionsChangeLanguageAndPanelSideAndAreReadAtTheNextStart()
+        {
+            try
+            {
+                using (var answers = new ModalAnswerer())
+                using (var form = NewForm())
+                {
+                    answers.Answer = f =>
+                    {
+                        Field<ComboBox>(f, "comboBoxLanguage").SelectedItem = "Slovak";
+                        Field<ComboBox>(f, "comboBoxDock").SelectedItem = DockStyle.Left;
+                        Field<CheckBox>(f, "checkBoxUpdate").Checked = false;
+                        return DialogResult.OK;
+                    };
+                    Click(form, "optionsToolStripMenuItem");
+                    Assert.Equal("&Súbor", Field<ToolStripItem>(form, "fileToolStripMenuItem").Text);
+                    Assert.Equal(DockStyle.Left, Field<Control>(form, "parametersPanel1").Dock);
+                }
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
+                Assert.Contains("<Language>Slovak</Language>", File.ReadAllText(OptionsFile));
+                using (var form = new RadioModems(new string[0]))
+                {
+                    Assert.Equal("&Upraviť", Field<ToolStripItem>(form, "editToolStripMenuItem").Text);
+                    Assert.Equal(DockStyle.Left, Field<Control>(form, "parametersPanel1").Dock);
+                    Assert.False(Field<PrivaVio.View.OptionsParameters>(form, "optionsParameters").CheckForUpdate);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
+            }
+        }
+
+        [Fact]
+        public void DashAnShowsTheTraceWindowAndServiceCallsWriteToIt()
+        {
+            Svc("ServiceName", "ETH");
+            Svc("ServiceIpAddress", 0x0100007Fu);
+            Svc("ServicePort", (ushort)8888);
+            using (var answers = new ModalAnswerer())
+            using (var form = NewForm("-an"))
+            {
+                form.Show();
+                var trace = Field<Control>(form, "traceTextBox1");
+                Assert.True(trace.Visible);
+                var local = Place(form, new DR400Av2(), 1, "", 100, 100);
+                RadioModemContainer.RMC.Connected = local;
+                Click(form, "readToolStripMenuItem");
+                Assert.Contains("Local read", Field<TextBox>(trace, "textBox1").Text);
+            }
+            using (var form = NewForm())
+            {
+                form.Show();
+                Assert.False(Field<Control>(form, "traceTextBox1").Visible);
             }
         }
     }
