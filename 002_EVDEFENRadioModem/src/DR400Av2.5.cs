@@ -832,7 +832,7 @@ namespace EVDEFEN.RadioModem
                     this.metrics = metrics;
                     this.remoteInfo = remoteInfo;
                     this.serviceDataStructureVersion = serviceDataStructureVersion;
-                    threadPing = new System.Threading.Thread(ThreadPing);
+                    threadPing = new System.Threading.Thread(ThreadPing) { IsBackground = true };
                     context = System.Threading.SynchronizationContext.Current;
                     tcpClient = new System.Net.Sockets.TcpClient();
                 }
@@ -967,7 +967,7 @@ namespace EVDEFEN.RadioModem
                             // started a second time.
                             if (!threadPing.IsAlive)
                             {
-                                threadPing = new System.Threading.Thread(ThreadPing);
+                                threadPing = new System.Threading.Thread(ThreadPing) { IsBackground = true };
                                 threadPing.Start();
                             }
                             return true;

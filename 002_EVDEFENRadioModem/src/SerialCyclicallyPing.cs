@@ -33,7 +33,7 @@ namespace EVDEFEN.RadioModem
                     this.metrics = metrics;
                     this.remoteInfo = remoteInfo;
                     this.serviceDataStructureVersion = serviceDataStructureVersion;
-                    this.threadPing = new Thread(new ThreadStart(this.ThreadPing));
+                    this.threadPing = new Thread(new ThreadStart(this.ThreadPing)) { IsBackground = true };
                     // Captured on the constructing thread, so events are raised through that
                     // thread's context; this value is null if the class is constructed without a
                     // context.
@@ -187,7 +187,7 @@ namespace EVDEFEN.RadioModem
 
                             if (!this.threadPing.IsAlive)
                             {
-                                this.threadPing = new Thread(new ThreadStart(this.ThreadPing));
+                                this.threadPing = new Thread(new ThreadStart(this.ThreadPing)) { IsBackground = true };
                                 this.threadPing.Start();
                             }
                             return true;

@@ -45,11 +45,16 @@ namespace EVDEFEN.PrivaVio.Monitoring
                 return;
             try
             {
+                // The modem answers Service_MonitorStop with its "Monitoring stop" record, which
+                // Run still records; the connection is closed at the latest a second later.
                 if (tcpClient.Connected)
+                {
                     tcpClient.GetStream().WriteByte(0x35);
+                    tcpClient.Client.Shutdown(SocketShutdown.Send);
+                }
             }
             catch (Exception) { }
-            tcpClient.Close();
+            System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => tcpClient.Close());
         }
 
         private static void Run(TcpClient tcpClient, MonitoringWindow monitoringWindow, IPEndPoint endPoint)
@@ -82,12 +87,20 @@ namespace EVDEFEN.PrivaVio.Monitoring
                         record.Write(message, 0, length);
                         record.Flush();
                         monitoringWindow.AddMessage(message);
+                        if (message[0] == 19) break;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // The connection was closed by Stop or lost; the recorded file keeps what came.
+                // A failure while still wanted is named in the window's title.
+                try
+                {
+                    if (client == tcpClient && !monitoringWindow.IsDisposed)
+                        monitoringWindow.BeginInvoke((MethodInvoker)delegate { monitoringWindow.Text += " - " + ex.Message; });
+                }
+                catch (InvalidOperationException) { }
             }
             finally
             {
