@@ -100,6 +100,7 @@ namespace EVDEFEN.PrivaVio
                 WebResponse response = request.GetResponse();
                 StreamReader responser = new StreamReader(response.GetResponseStream());
                 String webVersion = responser.ReadToEnd();
+                response.Close();
                 if (webVersion == Application.ProductVersion)
                 {
                     if (sender != null) MessageBox.Show(rema.GetString("MB_Text_ulv"), rema.GetString("MB_Caption_Latest"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -126,6 +127,8 @@ namespace EVDEFEN.PrivaVio
 
         void portsToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            // The list is closed before ETH opens its dialog (an open drop-down under a modal window breaks Mono's menu tracking).
+            portsToolStripMenuItem.DropDown.Close();
             service.serviceName = e.ClickedItem.Text;
             portsToolStripMenuItem.Text = Services.ServiceName;
             ipPointToolStripMenuItem.Text = EVDEFEN.Tools.IpAddressBox.IpAddressToString(Services.ServiceIpAddress, false) + " : " + Services.ServicePort.ToString();

@@ -5,7 +5,12 @@
 // messages (TCP and UDP). stubs/start-modems starts it on socat pty pairs.
 //
 // ModemSim.exe [--av2 PTY] [--av1 PTY] [--dr400 PTY] [--host 127.0.0.1] [--service-port 8888]
-//              [--echo-host 127.0.0.1] [--echo-tcp 59] [--echo-udp 5959] [--ready FILE] [--trace 1]
+//              [--firmware-port 10000] [--echo-host 127.0.0.1] [--echo-units 4] [--echo-tcp 5959]
+//              [--echo-udp 5959] [--ready FILE] [--trace 1]
+//              [--dr400-port /dev/ttyUSB2]   (the program's side of the DR400 line, see Dr400.Greet)
+// The firmware port is the endpoint a local Ethernet firmware upload tries first (the program's
+// FirmwareIpAddress/FirmwarePort); the Tester reaches unit i at echo-host + i (TesterUnitIpAddress,
+// TesterUnitPort: one port for TCP and UDP).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +24,7 @@ namespace ModemSim
     {
         static int Main(string[] args)
         {
-            var o = new Dictionary<string, string> { { "host", "127.0.0.1" }, { "service-port", "8888" }, { "echo-host", "127.0.0.1" }, { "echo-tcp", "59" }, { "echo-udp", "5959" } };
+            var o = new Dictionary<string, string> { { "host", "127.0.0.1" }, { "service-port", "8888" }, { "firmware-port", "10000" }, { "echo-host", "127.0.0.1" }, { "echo-units", "4" }, { "echo-tcp", "5959" }, { "echo-udp", "5959" } };
             for (int i = 0; i + 1 < args.Length; i += 2) o[args[i].TrimStart('-')] = args[i + 1];
             Link.Trace = o.ContainsKey("trace");
             Func<ushort, byte[]> metric1 = a => new byte[] { (byte)(a >> 8), (byte)a, 0, 1 };
@@ -29,27 +34,41 @@ namespace ModemSim
                 av2, av1,
                 new Modem(false, "DR400Av2 unit 2", 3200342, 2, metric1(1)),
                 new Modem(false, "DR400Av2 unit 3", 3200343, 3, metric1(1)),
-                new Modem(true, "DR400Av1 unit 4", 1100785, 4, metric1(1)) });
+                new Modem(true, "DR400Av1 unit 4", 1100785, 4, metric1(1)),
+                // Out of every connection table, for the firmware gates: 2.0.9 with the V2 structure, and 2.0.7.
+                new Modem(false, "DR400Av2 unit 6", 3200346, 6, metric1(1)) { Firmware = 209, Structure = 2 },
+                new Modem(false, "DR400Av2 unit 7", 3200347, 7, metric1(1)) { Firmware = 207 } });
 
             if (o.ContainsKey("av2")) Start(() => Service.Serve(Serial(o["av2"], "av2"), av2));
             if (o.ContainsKey("av1")) Start(() => Service.Serve(Serial(o["av1"], "av1"), av1));
-            if (o.ContainsKey("dr400")) { var d = new Dr400(Serial(o["dr400"], "dr400")); Start(d.Serve); }
+            if (o.ContainsKey("dr400"))
+            {
+                var d = new Dr400(Serial(o["dr400"], "dr400"));
+                Start(d.Serve);
+                if (o.ContainsKey("dr400-port")) Start(() => d.Greet(o["dr400-port"]));
+            }
 
             var service = new TcpListener(IPAddress.Parse(o["host"]), int.Parse(o["service-port"]));
             service.Start();
             Start(() => Accept(service, c => Service.Serve(new Link(c.GetStream(), c.GetStream(), true, "tcp " + c.Client.RemoteEndPoint), av2)));
-            IPAddress echoHost = IPAddress.Parse(o["echo-host"]);
+            var firmware = new TcpListener(IPAddress.Parse(o["host"]), int.Parse(o["firmware-port"]));
+            firmware.Start();
+            Start(() => Accept(firmware, c => Service.Serve(new Link(c.GetStream(), c.GetStream(), true, "firmware " + c.Client.RemoteEndPoint), av2)));
+            byte[] echoHost = IPAddress.Parse(o["echo-host"]).GetAddressBytes();
             try
             {
-                var echo = new TcpListener(echoHost, int.Parse(o["echo-tcp"]));
-                echo.Start();
-                Start(() => Accept(echo, c => { using (Stream s = c.GetStream()) s.CopyTo(s); }));
-                var udp = new UdpClient(new IPEndPoint(echoHost, int.Parse(o["echo-udp"])));
-                Start(() => { for (IPEndPoint from = null; ; ) { byte[] d = udp.Receive(ref from); udp.Send(d, d.Length, from); } });
+                for (int i = 0; i < int.Parse(o["echo-units"]); i++, echoHost[3]++)
+                {
+                    var echo = new TcpListener(new IPAddress(echoHost), int.Parse(o["echo-tcp"]));
+                    echo.Start();
+                    Start(() => Accept(echo, c => { using (Stream s = c.GetStream()) s.CopyTo(s); }));
+                    var udp = new UdpClient(new IPEndPoint(new IPAddress(echoHost), int.Parse(o["echo-udp"])));
+                    Start(() => { for (IPEndPoint from = null; ; ) { byte[] d = udp.Receive(ref from); udp.Send(d, d.Length, from); } });
+                }
             }
             catch (SocketException e) { Console.WriteLine("data echo not served: " + e.Message); }
 
-            Console.WriteLine("ModemSim ready: service {0}:{1}, echo {2} tcp {3} udp {4}", o["host"], o["service-port"], o["echo-host"], o["echo-tcp"], o["echo-udp"]);
+            Console.WriteLine("ModemSim ready: service {0}:{1}, firmware {5}, echo {2} (+{6}) tcp {3} udp {4}", o["host"], o["service-port"], o["echo-host"], o["echo-tcp"], o["echo-udp"], o["firmware-port"], o["echo-units"]);
             if (o.ContainsKey("ready")) File.WriteAllText(o["ready"], "ready\n");
             Thread.Sleep(Timeout.Infinite);
             return 0;
@@ -98,6 +117,7 @@ namespace ModemSim
         byte[] eeprom = { 4, 22, 5, 1, 5, 1, 1, 0, 0, 0, 0, 9, 1, 0, 50, 50 };
         byte[] working;
         readonly byte[] radioV1 = new byte[224], radioV2 = new byte[224];
+        DateTime lastInput;
         // Command → (argument bytes, ASCII digits?, first EEPROM index).
         static readonly Dictionary<string, int[]> Sets = new Dictionary<string, int[]> {
             { "J", new[] { 2, 0, 10 } }, { "I", new[] { 2, 0, 8 } }, { "Y", new[] { 2, 0, 14 } },
@@ -130,6 +150,7 @@ namespace ModemSim
                 for (;;)
                 {
                     int b = l.Read(-1);
+                    lastInput = DateTime.Now;
                     try { Byte(b); }
                     catch (Quiet) { }
                 }
@@ -144,7 +165,7 @@ namespace ModemSim
             int ch;
             switch (b)
             {
-                case 0x60: l.Write(0x55, 0x1E); return;
+                case 0x60: l.Read(); l.Write(0x55, 0x1E); return;   // 60 00
                 case 0x50:
                 case 0x51:
                     l.Write(0x55);
@@ -204,7 +225,27 @@ namespace ModemSim
             if (set == null) return;
             if (set[1] == 0) arg.CopyTo(working, set[2]);
             else working[set[2]] = (byte)(arg.Length == 1 ? arg[0] - '0' : (arg[0] - '0') * 10 + arg[1] - '0');
-            if (name == "EC") Say("15.>");
+            Say("15.>");
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int inotify_init();
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int inotify_add_watch(int fd, string path, uint mask);
+        [System.Runtime.InteropServices.DllImport("libc")] static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
+
+        // The modem prints its prompt when the host resets it with a DTR pulse after opening the
+        // port (and then discards it). A pty carries no DTR, so an open of the program's side that
+        // is followed by 40 ms of silence stands for it; the radio talks at once and gets none.
+        public void Greet(string port)
+        {
+            int fd = inotify_init();
+            if (fd < 0 || inotify_add_watch(fd, port, 0x20 /* IN_OPEN */) < 0) { Console.WriteLine("cannot watch " + port); return; }
+            byte[] events = new byte[4096];
+            while ((long)read(fd, events, (IntPtr)events.Length) > 0)
+            {
+                DateTime opened = DateTime.Now;
+                Thread.Sleep(40);
+                if (lastInput < opened) Say("43.>");
+            }
         }
     }
 }
