@@ -121,8 +121,36 @@ namespace EVDEFEN.Tests
         [Fact]
         public void LocalReadWriteOverEthernet() => LocalReadWrite("ETH");
 
+        // The remote unit's address is changed: the write asks DialogMyAddress for the address it answers at now.
+        private static void WriteAddress(RadioModems form, ushort now, ushort next)
+        {
+            Av2(RMC.Active).Parameters.Settings.MyAddress = next;
+            using (var m = new ModalAnswerer
+            {
+                Answer = f =>
+                {
+                    if (f is EVDEFEN.PrivaVio.Dialogs.DialogMyAddress)
+                    {
+                        Assert.Equal(next, Find<EVDEFEN.Tools.AddressBox>(f).Address);
+                        Find<CheckBox>(f).Checked = true;
+                        Find<EVDEFEN.Tools.AddressBox>(f).Address = now;
+                    }
+                    return DialogResult.OK;
+                }
+            })
+            {
+                Click(form, "writeToolStripMenuItem");
+                Assert.Equal("Radio modem was written.", Status(form));
+                Assert.Single(m.Seen);
+            }
+            using (new ModalAnswerer())
+                Click(form, "readToolStripMenuItem");
+            Assert.Equal("DR400Av2 unit 2", RMC.Active.RadioModem.RM_Name);
+            Assert.Equal(next, Av2(RMC.Active).Parameters.Settings.MyAddress);
+        }
+
         [Fact]
-        public void RemoteReadWriteAsksTheAddressAndReadsBack()
+        public void RemoteReadAndWriteWithANewAddress()
         {
             using (var form = Form(Serial))
             {
@@ -131,15 +159,10 @@ namespace EVDEFEN.Tests
                 Assert.Equal("Remote", State());
                 using (new ModalAnswerer())
                     Click(form, "readToolStripMenuItem");
-                var p = Av2(RMC.Active);
-                Assert.Equal("DR400Av2 unit 2", p.Parameters.Name.Name);
-                ushort repeats = p.Parameters.Settings.Repeat;
-                p.Parameters.Settings.Repeat = 3;
-                List<string> seen = WriteAndRead(form);
-                Assert.Contains(seen, s => s.Contains("2"));
-                Assert.Equal(3, Av2(RMC.Active).Parameters.Settings.Repeat);
-                Av2(RMC.Active).Parameters.Settings.Repeat = repeats;
-                WriteAndRead(form);
+                Assert.Equal("DR400Av2 unit 2", Av2(RMC.Active).Parameters.Name.Name);
+                Assert.Equal(EServiceDataStructureVersion.v3, RMC.Active.RadioModem.RM_ServiceDataStructureVersion);
+                WriteAddress(form, 2, 0x0222);
+                WriteAddress(form, 0x0222, 2);
             }
         }
 
@@ -220,7 +243,9 @@ namespace EVDEFEN.Tests
                     EditBlock(form, "airProtocolToolStripMenuItem", f => Find<NumericUpDown>(f).Value = 1);
                     Assert.Contains("2012-03-04 05:06", EditBlock(form, "dateTimeToolStripMenuItem", f => Find<DateTimePicker>(f).Value = new DateTime(2012, 3, 4, 5, 6, 7)));
                     EditBlock(form, "dateTimeToolStripMenuItem", f => Find<DateTimePicker>(f).Value = DateTime.Now);
-                    Assert.Contains("|12|", "|" + EditBlock(form, "statisticParametersToolStripMenuItem", f => Find<NumericUpDown>(f).Value = 12) + "|");
+                    decimal period = 0;
+                    Assert.Contains("|12|", "|" + EditBlock(form, "statisticParametersToolStripMenuItem", f => { period = Find<NumericUpDown>(f).Value; Find<NumericUpDown>(f).Value = 12; }) + "|");
+                    EditBlock(form, "statisticParametersToolStripMenuItem", f => Find<NumericUpDown>(f).Value = period);
                     using (var m = new ModalAnswerer())
                         Click(form, "restartToolStripMenuItem");
                     Assert.Equal("Radio modem was restarted.", Status(form));
@@ -271,6 +296,11 @@ namespace EVDEFEN.Tests
                 label.ContextMenuStrip.Items[0].PerformClick();
                 Assert.Equal(9, Av2(b).Parameters.Settings.Spontanity);
                 Assert.True(b.Changed);
+                // Typed into the box (not yet taken in), then another modem becomes active: the box shows that modem's value.
+                Av2(b).Parameters.Settings.Spontanity = 3;
+                spont.Controls.OfType<TextBox>().First().Text = "4";
+                RMC.Active = b;
+                Assert.Equal("3", spont.Text);
             }
         }
 

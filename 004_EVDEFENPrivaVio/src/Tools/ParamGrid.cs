@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using EVDEFEN.Tools;
@@ -38,6 +39,18 @@ namespace EVDEFEN.PrivaVio.Tools
             public Action<string> SetText;
             public Func<bool> Visible;
             public Action All, AllTypes;
+        }
+
+        private class Number : NumericUpDown
+        {
+            // Mono can keep typed text it has not taken in (shown, not the Value); loading a value
+            // drops it and shows the value, even when the Value itself does not change.
+            public void Load(decimal v)
+            {
+                UserEdit = false;
+                Value = v;
+                UpdateEditText();
+            }
         }
 
         private readonly List<Row> rows = new List<Row>();
@@ -81,8 +94,14 @@ namespace EVDEFEN.PrivaVio.Tools
 
         public NumericUpDown Num(string key, decimal min, decimal max, Func<long> get, Action<long> set, Action all = null, Action allTypes = null, Func<bool> visible = null)
         {
-            NumericUpDown n = new NumericUpDown { Minimum = min, Maximum = max, ThousandsSeparator = max > 99999 };
+            NumericUpDown n = new Number { Minimum = min, Maximum = max, ThousandsSeparator = max > 99999 };
             n.ValueChanged += (s, e) => Commit(n);
+            // Mono takes typed text into Value only on Enter or validation: a valid number is committed as typed.
+            n.TextChanged += (s, e) =>
+            {
+                decimal d;
+                if (decimal.TryParse(n.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d) && d >= n.Minimum && d <= n.Maximum) Commit(n, d);
+            };
             Add(new Row { Key = key, Get = get, Set = set, All = all, AllTypes = allTypes, Visible = visible }, n);
             return n;
         }
@@ -179,7 +198,7 @@ namespace EVDEFEN.PrivaVio.Tools
             if (r.Editor is NumericUpDown)
             {
                 NumericUpDown n = (NumericUpDown)r.Editor;
-                n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
+                ((Number)n).Load(Math.Max(n.Minimum, Math.Min(n.Maximum, v)));
             }
             else if (r.Editor is ComboBox)
                 ((ComboBox)r.Editor).SelectedIndex = Array.IndexOf(r.Values, v);
@@ -189,7 +208,7 @@ namespace EVDEFEN.PrivaVio.Tools
                 ((IpAddressBox)r.Editor).IpAddress = (uint)v;
         }
 
-        private void Commit(Control editor)
+        private void Commit(Control editor, decimal? typed = null)
         {
             if (refreshing || RadioModemContainer.RMC.Active == null) return;
             Row r = rows.Find(x => x.Editor == editor);
@@ -203,7 +222,7 @@ namespace EVDEFEN.PrivaVio.Tools
                 else
                 {
                     long v;
-                    if (editor is NumericUpDown) v = (long)((NumericUpDown)editor).Value;
+                    if (editor is NumericUpDown) v = (long)(typed ?? ((NumericUpDown)editor).Value);
                     else if (editor is ComboBox)
                     {
                         int i = ((ComboBox)editor).SelectedIndex;
