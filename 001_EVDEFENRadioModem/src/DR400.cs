@@ -2509,7 +2509,9 @@ namespace EVDEFEN.RadioModem {
                     Thread.Sleep(50);
                     // Clears everything buffered so far, including bytes that arrived during the
                     // pause, so the comparison below starts at the reply to the echo command.
-                    port.ReadExisting();
+                    // DiscardInBuffer rather than ReadExisting: Mono's ReadExisting waits for data and
+                    // throws TimeoutException when nothing is buffered.
+                    port.DiscardInBuffer();
                     port.Write(WriteEchoOn, 0, WriteEchoOn.Length);
                     // The reply must match EchoEcho byte for byte. A wrong byte returns null, and
                     // a missing one throws TimeoutException after 200 ms, which also ends in null.
@@ -2773,7 +2775,7 @@ namespace EVDEFEN.RadioModem {
                         // parameter frame. This keeps that reply from being compared against the
                         // EEPROM echo.
                         Thread.Sleep(100);
-                        serialPort.ReadExisting();
+                        serialPort.DiscardInBuffer();
                         serialPort.Write(WriteEEPROM, 0, WriteEEPROM.Length);
                         if (fullCheck) {
                             // Two 7-byte replies are expected in order, first start and then
