@@ -242,9 +242,11 @@ namespace ModemSim
             byte[] events = new byte[4096];
             while ((long)read(fd, events, (IntPtr)events.Length) > 0)
             {
+                // Checked on its own thread, so that opens in quick succession (a radio read opens
+                // the line once per channel) are not seen late; a host that wrote within 20 ms of
+                // the open is talking, not waiting for the prompt.
                 DateTime opened = DateTime.Now;
-                Thread.Sleep(40);
-                if (lastInput < opened) Say("43.>");
+                new Thread(() => { Thread.Sleep(40); if (lastInput < opened.AddMilliseconds(-20)) Say("43.>"); }) { IsBackground = true }.Start();
             }
         }
     }
