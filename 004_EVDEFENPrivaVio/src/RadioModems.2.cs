@@ -136,7 +136,7 @@ namespace EVDEFEN.PrivaVio
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Title = this.openToolStripMenuItem.Text;
+            openFileDialog.Title = this.openToolStripMenuItem.Text.Replace("&", "");
             openFileDialog.Filter = "Project (*.krm)|*.krm|All Files (*.*)|*.*";
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
@@ -148,7 +148,7 @@ namespace EVDEFEN.PrivaVio
         private void importToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Title = this.importToolStripMenuItem.Text;
+            openFileDialog.Title = this.importToolStripMenuItem.Text.Replace("&", "");
             openFileDialog.Filter = "Project (*.kwp)|*.kwp|All Files (*.*)|*.*";
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
@@ -277,7 +277,7 @@ namespace EVDEFEN.PrivaVio
             try
             {
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-                saveFileDialog1.Title = this.saveAsToolStripMenuItem.Text;
+                saveFileDialog1.Title = this.saveAsToolStripMenuItem.Text.Replace("&", "");
                 saveFileDialog1.Filter = "Project (*.krm)|*.krm|All Files (*.*)|*.*";
                 if (file != null)
                 {

@@ -300,6 +300,13 @@ namespace EVDEFEN.PrivaVio
             resources.ApplyResources(this.radioV2ToolStripMenuItem, "radioV2ToolStripMenuItem");
             resources.ApplyResources(this.convertToolStripMenuItem, "convertToolStripMenuItem");
             resources.ApplyResources(this.addConnectionToolStripMenuItem1, "addConnectionToolStripMenuItem1");
+            // The Service menu's items change language too.
+            foreach (ToolStripItem item in new ToolStripItem[] { serviceToolStripMenuItem, dR400AV2ToolStripMenuItem, testInterfacesToolStripMenuItem,
+                testRTSCTSToolStripMenuItem, testPowerToolStripMenuItem, testServiceToolStripMenuItem, testMaximumsToolStripMenuItem, tcpConnectToolStripMenuItem,
+                otherParametersToolStripMenuItem, errorsToolStripMenuItem, diagnosticLiteToolStripMenuItem, loaderToolStripMenuItem, firstFirmwareToolStripMenuItem,
+                serialNumberToolStripMenuItem, unknownToolStripMenuItem, filtersToolStripMenuItem, squelchToolStripMenuItem, clearInfoToolStripMenuItem,
+                universalPasswordToolStripMenuItem, serviceChangesToolStripMenuItem })
+                resources.ApplyResources(item, item.Name);
 
             parametersPanel1.LanguageRefresh();
 

@@ -284,6 +284,7 @@ namespace EVDEFEN.PrivaVio
       this.toolStrip1.SuspendLayout();
       this.toolStrip1.Name = "toolStrip1";
       this.toolStrip1.Dock = DockStyle.None;
+      this.toolStrip1.Stretch = true;
       this.toolStrip1.Items.AddRange(new ToolStripItem[] {
         this.newToolStripButton, this.openToolStripButton, this.saveToolStripButton, this.toolStripSeparator80,
         this.addRadioModemToolStripButton, this.deleteRadioModemToolStripButton, this.toolStripSeparator81,

@@ -330,6 +330,7 @@ namespace EVDEFEN.Tests
                     };
                     Click(form, "optionsToolStripMenuItem");
                     Assert.Equal("&Súbor", Field<ToolStripItem>(form, "fileToolStripMenuItem").Text);
+                    Assert.Equal("S&ervis", Field<ToolStripItem>(form, "serviceToolStripMenuItem").Text);
                     Assert.Equal(DockStyle.Left, Field<Control>(form, "parametersPanel1").Dock);
                 }
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
