@@ -196,6 +196,9 @@ namespace EVDEFEN.Tools
                 textBox.SelectionLength = SubLength();
                 textBox.SelectedText = Math.Min(result, 255).ToString();
 
+                // Mono's SelectionStart setter reapplies the last SelectionLength set (the whole
+                // field), which would select the separator after the caret; clear it first.
+                textBox.SelectionLength = 0;
                 textBox.SelectionStart = position;
                 if ((SubActive() != (this.count - 1)) &&
                     (SubPosition() == 3))

@@ -105,6 +105,10 @@ namespace EVDEFEN.Tools
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Trace.Listeners.Remove(this.traceListener);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
