@@ -9,6 +9,7 @@ namespace EVDEFEN.Tools
         private System.Windows.Forms.TextBox textBox;
         
         private bool update = true;
+        private bool advanced = false;
         private char separator = ' ';
         private int count = 1;
         
@@ -51,6 +52,8 @@ namespace EVDEFEN.Tools
         
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            this.advanced = false;
+
             switch (e.KeyCode)
             {
                 #region Backspace
@@ -206,6 +209,7 @@ namespace EVDEFEN.Tools
                     textBox.SelectionStart += 1;
                     textBox.SelectionStart = SubSelectionStart();
                     textBox.SelectionLength = SubLength();
+                    this.advanced = true;
                 }
 
                 this.update = true;

@@ -233,6 +233,14 @@ namespace EVDEFEN.Tools
 
         public void NextButton()
         {
+            // A separator typed right after a field's third digit only confirms the move to the
+            // next field that the digit already made.
+            if (advanced)
+            {
+                advanced = false;
+                return;
+            }
+
             // Moves past the current selection and its separator, clamped to MaxLength, so the
             // last field stays selected.
             textBox.SelectionStart = Math.Min((textBox.SelectionStart + textBox.SelectionLength + 1), textBox.MaxLength);
