@@ -167,7 +167,8 @@ namespace EVDEFEN.PrivaVio
       DR400Av2 DR400Av2 = new DR400Av2();
       DR400 DR400 = (DR400)RadioModemContainer.RMC.Active.RadioModem;
       DR400Av2.AllParameters.Parameters.Settings.MyAddress = (UInt16)DR400.AllParameters.Modem.MyID;
-      DR400Av2.AllParameters.Parameters.SerialPort.BaudRate = (UInt32)DR400.AllParameters.Modem.BaudRate;
+      // The DR400 keeps a code (0 = 1200 ... 4 = 19200 bps), the DR400Av2 the rate itself.
+      DR400Av2.AllParameters.Parameters.SerialPort.BaudRate = (UInt32)(1200 << DR400.AllParameters.Modem.BaudRate);
       DR400Av2.AllParameters.Protocol.TransparentToAddress = (UInt16)DR400.AllParameters.Modem.ToID;
       // Frequency, power and squelch come only from radio v1 data; without it the new modem keeps
       // its defaults for them.

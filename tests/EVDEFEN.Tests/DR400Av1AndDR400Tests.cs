@@ -433,6 +433,7 @@ namespace EVDEFEN.Tests
                 Click(form, "convertToolStripMenuItem");
                 var v2 = ((DR400Av2)RMC.Active.RadioModem).AllParameters;
                 Assert.Equal(3, v2.Parameters.Settings.MyAddress);
+                Assert.Equal(19200u, v2.Parameters.SerialPort.BaudRate);
                 Assert.Equal(436000000u, v2.Parameters.RadioModem.Frequency);
                 Assert.Equal(5, v2.Parameters.RadioModem.Power);
                 Assert.Equal(3, v2.Parameters.RadioModem.SquelchLevel);
