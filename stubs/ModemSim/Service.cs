@@ -105,7 +105,17 @@ namespace ModemSim
                     // Data mode: the modem relays the message and the far end echoes it back.
                     l.Write((byte)first);
                     int echoed = 1;
-                    try { for (;;) { l.Write((byte)l.Read()); echoed++; } }
+                    try
+                    {
+                        for (int b; ; echoed++)
+                        {
+                            // A 31 after a pause opens a service session (the real modem sees the
+                            // host's break; a pty carries none), as between the Tester's steps.
+                            if (!l.Poll(20, out b) && (b = l.Read()) == 0x31 && !l.Tcp) { Session(l, local, b); return; }
+                            if (b < 0) throw new Closed();
+                            l.Write((byte)b);
+                        }
+                    }
                     finally { Log(l, "data echo, " + echoed + " bytes"); }
             }
         }

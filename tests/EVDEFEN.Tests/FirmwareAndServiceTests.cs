@@ -339,11 +339,12 @@ namespace EVDEFEN.Tests
                     F<CheckBox>(view, "checkBoxDefault").Checked = false;
                     CheckedListBox tests = F<CheckedListBox>(view, "checkedListBox1");
                     for (int i = 0; i < tests.Items.Count; i++)
-                        tests.SetItemChecked(i, i == 2);   // 19 200  ETH
+                        tests.SetItemChecked(i, i == 0 || i == 2);   // 19 200  RS232 (serial echo), then ETH
                     Call(view, "buttonStart_Click");
                     ListView rows = F<ListView>(view, "listView1");
                     Func<string[]> results = () => rows.Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray();
                     Assert.True(Until(() => results().Contains("Finished"), 90), string.Join("; ", results()));
+                    Assert.Contains("19 200  RS232  3 / 3", results());
                     Assert.Contains("19 200  ETH  3 / 3", results());
                     Assert.Equal("0 / 0", F<Label>(view, "labelActual").Text);
                 }
