@@ -57,11 +57,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
             FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             top.Controls.AddRange(new Control[] { new Label { Text = "IP address", AutoSize = true, Margin = new Padding(3, 7, 3, 0) }, this.ipAddressBox1, new Label { Text = "Port", AutoSize = true, Margin = new Padding(3, 7, 3, 0) }, this.numericPort, this.buttonConnect });
             FlowLayoutPanel bottom = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
-            bottom.Controls.AddRange(new Control[] { this.textBoxSend, this.checkBoxHex, this.buttonSend });
+            Button close = new Button { Name = "buttonClose", Text = "Close", AutoSize = true, DialogResult = DialogResult.Cancel };
+            bottom.Controls.AddRange(new Control[] { this.textBoxSend, this.checkBoxHex, this.buttonSend, close });
             this.Controls.Add(this.textBoxTrace);
             this.Controls.Add(top);
             this.Controls.Add(bottom);
             this.AcceptButton = this.buttonSend;
+            this.CancelButton = close;
             this.buttonConnect.Click += new EventHandler(this.buttonConnect_Click);
             this.buttonSend.Click += new EventHandler(this.buttonSend_Click);
             this.FormClosed += delegate { Disconnect(); };
