@@ -2583,6 +2583,8 @@ namespace EVDEFEN.RadioModem {
                     SerialPort serialPort = new SerialPort();
                     try {
                         serialPort = Service.DetectSerialModemService(portName);
+                        // No speed answered the echo command: nothing to close.
+                        if (serialPort == null) return null;
                         serialPort.Write(ReadEEPROM, 0, ReadEEPROM.Length);
                         // Reads exactly 48 bytes, the length SetModem(byte[]) parses. A shorter
                         // reply throws TimeoutException after 200 ms.
@@ -2767,6 +2769,8 @@ namespace EVDEFEN.RadioModem {
                         bool fullCheck = true;
                         byte[] readEcho = new byte[EchoServiceStart.Length];
                         serialPort = Service.DetectSerialModemService(portName);
+                        // No speed answered the echo command: nothing to close.
+                        if (serialPort == null) return false;
                         // Below 4800 baud the EEPROM and restart replies are never read. At 1200
                         // or 2400 baud, a result of true only means the commands were sent.
                         if (serialPort.BaudRate < 4800) fullCheck = false;
