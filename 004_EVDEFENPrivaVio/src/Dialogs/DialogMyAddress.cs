@@ -12,14 +12,6 @@ namespace EVDEFEN.PrivaVio.Dialogs
     public DialogMyAddress (Byte [] RemoteInfo)
     {
       InitializeComponent ();
-      // The resources carry only the texts: place the controls, which would otherwise all sit at
-      // 0,0 with the OK button under the address box. The address is edited only when checked.
-      checkBox1.SetBounds (12, 12, 260, 24);
-      label1.SetBounds (12, 46, 110, 20);
-      addressBox1.SetBounds (130, 43, 100, 20);
-      button1.SetBounds (102, 78, 75, 25);
-      ClientSize = new System.Drawing.Size (280, 115);
-      addressBox1.Enabled = label1.Enabled = false;
       this.remoteInfo = RemoteInfo;
       // Bytes 1 and 2 of the remote info hold the address, high byte first. For example 0x12 and
       // 0x34 give 0x1234.
