@@ -54,7 +54,8 @@ namespace EVDEFEN.Tests
             RMC.Connected = RMC.Active = Place(form, new DR400Av2(), 1);
             using (new ModalAnswerer())
                 Click(form, "readToolStripMenuItem");
-            Assert.Equal("DR400Av2 local", RMC.Active.RadioModem.RM_Name);
+            Assert.Equal("Radio modem was read.", Status(form));
+            Assert.Equal(EServiceDataStructureVersion.v3, RMC.Active.RadioModem.RM_ServiceDataStructureVersion);
             return RMC.Active;
         }
 
