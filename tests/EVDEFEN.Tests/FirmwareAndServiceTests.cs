@@ -184,24 +184,27 @@ namespace EVDEFEN.Tests
                 relay.Start();
                 var thread = new Thread(() =>
                 {
-                    using (TcpClient host = relay.AcceptTcpClient())
-                    using (var modem = new TcpClient())
+                    try
                     {
-                        modem.Connect(configured);
-                        NetworkStream h = host.GetStream(), m = modem.GetStream();
-                        new Thread(() => { try { m.CopyTo(h); } catch (IOException) { } }) { IsBackground = true }.Start();
-                        byte[] buffer = new byte[4096];
-                        try
+                        using (TcpClient host = relay.AcceptTcpClient())
+                        using (var modem = new TcpClient())
                         {
+                            modem.Connect(configured);
+                            NetworkStream h = host.GetStream(), m = modem.GetStream();
+                            var back = new Thread(() => { try { m.CopyTo(h); } catch (Exception) { } }) { IsBackground = true };
+                            back.Start();
+                            byte[] buffer = new byte[4096];
                             for (int n, total = 0; (n = h.Read(buffer, 0, buffer.Length)) > 0; total += n)
                             {
                                 if (total <= 100 && total + n > 100)
                                     buffer[100 - total] ^= 0x55;   // inside the first block
                                 m.Write(buffer, 0, n);
                             }
+                            modem.Close();
+                            back.Join(5000);
                         }
-                        catch (IOException) { }
                     }
+                    catch (Exception) { }
                 }) { IsBackground = true };
                 thread.Start();
                 try
