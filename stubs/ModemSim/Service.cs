@@ -99,7 +99,12 @@ namespace ModemSim
                     int size = (int)Modem.Get32(head, 21);
                     l.Write(FwAck);
                     Log(l, string.Format("{0}: firmware upload, area {1:X2}, {2} bytes", target.Label, head[20], size));
-                    if (Blocks(l, size)) Log(l, target.Label + ": firmware accepted");
+                    var image = new List<byte>();
+                    if (!Blocks(l, size, image)) return;
+                    // The host sends no version; an image that starts with a file header
+                    // ([5A][area][verHi][verLo]"KTIr") names it, and Info then shows it.
+                    if (image.Count >= 8 && image[0] == 0x5A && Encoding.ASCII.GetString(image.ToArray(), 4, 4) == "KTIr") target.Firmware = (ushort)(image[2] << 8 | image[3]);
+                    Log(l, target.Label + ": firmware accepted, version " + target.Firmware);
                     return;
                 default:
                     // Data mode: the modem relays the message and the far end echoes it back.
@@ -271,7 +276,7 @@ namespace ModemSim
             while (l.Read() == 0x5C);
         }
 
-        static bool Blocks(Link l, int size)
+        static bool Blocks(Link l, int size, List<byte> image = null)
         {
             for (int left = size; left > 0; left -= 512)
             {
@@ -280,6 +285,7 @@ namespace ModemSim
                 uint sum = 0;
                 for (int i = 0; i < n; i++) sum += block[i];
                 if (sum != Modem.Get32(block, n)) { l.Write(FwNack); Log(l, "block sum wrong at " + (size - left)); return false; }
+                if (image != null) image.AddRange(block.Take(n));
                 l.Write(FwAck);
             }
             return true;

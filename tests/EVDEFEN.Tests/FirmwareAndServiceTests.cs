@@ -41,13 +41,26 @@ namespace EVDEFEN.Tests
             return done();
         }
 
-        /// <summary>A small upload file: [kind][area][version u16]"KTIr" and a payload of three blocks (512, 512, 276).</summary>
-        private static string File(byte kind, int version)
+        /// <summary>A small upload file: [kind][area][version u16]"KTIr" and a payload of three blocks (512, 512, 276); a
+        /// tagged payload starts with that header too, which the stand-in takes as the installed image's version.</summary>
+        private static string File(byte kind, int version, bool tagged = false)
         {
-            string path = Path.Combine(Path.GetTempPath(), "evdefen-" + kind.ToString("X2") + version + ".bin");
-            System.IO.File.WriteAllBytes(path, new byte[] { kind, 1, (byte)(version >> 8), (byte)version, (byte)'K', (byte)'T', (byte)'I', (byte)'r' }
-                .Concat(Enumerable.Range(0, 1300).Select(i => (byte)(i * 7))).ToArray());
+            string path = Path.Combine(Path.GetTempPath(), "evdefen-" + kind.ToString("X2") + version + tagged + ".bin");
+            byte[] header = { kind, 1, (byte)(version >> 8), (byte)version, (byte)'K', (byte)'T', (byte)'I', (byte)'r' };
+            System.IO.File.WriteAllBytes(path, header.Concat(tagged ? header : new byte[0]).Concat(Enumerable.Range(0, 1300).Select(i => (byte)(i * 7))).ToArray());
             return path;
+        }
+
+        /// <summary>The firmware version in the Info of the active modem, read as the program reads it.</summary>
+        private static string FirmwareVersion()
+        {
+            var modem = (DR400Av2)RadioModemContainer.RMC.Active.RadioModem;
+            bool eth = (string)Services.GetField("ServiceName").GetValue(null) == "ETH", local = modem.RM_ID == 1;
+            byte[] remote = modem.RemoteInfo(), info = local
+                ? (eth ? new DR400Av2.Service.EthernetLocal(0x0100007F, ServicePort).ReadInfo() : new DR400Av2.Service.SerialLocal(Av2Port).ReadInfo())
+                : (eth ? new DR400Av2.Service.EthernetRemote(0x0100007F, ServicePort, 1, remote, EServiceDataStructureVersion.None).ReadInfo()
+                       : new DR400Av2.Service.SerialRemote(Av2Port, 1, remote, EServiceDataStructureVersion.None).ReadInfo());
+            return new DR400Av2.SParameters.GetInfo(info).FirmwareVersionString;
         }
 
         /// <summary>Service interface and project: the local DR400Av2 connected; active = unit (1: the local one itself).</summary>
@@ -87,26 +100,30 @@ namespace EVDEFEN.Tests
         [Fact]
         public void FirmwareUploadsLocallyOverSerialAndEthernetAndRemotelyOverBoth()
         {
-            string file = File(0x5A, 216);
+            // Each modem gets 2.1.6, then 2.1.5 back (the stand-in's own version): Info shows the installed one.
+            string file = File(0x5A, 216, true), back = File(0x5A, 215, true);
             using (var answers = new ModalAnswerer { Answer = f => DialogResult.OK })
             {
                 Modems(Av2Port);
                 using (var view = new DR400Av2_FirmwareView())
                     Assert.Equal("Finished.", Upload(view, file, restart: true));
+                Assert.Equal("2.1.6", FirmwareVersion());
                 Modems("ETH");
                 using (var view = new DR400Av2_FirmwareView())
                 {
                     Assert.Equal(IPAddress.Loopback, DR400Av2.Service.FirmwareIpPoint.Address);   // App.config, not 192.168.168.1
-                    Assert.Equal("Finished.", Upload(view, file));
+                    Assert.Equal("Finished.", Upload(view, back));
                 }
+                Assert.Equal("2.1.5", FirmwareVersion());
                 foreach (string service in new[] { Av2Port, "ETH" })
                 {
                     Modems(service, 2);
                     using (var view = new DR400Av2_FirmwareView())
                     {
                         Assert.Equal("Firmware (remote modem)", view.Text);
-                        Assert.Equal("Finished.", Upload(view, file, restart: true));
+                        Assert.Equal("Finished.", Upload(view, service == "ETH" ? back : file, restart: true));
                     }
+                    Assert.Equal(service == "ETH" ? "2.1.5" : "2.1.6", FirmwareVersion());
                 }
                 Assert.Equal(4, answers.Seen.Count(s => s.Contains("The upload has finished.")));
             }
