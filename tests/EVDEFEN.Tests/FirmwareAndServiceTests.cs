@@ -319,7 +319,7 @@ namespace EVDEFEN.Tests
                 Assert.Equal(3, F<ListBox>(view, "listBox").Items.Count);
         }
 
-        /// <summary>Reads what a Tester run overwrites in a modem (parameters, protocol, connections, Ethernet NATs) and
+        /// <summary>Reads what a Tester run or a test modem's write overwrites in a modem (parameters, protocol, the four tables) and
         /// returns the writes that put it back.</summary>
         private static Action Keep(object s)
         {
@@ -330,10 +330,14 @@ namespace EVDEFEN.Tests
             var parameters = new DR400Av2.SParameters.SetParameters(read("ReadParameters"), v);
             var connections = new DR400Av2.SParameters.SetConnections(read("ReadConnections"));
             var nats = new DR400Av2.SParameters.SetEthernetNats(read("ReadEthernetNats"));
+            var routes = new DR400Av2.SParameters.SetRetranslations(read("ReadRetranslations"));
+            var serialNats = new DR400Av2.SParameters.SetSerialNats(read("ReadSerialNats"));
             return () =>
             {
                 foreach (byte[] frame in connections.ToArray()) Assert.True(write("WriteConnections", frame));
                 foreach (byte[] frame in nats.ToArray()) Assert.True(write("WriteEthernetNats", frame));
+                foreach (byte[] frame in routes.ToArray()) Assert.True(write("WriteRetranslations", frame));
+                foreach (byte[] frame in serialNats.ToArray()) Assert.True(write("WriteSerialNats", frame));
                 Assert.True(write("WriteProtocol", protocol));
                 Assert.True(write("WriteParameters", parameters.ToArray(pw, pw, v)));
             };
@@ -399,6 +403,25 @@ namespace EVDEFEN.Tests
                 Assert.Equal(170 * 6, modem.AllParameters.EthernetNats.ToArray().Sum(f => f.Length - 1));
                 Call(form, "testMaximumsToolStripMenuItem_Click");
                 Assert.Single(RadioModemContainer.RMC.Controls);
+
+                // Written to the local stand-in as the connected modem and read back: every table keeps its length.
+                Svc("ServiceName", Av2Port);
+                Action restore = Keep(new DR400Av2.Service.SerialLocal(Av2Port));
+                try
+                {
+                    modem.RM_ID = 1;
+                    RadioModemContainer.RMC.Connected = RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Controls[0];
+                    Call(form, "writeToolStripMenuItem_Click");
+                    Assert.False(RadioModemContainer.RMC.Active.Changed);
+                    Call(form, "readToolStripMenuItem_Click");
+                    Assert.NotSame(modem, RadioModemContainer.RMC.Active.RadioModem);   // replaced by the one read
+                    var read = ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters;
+                    Assert.Equal(new[] { 256, 128, 256, 170 }, new[] { read.Connections.Length, read.Retranslations.Length, read.SerialNats.Length, read.EthernetNats.Length });
+                }
+                finally
+                {
+                    restore();
+                }
             }
         }
 
