@@ -389,6 +389,66 @@ namespace EVDEFEN.Tests
             }
         }
 
+        /// <summary>The Tester reaches the i-th unit's data port at TesterUnitIpAddress + i; the stand-in serves four, so the
+        /// fifth entry's UDP messages get no echo and that unit is reported as failed while the others pass.</summary>
+        [Fact]
+        public void TesterReportsAUnitThatDoesNotEchoAsFailed()
+        {
+            Modems(Av2Port);
+            Action restore = Keep(new DR400Av2.Service.SerialLocal(Av2Port));
+            restore += Keep(new DR400Av2.Service.SerialRemote(Av2Port, 1, new DR400Av2 { RM_ID = 3 }.RemoteInfo(), EServiceDataStructureVersion.None));
+            try
+            {
+                using (new ModalAnswerer())
+                using (var view = new DR400Av2_TestInterfacesView())
+                {
+                    view.Show();
+                    F<AddressBoxes>(view, "addressBoxes1").Address = new ushort[] { 3, 3, 3, 3, 3 };
+                    F<NumericUpDown>(view, "numericCount").Value = 3;   // three misses in a row drop a unit
+                    F<NumericUpDown>(view, "numericLength").Value = 40;
+                    F<CheckBox>(view, "checkBoxDefault").Checked = false;
+                    CheckedListBox tests = F<CheckedListBox>(view, "checkedListBox1");
+                    for (int i = 0; i < tests.Items.Count; i++)
+                        tests.SetItemChecked(i, i == 5);   // 9 600  ETH (UDP)
+                    Call(view, "buttonStart_Click");
+                    ListView rows = F<ListView>(view, "listView1");
+                    Assert.True(Until(() => rows.Items.Cast<ListViewItem>().Any(r => r.SubItems[2].Text == "Finished"), 90));
+                    var results = rows.Items.Cast<ListViewItem>().Where(r => r.BackColor != System.Drawing.Color.Empty && r.ForeColor != System.Drawing.SystemColors.GrayText).ToList();
+                    Assert.Equal(new[] { "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  Zrušený" }, results.Select(r => r.SubItems[2].Text));
+                    Assert.Equal(System.Drawing.Color.Red, results.Last().BackColor);
+                }
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        /// <summary>Test service reads the local modem and the units, then sends them random reads and writes until stopped.</summary>
+        [Fact]
+        public void TestServiceReadsTheUnitsAndRequestsUntilStopped()
+        {
+            using (var answers = new ModalAnswerer())
+            using (var form = new RadioModems(new string[0]))
+            using (var view = new DR400Av2_TestServiceView())
+            {
+                Modems(Av2Port);
+                Call(form, "testServiceToolStripMenuItem_Click");
+                Assert.StartsWith("Test service|", answers.Seen.Single());   // opened from its menu
+                view.Show();
+                F<AddressBoxes>(view, "addressBoxes1").Address = new ushort[] { 1, 2, 3 };
+                Button start = F<Button>(view, "button1");
+                Call(view, "button1_Click");
+                Assert.Equal(new uint[] { 3200117, 3200342, 3200343 }, F<DR400Av2[]>(view, "modems").Select(m => m.AllParameters.Info.SerialNumber));
+                Assert.Equal("Stop", start.Text);
+                Until(() => false, 2);
+                Call(view, "button1_Click");
+                Assert.True(Until(() => start.Text == "Start", 10));
+                Assert.All(Enumerable.Range(1, 8), i => Assert.Equal(System.Drawing.SystemColors.ControlText, F<Label>(view, "label" + i).ForeColor));
+                Assert.Single(answers.Seen);   // no "Error"
+            }
+        }
+
         [Fact]
         public void MaximumsBuildAFullTestModemOnlyWhenNoneIsActive()
         {
