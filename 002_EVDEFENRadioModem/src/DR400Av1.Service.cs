@@ -46,7 +46,7 @@ namespace EVDEFEN.RadioModem
             /// One session: local `31 / SC / 32 / CMD`, remote `31 / SC / 33 / remoteInfo / 37 / 01
             /// / CMD`.
             /// </summary>
-            private class Session
+            internal class Session
             {
                 private string portName;
                 private int readTimeout;
@@ -183,14 +183,10 @@ namespace EVDEFEN.RadioModem
                 }
             }
 
-            public class SerialLocal
+            /// <summary>The blocks a local and a remote DR400Av1 both serve over their session.</summary>
+            public abstract class Transport
             {
-                private Session session;
-
-                public SerialLocal(string PortName)
-                {
-                    this.session = new Session(PortName, 4000, null);
-                }
+                private protected Session session;
 
                 public byte[] ReadInfo() { return session.Read(0x51, null); }
                 public byte[] ReadParameters() { return session.Read(0x52, null); }
@@ -199,21 +195,28 @@ namespace EVDEFEN.RadioModem
                 public byte[] ReadSerialNats() { return session.Read(0x55, null); }
                 public byte[] ReadEthernetNats() { return session.Read(0x56, null); }
                 public byte[] ReadDiagnostic() { return session.Read(0x58, null); }
-                public byte[] ReadChannels() { return session.Read(0x5A, null); }
-                public byte[] ReadScan() { return session.ReadScan(); }
 
                 public bool WriteParameters(byte[] array) { return session.Write(0xA1, array); }
                 public bool WriteConnections(byte[] array) { return session.Write(0xA2, array); }
                 public bool WriteRetranslations(byte[] array) { return session.Write(0xA3, array); }
                 public bool WriteSerialNats(byte[] array) { return session.Write(0xA4, array); }
                 public bool WriteEthernetNats(byte[] array) { return session.Write(0xA5, array); }
+            }
+
+            public class SerialLocal : Transport
+            {
+                public SerialLocal(string PortName)
+                {
+                    this.session = new Session(PortName, 4000, null);
+                }
+
+                public byte[] ReadChannels() { return session.Read(0x5A, null); }
+                public byte[] ReadScan() { return session.ReadScan(); }
                 public bool WriteChannels(byte[] array) { return session.Write(0xA7, array); }
             }
 
-            public class SerialRemote
+            public class SerialRemote : Transport
             {
-                private Session session;
-
                 /// <summary>
                 /// The read timeout is 8 s per metric step, at least one step.
                 /// </summary>
@@ -222,20 +225,7 @@ namespace EVDEFEN.RadioModem
                     this.session = new Session(portName, Math.Max((int)metrics, 1) * 8000, remoteInfo);
                 }
 
-                public byte[] ReadInfo() { return session.Read(0x51, null); }
-                public byte[] ReadParameters() { return session.Read(0x52, null); }
-                public byte[] ReadConnections() { return session.Read(0x53, null); }
-                public byte[] ReadRetranslations() { return session.Read(0x54, null); }
-                public byte[] ReadSerialNats() { return session.Read(0x55, null); }
-                public byte[] ReadEthernetNats() { return session.Read(0x56, null); }
-                public byte[] ReadDiagnostic() { return session.Read(0x58, null); }
                 public byte[] ReadPing() { return session.Read(0x5C, new byte[] { (byte)(PING_SIZE >> 8), (byte)PING_SIZE }); }
-
-                public bool WriteParameters(byte[] array) { return session.Write(0xA1, array); }
-                public bool WriteConnections(byte[] array) { return session.Write(0xA2, array); }
-                public bool WriteRetranslations(byte[] array) { return session.Write(0xA3, array); }
-                public bool WriteSerialNats(byte[] array) { return session.Write(0xA4, array); }
-                public bool WriteEthernetNats(byte[] array) { return session.Write(0xA5, array); }
             }
         }
     }
