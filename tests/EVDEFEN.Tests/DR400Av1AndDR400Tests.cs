@@ -9,6 +9,7 @@ using EVDEFEN.PrivaVio;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 using Xunit;
+using static EVDEFEN.Tests.Drive;
 using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 
 namespace EVDEFEN.Tests
@@ -18,29 +19,13 @@ namespace EVDEFEN.Tests
     // /dev/ttyUSB0), DR400 on /dev/ttyUSB2.
     public class DR400Av1AndDR400Tests
     {
-        private static readonly string Dev = Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev";
         private static readonly string Av2Port = Dev + "/ttyUSB0", Av1Port = Dev + "/ttyUSB1", Dr400Port = Dev + "/ttyUSB2";
-        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
-
         private static RadioModems Form(string port)
         {
             var form = new RadioModems(new string[0]);
             Click(form, "newToolStripMenuItem");
             Services.GetField("ServiceName").SetValue(null, port);
             return form;
-        }
-
-        private static void Click(RadioModems form, string item) =>
-            typeof(RadioModems).GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        private static string Status(RadioModems form) => MainFormTests.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text;
-
-        private static RadioModemControl Place(RadioModems form, IRadioModem modem, ushort id)
-        {
-            var c = new RadioModemControl(modem);
-            c.RadioModem.RM_ID = id;
-            typeof(RadioModems).GetMethod("AddRadioModemControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { c });
-            return c;
         }
 
         // Runs a handler; every dialog it opens is first set up by edit, then closed with OK.

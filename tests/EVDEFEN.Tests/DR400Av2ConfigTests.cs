@@ -9,6 +9,7 @@ using EVDEFEN.PrivaVio.DR400A_v2.Tools;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 using Xunit;
+using static EVDEFEN.Tests.Drive;
 using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 
 namespace EVDEFEN.Tests
@@ -17,36 +18,17 @@ namespace EVDEFEN.Tests
     // stand-in: local DR400Av2 address 1 on /dev/ttyUSB0 and 127.0.0.1:8888, remote units 2, 3 (DR400Av2), 4 (DR400Av1).
     public class DR400Av2ConfigTests
     {
-        private static readonly string Serial = (Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev") + "/ttyUSB0";
-        private static readonly ushort Port = ushort.Parse(Environment.GetEnvironmentVariable("MODEMSIM_SERVICE_PORT") ?? "8888");
+        private static readonly string Serial = Dev + "/ttyUSB0";
 
         private static RadioModems Form(string port)
         {
             var form = new RadioModems(new string[0]);
             Click(form, "newToolStripMenuItem");
-            Svc("ServiceName", port);
-            Svc("ServiceIpAddress", 0x0100007Fu);
-            Svc("ServicePort", Port);
+            UseService(port);
             return form;
         }
 
-        // Services is internal to the program: its static service point is set by reflection.
-        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
-        private static void Svc(string field, object value) => Services.GetField(field).SetValue(null, value);
         private static string State() => Services.GetMethod("CheckState").Invoke(null, null).ToString();
-
-        private static void Click(RadioModems form, string item) =>
-            form.GetType().GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-        private static string Status(RadioModems form) => MainFormTests.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text;
-
-        private static RadioModemControl Place(RadioModems form, IRadioModem modem, ushort id)
-        {
-            var c = new RadioModemControl(modem);
-            c.RadioModem.RM_ID = id;
-            form.GetType().GetMethod("AddRadioModemControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { c });
-            return c;
-        }
 
         // The connected local modem (address 1) read from the stand-in, active.
         private static RadioModemControl ReadLocal(RadioModems form)
@@ -375,7 +357,7 @@ namespace EVDEFEN.Tests
                     Assert.Contains("not", Status(form));
                     Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(30));
                 }
-                Svc("ServicePort", Port);
+                Svc("ServicePort", ServicePort);
             }
         }
     }

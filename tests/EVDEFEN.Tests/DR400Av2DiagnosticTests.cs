@@ -12,6 +12,7 @@ using EVDEFEN.PrivaVio.Monitoring;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 using Xunit;
+using static EVDEFEN.Tests.Drive;
 using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 using static EVDEFEN.Tests.MainFormTests;
 
@@ -22,13 +23,8 @@ namespace EVDEFEN.Tests
     // remote DR400Av2 units 2 and 3, remote DR400Av1 unit 4.
     public class DR400Av2DiagnosticTests
     {
-        private static readonly string Serial = (Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev") + "/ttyUSB0";
-        private static readonly ushort Port = ushort.Parse(Environment.GetEnvironmentVariable("MODEMSIM_SERVICE_PORT") ?? "8888");
-        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
+        private static readonly string Serial = Dev + "/ttyUSB0";
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static void Click(RadioModems form, string item) =>
-            form.GetType().GetMethod(item + "_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty });
 
         private static bool Until(Func<bool> done, int seconds = 20)
         {
@@ -42,14 +38,10 @@ namespace EVDEFEN.Tests
         {
             var form = new RadioModems(new string[0]);
             Click(form, "newToolStripMenuItem");
-            Services.GetField("ServiceName").SetValue(null, service);
-            Services.GetField("ServiceIpAddress").SetValue(null, 0x0100007Fu);
-            Services.GetField("ServicePort").SetValue(null, Port);
+            UseService(service);
             foreach (ushort id in new ushort[] { 1 }.Concat(remotes))
             {
-                var c = new RadioModemControl(id == 4 ? (IRadioModem)new DR400Av1() : new DR400Av2());
-                c.RadioModem.RM_ID = id;
-                form.GetType().GetMethod("AddRadioModemControl", Private).Invoke(form, new object[] { c });
+                var c = Place(form, id == 4 ? (IRadioModem)new DR400Av1() : new DR400Av2(), id);
                 RMC.Active = c;
                 if (id == 1) RMC.Connected = c;
                 using (new ModalAnswerer())
@@ -296,7 +288,7 @@ namespace EVDEFEN.Tests
             {
                 var ethernet = ((DR400Av2)RMC.Active.RadioModem).AllParameters.Parameters.Ethernet;
                 ethernet.IpAddress = 0x0100007F;
-                ethernet.ServicePort = Port;
+                ethernet.ServicePort = ServicePort;
                 Click(form, "startToolStripMenuItem");
                 MonitoringWindow live = Application.OpenForms.OfType<MonitoringWindow>().Last();
                 Assert.True(Until(() => Field<ListView>(live, "listView1").Items.Count >= 4));

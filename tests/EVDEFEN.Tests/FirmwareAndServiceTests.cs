@@ -15,6 +15,7 @@ using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 using EVDEFEN.Tools;
 using Xunit;
+using static EVDEFEN.Tests.Drive;
 
 namespace EVDEFEN.Tests
 {
@@ -23,10 +24,7 @@ namespace EVDEFEN.Tests
     /// endpoints (firmware 10000, Tester units) at it.</summary>
     public class FirmwareAndServiceTests
     {
-        private static readonly string Dev = Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev", Av2Port = Dev + "/ttyUSB0", Av1Port = Dev + "/ttyUSB1";
-        private static readonly ushort ServicePort = ushort.Parse(Environment.GetEnvironmentVariable("MODEMSIM_SERVICE_PORT") ?? "8888");
-        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
-        private static void Svc(string field, object value) => Services.GetField(field).SetValue(null, value);
+        private static readonly string Av2Port = Dev + "/ttyUSB0", Av1Port = Dev + "/ttyUSB1";
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         private static MemberInfo Member(Type t, string name) => (MemberInfo)t.GetField(name, All) ?? t.GetMethod(name, All) ?? Member(t.BaseType, name);
@@ -66,9 +64,7 @@ namespace EVDEFEN.Tests
         /// <summary>Service interface and project: the local DR400Av2 connected; active = unit (1: the local one itself).</summary>
         private static void Modems(string service, ushort active = 1)
         {
-            Svc("ServiceName", service);
-            Svc("ServiceIpAddress", 0x0100007Fu);
-            Svc("ServicePort", ServicePort);
+            UseService(service);
             if (RadioModemContainer.RMC.Controls == null)
                 new RadioModemContainer();
             RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected = null;

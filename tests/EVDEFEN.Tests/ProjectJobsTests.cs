@@ -267,16 +267,12 @@ namespace EVDEFEN.Tests
             }
         }
 
-        private static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
-
-        private static object Svc(string name) => Services.GetField(name).GetValue(null);
-
-        private static void Svc(string name, object value) => Services.GetField(name).SetValue(null, value);
+        private static object Svc(string name) => Drive.Services.GetField(name).GetValue(null);
 
         [Fact]
         public void PortsListTheSerialLinksAndEthAndTheEnteredIpPointServesTheRead()
         {
-            Svc("ServiceIpAddress", 0x01A8A8C0u);
+            Drive.Svc("ServiceIpAddress", 0x01A8A8C0u);
             using (var answers = new ModalAnswerer())
             using (var form = NewForm())
             {
@@ -351,9 +347,9 @@ namespace EVDEFEN.Tests
         [Fact]
         public void DashAnShowsTheTraceWindowAndServiceCallsWriteToIt()
         {
-            Svc("ServiceName", "ETH");
-            Svc("ServiceIpAddress", 0x0100007Fu);
-            Svc("ServicePort", (ushort)8888);
+            Drive.Svc("ServiceName", "ETH");
+            Drive.Svc("ServiceIpAddress", 0x0100007Fu);
+            Drive.Svc("ServicePort", (ushort)8888);
             using (var answers = new ModalAnswerer())
             using (var form = NewForm("-an"))
             {

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using EVDEFEN.PrivaVio;
+using EVDEFEN.PrivaVio.Tools;
+using EVDEFEN.RadioModem;
 using Xunit;
 
 // The tests share the program's static state (service port, project container) and one stand-in.
@@ -36,5 +39,39 @@ namespace EVDEFEN.Tests
             c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(Texts(x))).Where(t => !string.IsNullOrEmpty(t));
 
         public void Dispose() => timer.Dispose();
+    }
+
+    /// <summary>Drives the program as its main form does, against the stand-in as .ci/run starts it
+    /// (MODEM_DEV_DIR and MODEMSIM_SERVICE_PORT move it elsewhere).</summary>
+    internal static class Drive
+    {
+        internal static readonly string Dev = Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev";
+        internal static readonly ushort ServicePort = ushort.Parse(Environment.GetEnvironmentVariable("MODEMSIM_SERVICE_PORT") ?? "8888");
+
+        // Services is internal to the program: its static service point is set by reflection.
+        internal static readonly Type Services = typeof(RadioModems).Assembly.GetType("EVDEFEN.PrivaVio.Services");
+        internal static void Svc(string field, object value) => Services.GetField(field).SetValue(null, value);
+
+        /// <summary>The service interface: a serial port, or "ETH" at 127.0.0.1 and the stand-in's service port.</summary>
+        internal static void UseService(string name)
+        {
+            Svc("ServiceName", name);
+            Svc("ServiceIpAddress", 0x0100007Fu);
+            Svc("ServicePort", ServicePort);
+        }
+
+        internal static void Click(RadioModems form, string item) =>
+            typeof(RadioModems).GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        internal static string Status(RadioModems form) => MainFormTests.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text;
+
+        /// <summary>A modem of the given address added to the map as the form adds one.</summary>
+        internal static RadioModemControl Place(RadioModems form, IRadioModem modem, ushort id)
+        {
+            var c = new RadioModemControl(modem);
+            c.RadioModem.RM_ID = id;
+            typeof(RadioModems).GetMethod("AddRadioModemControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { c });
+            return c;
+        }
     }
 }
