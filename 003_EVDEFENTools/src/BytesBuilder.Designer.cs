@@ -159,6 +159,12 @@ namespace EVDEFEN.Tools
                         {
                             e.SuppressKeyPress = true;
                         }
+                        else if (textBox.SelectedText.IndexOf(separator) >= 0)
+                        {
+                            // A digit typed over several fields replaces only the field the selection starts in.
+                            textBox.SelectionStart = SubSelectionStart();
+                            textBox.SelectionLength = SubLength();
+                        }
 
                         base.OnKeyDown(e);
                     }

@@ -633,9 +633,11 @@ namespace EVDEFEN.PrivaVio
         private void RadioModemControl_MouseUp(object sender, MouseEventArgs e)
         {
             // The drop point is converted to project space the same way as in MouseMove, then
-            // clamped so the modem can never be placed outside the project area.
-            int mouseX = (int)((RadioModemContainer.RMC.Active.Location.X + e.X) / zoom);
-            int mouseY = (int)((RadioModemContainer.RMC.Active.Location.Y + e.Y) / zoom);
+            // clamped so the modem can never be placed outside the project area. It is taken from
+            // the pointer itself: under Mono a release left of where the drag began reports a wrong e.Y.
+            Point drop = RadioModemContainer.RMC.Active.PointToClient(Control.MousePosition);
+            int mouseX = (int)((RadioModemContainer.RMC.Active.Location.X + drop.X) / zoom);
+            int mouseY = (int)((RadioModemContainer.RMC.Active.Location.Y + drop.Y) / zoom);
 
             if (mouseX < 0)
             {

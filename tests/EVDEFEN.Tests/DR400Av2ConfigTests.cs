@@ -255,6 +255,44 @@ namespace EVDEFEN.Tests
             }
         }
 
+        // Service > Other parameters: numbers typed over the selected text (no Enter) are what Write sends.
+        [Fact]
+        public void OtherParametersWritesTypedNumbers()
+        {
+            using (var form = Form(Serial))
+            {
+                ReadLocal(form);
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                string state = null;
+                using (new ModalAnswerer
+                {
+                    Answer = f =>
+                    {
+                        foreach (var pair in All<NumericUpDown>(f).Zip(new[] { '4', '2' }, (n, c) => new { Text = Find<TextBox>(n), Char = c }))
+                        {
+                            pair.Text.Focus();
+                            pair.Text.SelectAll();
+                            foreach (int msg in new[] { 0x0100, 0x0102, 0x0101 })
+                                wndProc.Invoke(pair.Text, new object[] { Message.Create(pair.Text.Handle, msg, (IntPtr)pair.Char, IntPtr.Zero) });
+                        }
+                        All<Button>(f).First(b => b.Text == "Write").PerformClick();
+                        state = f.Controls[0].Controls.OfType<Label>().Last().Text;
+                        return DialogResult.Cancel;
+                    }
+                })
+                    Click(form, "otherParametersToolStripMenuItem");
+                Assert.Equal("Written.", state);
+                // Commands > Air protocol and Compatibility read the modem, then put the defaults back.
+                using (var m = new ModalAnswerer { Answer = f => { if (Find<ComboBox>(f) == null) Find<NumericUpDown>(f).Value = 1; else Find<ComboBox>(f).SelectedIndex = 3; return DialogResult.OK; } })
+                {
+                    Click(form, "airProtocolToolStripMenuItem");
+                    Click(form, "compatibilityToolStripMenuItem");
+                    Assert.Contains(m.Seen, s => s.Contains("|Current air protocol|4 (0x0004)|"));
+                    Assert.Contains(m.Seen, s => s.Contains("|Current compatibility|2|"));
+                }
+            }
+        }
+
         [Fact]
         public void PanelShowsEditsMarksChangedAndAppliesToAll()
         {

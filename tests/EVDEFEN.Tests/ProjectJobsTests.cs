@@ -193,6 +193,7 @@ namespace EVDEFEN.Tests
             using (var form = NewForm())
             {
                 Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                form.Show();
                 var m = Place(form, new DR400Av2(), 1, "A", 100, 100);
                 answers.Answer = f => Coordinates(f, 50m, 17.5m);
                 Click(form, "coordinatesToolStripMenuItem");
@@ -205,6 +206,8 @@ namespace EVDEFEN.Tests
                 Call(form, "RadioModemControl_MouseMove", m, move);
                 var pp = Field<PrivaVio.View.ProjectProperties>(form, "projectProperties");
                 Assert.Equal(pp.GetCoordinate(new Point(200, 150), 0).Latitude.ToString("F6"), Field<ToolStripItem>(form, "latitudeToolStripLabel").Text);
+                // The drop point is where the pointer is at the release.
+                Cursor.Position = m.PointToScreen(move.Location);
                 Call(form, "RadioModemControl_MouseUp", m, move);
                 Assert.Equal(new Point(200, 150), m.Position);
                 Assert.Equal(pp.GetCoordinate(new Point(200, 150), 0).Longitude, m.Coordinate.Longitude);

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
 {
@@ -40,8 +41,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
             this.AutoSize = true;
             this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
-            this.numericAirProtocol = new NumericUpDown { Name = "numericAirProtocol", Maximum = 65535, Value = 1, Width = 100, Hexadecimal = false };
-            this.numericCompatibility = new NumericUpDown { Name = "numericCompatibility", Maximum = 3, Value = 3, Width = 100 };
+            this.numericAirProtocol = Number(0, 65535, 1);
+            this.numericCompatibility = Number(0, 3, 3);
             this.labelState = new Label { Name = "labelState", AutoSize = true };
             table.Controls.Add(new Label { Text = "Air protocol", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             table.Controls.Add(this.numericAirProtocol, 1, 0);
