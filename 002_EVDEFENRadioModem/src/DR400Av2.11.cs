@@ -370,7 +370,7 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             return null;
                         }
-                        // With a Default version this step is skipped. Otherwise the version byte
+                        // With the None version this step is skipped. Otherwise the version byte
                         // is sent after 0x37 and must come back unchanged, or the method returns
                         // null.
                         if (serviceDataStructureVersion != EServiceDataStructureVersion.None)      //در صورتی که پیش فرض نباشد ورژن ها یکی باشند

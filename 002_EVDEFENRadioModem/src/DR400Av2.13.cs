@@ -63,8 +63,8 @@ namespace EVDEFEN.RadioModem
                             return false;
                         }
 
-                        // The version exchange happens only for a non-Default structure version.
-                        // With Default, the command byte goes right after the remote info.
+                        // The version exchange happens only for a structure version other than None.
+                        // With None, the command byte goes right after the remote info.
                         if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {
                             serviceSerial.Write(new byte[] { 55 }, 0, 1);

@@ -358,7 +358,7 @@ namespace EVDEFEN.RadioModem
                                 serialPort.Close();
                                 return;
                             }
-                            // Only devices whose service structure is not Version1_0_10 are sent
+                            // Only devices whose service structure is not None are sent
                             // this extra step. It consists of Service_OldStructureVersion followed
                             // by the version byte, and each must be echoed back. The order
                             // Service_Start, constant, Service_Remote, remoteInfo, version,

@@ -61,8 +61,7 @@ namespace EVDEFEN.RadioModem
                     loaderVersion = (UInt16)(InfoArray[b++] << 8 | InfoArray[b++]);
                     modemVersion = InfoArray[b++];
                     // The 14th byte, when present, gives the service data structure version; a
-                    // 13-byte block leaves it TransparentAndUniversal, while the parameterless
-                    // constructor uses TransparentWithSimplifiedService instead.
+                    // 13-byte block leaves it None, as the parameterless constructor does.
                     if (InfoArray.Length > 13)
                     {
                         // The byte is cast without checking, so a value that is not a defined enum

@@ -934,7 +934,7 @@ namespace EVDEFEN.RadioModem
                                 return false;
                             }
                             // The structure version exchange is sent only when the version is
-                            // known. Undefined skips it.
+                            // known. None skips it.
                             if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                             {
                                 stream.Write(new byte[] { 0x37 }, 0, 1);

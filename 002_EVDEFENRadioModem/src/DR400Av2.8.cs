@@ -657,7 +657,7 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             return null;
                         }
-                        // The structure version exchange is skipped for VersionNull. Otherwise
+                        // The structure version exchange is skipped for None. Otherwise
                         // command 0x37 is followed by the version byte, and both must be echoed.
                         if (serviceDataStructureVersion != EServiceDataStructureVersion.None)
                         {

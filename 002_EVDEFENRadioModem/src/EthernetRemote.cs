@@ -64,7 +64,7 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        // For ModemItself the whole 0x37 step is skipped. Any other value is sent
+                        // For None the whole 0x37 step is skipped. Any other value is sent
                         // as 0x37 followed by the version byte, and each of the two must be echoed
                         // before the command is sent.
                         if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)

@@ -14,9 +14,8 @@ namespace EVDEFEN.PrivaVio
         /// </summary>
         public static void Frequency(bool all)
         {
-            // The TypeDR value and the concrete class do not share a name: DR400Av3 is cast to
-            // DR400Av2, DR400Av2 to DR400Av1, and DR400Av1 to DR400. A modem whose object does not
-            // match this mapping throws InvalidCastException at the cast.
+            // Each TypeDR is cast to the class of the same name (DR400Av2, DR400Av1, DR400). A
+            // modem whose object is of another class throws InvalidCastException at the cast.
             TypeDR Type = RadioModemContainer.RMC.Active.RadioModem.GetTypeDR();
             DR400Av2 tempDR2;
             DR400Av1 tempDR;
@@ -112,7 +111,7 @@ namespace EVDEFEN.PrivaVio
                         switch (type)
                         {
                             case TypeDR.DR400Av2:
-                                // Unlike the branch above, here the DR400Av3 modems are the other
+                                // Unlike the branch above, here the DR400Av2 modems are the other
                                 // generation, so they are updated only when all is true.
                                 if (all)
                                 {
@@ -181,7 +180,7 @@ namespace EVDEFEN.PrivaVio
         }
 
         /// <summary>
-        /// Copies the active modem's modulation rate, or baud rate for DR400Av2, only to modems of
+        /// Copies the active modem's modulation rate, or baud rate for DR400Av1, only to modems of
         /// the same TypeDR. No other generation is touched, and there is no all switch.
         /// </summary>
         public static void ModulationRate()
@@ -232,13 +231,13 @@ namespace EVDEFEN.PrivaVio
                         if (type == TypeDR.DR400Av1)
                         {
                             tempDR = (DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem;
-                            // DR400Av2 modems store the rate as Modem.BaudRate rather than
+                            // DR400Av1 modems store the rate as Modem.BaudRate rather than
                             // RadioModem.ModulationRate. The same compare-then-flag rule applies.
                             if (tempDR.AllParameters.Parameters.Modem.BaudRate != ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Modem.BaudRate)
                             {
                                 tempDR.AllParameters.Parameters.Modem.BaudRate = ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Modem.BaudRate;
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
-                                // This applies the same 9600 filter rule as the DR400Av3 branch.
+                                // This applies the same 9600 filter rule as the DR400Av2 branch.
                                 // The two branches must be kept in step if that rule changes.
                                 if (tempDR.AllParameters.Parameters.Modem.BaudRate == 9600)
                                 {

@@ -339,7 +339,7 @@ namespace EVDEFEN.PrivaVio
                             }
                         }
                         // DR400Av1 keeps its protocol under Parameters and uses its own enum. Here
-                        // the rewrite applies only in CommonProtocol mode.
+                        // the rewrite applies only in Transparent mode.
                         if (((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Protocol.Type == (UInt16)DR400Av1.EProtocolType.Transparent)
                         {
                             if (((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Parameters.Protocol.ToAddress == oldAddress)

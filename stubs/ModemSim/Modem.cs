@@ -1,5 +1,5 @@
-// Stands in for one DR400Av2 or DR400Av1 radio modem's stored state (shared/PROTOCOL.md sections 6
-// and 7; DR400Av1 as decided in the DR400Av1 wire design): what the program writes is kept and read
+// Stands in for one DR400Av2 or DR400Av1 radio modem's stored state (the blocks in the byte orders the
+// library's DR400Av2 and DR400Av1 classes write and read): what the program writes is kept and read
 // back, the clock runs, statistics grow with time, diagnostics are plausible readings.
 using System;
 using System.Collections.Generic;

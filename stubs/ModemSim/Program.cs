@@ -1,4 +1,4 @@
-// ModemSim stands in for the radio modems EVDEFEN PrivaVio talks to (shared/PROTOCOL.md), for runs
+// ModemSim stands in for the radio modems EVDEFEN PrivaVio talks to (the library's service protocol), for runs
 // and tests on a machine without modems: a local DR400Av2 (serial line and TCP service port) whose
 // network holds remote DR400Av2 units 2 and 3 and a remote DR400Av1 at address 4, a local DR400Av1,
 // and an old DR400 (modem ASCII commands, radio v1 and v2). It also echoes the Tester's data
@@ -107,7 +107,7 @@ namespace ModemSim
         }
     }
 
-    // Stands in for an old DR400 (shared/PROTOCOL.md section 5): the modem's ASCII service
+    // Stands in for an old DR400 (as the program's DR400 class drives it): the modem's ASCII service
     // commands and the radio's v1 and v2 byte protocols on one serial line.
     class Dr400
     {

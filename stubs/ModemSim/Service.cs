@@ -1,5 +1,5 @@
 // Stands in for the service side of a local DR400Av2 / DR400Av1 modem and of the remote units it
-// relays to (shared/PROTOCOL.md sections 2 to 4 and 8): service sessions, firmware, first firmware
+// relays to (framed as the library's Service classes frame them): service sessions, firmware, first firmware
 // and loader uploads, clone progress, ping, monitoring, and serial data echo.
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,7 @@ using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 
 namespace EVDEFEN.Tests
 {
-    // DR400Av1 and DR400 jobs (JOBS.md J4-J10, J16) through the main form's handlers against the stand-in:
+    // DR400Av1 and DR400 jobs through the main form's handlers against the stand-in:
     // DR400Av1 address 5 on /dev/ttyUSB1 with remote DR400Av1 unit 4 behind it (and behind the DR400Av2 on
     // /dev/ttyUSB0), DR400 on /dev/ttyUSB2.
     public class DR400Av1AndDR400Tests

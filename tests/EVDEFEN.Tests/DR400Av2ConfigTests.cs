@@ -14,7 +14,7 @@ using RMC = EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC;
 
 namespace EVDEFEN.Tests
 {
-    // DR400Av2 configuration jobs (JOBS.md J5-J8, J16) through the main form's handlers against the
+    // DR400Av2 configuration jobs through the main form's handlers against the
     // stand-in: local DR400Av2 address 1 on /dev/ttyUSB0 and 127.0.0.1:8888, remote units 2, 3 (DR400Av2), 4 (DR400Av1).
     public class DR400Av2ConfigTests
     {

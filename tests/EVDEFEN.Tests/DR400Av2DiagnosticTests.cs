@@ -18,7 +18,7 @@ using static EVDEFEN.Tests.MainFormTests;
 
 namespace EVDEFEN.Tests
 {
-    // DR400Av2 diagnostics and monitoring (JOBS.md J7 network diagnostic, J10, J11, J13 errors) through the main
+    // DR400Av2 diagnostics, network diagnostic, monitoring and errors through the main
     // form's menu handlers against the stand-in: local DR400Av2 address 1 (serial ttyUSB0, TCP service port),
     // remote DR400Av2 units 2 and 3, remote DR400Av1 unit 4.
     public class DR400Av2DiagnosticTests

@@ -19,7 +19,7 @@ using static EVDEFEN.Tests.Drive;
 
 namespace EVDEFEN.Tests
 {
-    /// <summary>Firmware, first firmware, loader and clone uploads (J9) and the Service menu tools (J13), through the
+    /// <summary>Firmware, first firmware, loader and clone uploads and the Service menu tools, through the
     /// program's views and handlers against the stand-in as .ci/run starts it; App.config points the program's fixed
     /// endpoints (firmware 10000, Tester units) at it.</summary>
     public class FirmwareAndServiceTests
@@ -149,22 +149,6 @@ namespace EVDEFEN.Tests
                     using (var view = new DR400Av2_LoaderView())
                         Assert.Equal("Finished.", Upload(view, File(0xA5, 215)));
                 }
-        }
-
-        [Fact]
-        public void Av1FirmwareViewRestartsTheModemAndUploads()
-        {
-            Svc("ServiceName", Av1Port);
-            using (var view = new DR400Av1_FirmwareView())
-            {
-                view.Show();
-                Call(view, "LoadFile", File(0x5A, 216));
-                Assert.True(F<Button>(view, "buttonUpload").Enabled);
-                Call(view, "buttonUpload_Click");
-                Label status = F<Label>(view, "labelStatus");
-                Assert.True(Until(() => status.Text.StartsWith("The firmware")), status.Text);
-                Assert.Equal("The firmware has been uploaded.", status.Text);
-            }
         }
 
         [Fact]

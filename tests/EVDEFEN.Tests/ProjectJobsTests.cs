@@ -238,38 +238,6 @@ namespace EVDEFEN.Tests
             }
         }
 
-        [Fact]
-        public void ContextMenuAddsARadioToADr400AndConvertKeepsTheMappedValues()
-        {
-            using (var form = NewForm())
-            {
-                Call(form, "RadioModems_Load", form, EventArgs.Empty);
-                var dr = new DR400();
-                var c = Place(form, dr, 0, "", 60, 60);
-                dr.AllParameters.Modem.MyID = 0x0309;
-                dr.AllParameters.Modem.ToID = 0x0301;
-                Click(form, "radioV1ToolStripMenuItem");
-                Assert.NotNull(dr.AllParameters.RadioV1);
-                var freq = dr.AllParameters.RadioV1.Channels[dr.AllParameters.Modem.ActiveChannel].RxFrequency;
-                Click(form, "convertToolStripMenuItem");
-                var v2 = Assert.IsType<DR400Av2>(c.RadioModem);
-                Assert.Equal(0x0309, v2.AllParameters.Parameters.Settings.MyAddress);
-                Assert.Equal(freq, v2.AllParameters.Parameters.RadioModem.Frequency);
-                Assert.Equal(0x0301, v2.AllParameters.Connections[0].Address);
-
-                var v1 = new DR400Av1();
-                v1.AllParameters.Parameters.Name.Name = "Old";
-                v1.AllParameters.Parameters.Protocol.MyAddress = 0x0102;
-                v1.AllParameters.Parameters.Modem.BaudRate = 9600;
-                var c1 = Place(form, v1, 0x0102, "Old", 90, 90);
-                Click(form, "convertToolStripMenuItem");
-                var w = Assert.IsType<DR400Av2>(c1.RadioModem);
-                Assert.Equal("Old", w.AllParameters.Parameters.Name.Name);
-                Assert.Equal(0x0102, w.AllParameters.Parameters.Settings.MyAddress);
-                Assert.Equal(new[] { 9600u, 1u, 2u }, new uint[] { w.AllParameters.Parameters.RadioModem.ModulationRate, w.AllParameters.Parameters.Other.AfFilter, w.AllParameters.Parameters.Other.IfFilter });
-            }
-        }
-
         private static object Svc(string name) => Drive.Services.GetField(name).GetValue(null);
 
         [Fact]
@@ -285,12 +253,6 @@ namespace EVDEFEN.Tests
                 Assert.Contains("/dev/ttyUSB0", names);
                 Assert.Equal("ETH", names.Last());
                 ToolStripItem eth = ports.DropDownItems[names.Count - 1];
-
-                var v1 = Place(form, new DR400Av1(), 5, "V1", 50, 50);
-                Call(form, "portsToolStripMenuItem_DropDownItemClicked", ports, new ToolStripItemClickedEventArgs(eth));
-                Assert.Contains(answers.Seen, t => t.Contains("cannot be served over Ethernet"));
-                Assert.NotEqual("ETH", Svc("ServiceName"));
-                Click(form, "deleteRadioModemToolStripMenuItem");
 
                 answers.Answer = f =>
                 {

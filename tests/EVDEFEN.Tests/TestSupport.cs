@@ -42,7 +42,8 @@ namespace EVDEFEN.Tests
     }
 
     /// <summary>Drives the program as its main form does, against the stand-in as .ci/run starts it
-    /// (MODEM_DEV_DIR and MODEMSIM_SERVICE_PORT move it elsewhere).</summary>
+    /// (stubs/start-modems takes MODEM_DEV_DIR for the device links and MODEMSIM_ARGS for ModemSim's options,
+    /// such as --service-port; MODEM_DEV_DIR and MODEMSIM_SERVICE_PORT tell the tests where they are).</summary>
     internal static class Drive
     {
         internal static readonly string Dev = Environment.GetEnvironmentVariable("MODEM_DEV_DIR") ?? "/dev";

@@ -32,8 +32,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // handler must not assume the form is fully refreshed.
             numericUpDownTxFrequency16.Value = 
                       (decimal)srv2.Channels[0].TxFrequency;
-            // The power index is the level number minus one: TxPowerLevel_1 gives 0,
-            // TxPowerLevel_7 gives 6, TxPowerLevel_10 gives 9. The power combo box must list its
+            // The power code is the index, the level number minus one: code 0 (level 1) gives 0,
+            // code 6 (level 7) gives 6, code 9 (level 10) gives 9. The power combo box must list its
             // items in that order and hold at least ten of them, since SelectedIndex throws
             // ArgumentOutOfRangeException for an index past the last item. There is no default
             // case, so a value outside these ten leaves the previous selection on screen, no
@@ -71,15 +71,15 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower16.SelectedIndex = 8;
                     break;
                 // Index 9 is the highest power index set. A combo box with fewer than ten items
-                // throws here only when a channel actually holds TxPowerLevel_10, so a short list
+                // throws here only when a channel actually holds power code 9 (level 10), so a short list
                 // goes unnoticed until such a value is read.
                 case 9:
                     comboBoxPower16.SelectedIndex = 9;
                     break;
             }
-            // Fifteen squelch levels map to indexes 0 to 14 in the order listed,
-            // RxSquelchLevel_20uV first and RxSquelchLevel_12800uV last, so the combo box needs
-            // fifteen items in that order. Going by the member names, the levels rise by about a
+            // Fifteen squelch codes map to indexes 0 to 14 in the order listed,
+            // code 0 (20 uV) first and code 14 (12800 uV) last, so the combo box needs
+            // fifteen items in that order. Going by the microvolts, the levels rise by about a
             // factor of 1.6 per step (20 to 32, 500 to 790), and the last is 640 times the first.
             // An unlisted value leaves the old selection, as with power.
             switch (srv2.Channels[0].SquelchLevel)
@@ -128,7 +128,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
                 // Index 14 is the highest squelch index. As with the power list, a combo box
                 // shorter than fifteen items fails only when a channel holds
-                // RxSquelchLevel_12800uV.
+                // squelch code 14 (12800 uV).
                 case 14:
                     comboBoxSquelch16.SelectedIndex = 14;
                     break;
@@ -141,9 +141,9 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[0].RunUpSqulch;
             numericUpDownRunDownSqulch16.Value = 
                     (decimal)srv2.Channels[0].RunDownSqulch;
-            // Only AfFilter_IN3001000DOWN (index 0) and AfFilter_IN3002000DOWN (index 1) are
+            // Only AF filter codes 0 (index 0) and 1 (index 1) are
             // mapped. Any other AfFilter value matches no case and keeps the previous item. A new
-            // member of the enum therefore needs a case here in all sixteen channel blocks and a
+            // code therefore needs a case here in all sixteen channel blocks and a
             // matching item in each AF combo box.
             switch (srv2.Channels[0].AfFilter)
             {
@@ -154,8 +154,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter16.SelectedIndex = 1;
                     break;
             }
-            // The IF list runs from the largest number in the name to the smallest:
-            // IfFilterBandWidth_25 at 0, _20 at 1, _12 at 2. That is the opposite direction to the
+            // The IF list runs from the widest band to the narrowest:
+            // code 0 (25 kHz) at 0, 1 (20 kHz) at 1, 2 (12.5 kHz) at 2. That is the opposite direction to the
             // squelch list, which rises with the index. The item order in these combo boxes has to
             // follow this switch, not a sorted order.
             switch (srv2.Channels[0].IfFilter)
@@ -181,7 +181,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[1].RxFrequency;
             numericUpDownTxFrequency17.Value =
                     (decimal)srv2.Channels[1].TxFrequency;
-            // Same power rule as above: TxPowerLevel_4 gives index 3, the fourth item.
+            // Same power rule as above: power code 3 (level 4) gives index 3, the fourth item.
             switch (srv2.Channels[1].Power)
             {
                 case 0:
@@ -215,7 +215,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower17.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_200uV gives index 5, the sixth item, as in every channel.
+            // Squelch code 5 (200 uV) gives index 5, the sixth item, as in every channel.
             switch (srv2.Channels[1].SquelchLevel)
             {
                 case 0:
@@ -298,7 +298,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[2].RxFrequency;
             numericUpDownTxFrequency18.Value =
                     (decimal)srv2.Channels[2].TxFrequency;
-            // TxPowerLevel_2 gives index 1, the level number minus one.
+            // Power code 1 (level 2) gives index 1, the level number minus one.
             switch (srv2.Channels[2].Power)
             {
                 case 0:
@@ -332,7 +332,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower18.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_1250uV gives index 9, the tenth of fifteen items.
+            // Squelch code 9 (1250 uV) gives index 9, the tenth of fifteen items.
             switch (srv2.Channels[2].SquelchLevel)
             {
                 case 0:
@@ -394,7 +394,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter18.SelectedIndex = 1;
                     break;
             }
-            // IfFilterBandWidth_12 gives index 2, the last item, so each IF combo box needs at
+            // IF filter code 2 (12.5 kHz) gives index 2, the last item, so each IF combo box needs at
             // least three items.
             switch (srv2.Channels[2].IfFilter)
             {
@@ -447,7 +447,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower19.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_80uV gives index 3; the squelch indexes do not follow the microvolt
+            // Squelch code 3 (80 uV) gives index 3; the squelch indexes do not follow the microvolt
             // numbers, only their order.
             switch (srv2.Channels[3].SquelchLevel)
             {
@@ -563,7 +563,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower20.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_5000uV gives index 12, three steps below the last.
+            // Squelch code 12 (5000 uV) gives index 12, three steps below the last.
             switch (srv2.Channels[4].SquelchLevel)
             {
                 case 0:
@@ -627,7 +627,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter20.SelectedIndex = 1;
                     break;
             }
-            // IfFilterBandWidth_20 gives index 1, between the 25 and 12 entries.
+            // IF filter code 1 (20 kHz) gives index 1, between the 25 and 12.5 kHz entries.
             switch (srv2.Channels[4].IfFilter)
             {
                 case 0:
@@ -680,7 +680,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower21.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_32uV gives index 1, the second item.
+            // Squelch code 1 (32 uV) gives index 1, the second item.
             switch (srv2.Channels[5].SquelchLevel)
             {
                 case 0:
@@ -761,7 +761,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[6].RxFrequency;
             numericUpDownTxFrequency22.Value =
                     (decimal)srv2.Channels[6].TxFrequency;
-            // TxPowerLevel_9 gives index 8, one below the highest.
+            // Power code 8 (level 9) gives index 8, one below the highest.
             switch (srv2.Channels[6].Power)
             {
                 case 0:
@@ -795,7 +795,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower22.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_320uV gives index 6.
+            // Squelch code 6 (320 uV) gives index 6.
             switch (srv2.Channels[6].SquelchLevel)
             {
                 case 0:
@@ -908,7 +908,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower23.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_7900uV gives index 13, one below the last.
+            // Squelch code 13 (7900 uV) gives index 13, one below the last.
             switch (srv2.Channels[7].SquelchLevel)
             {
                 case 0:
@@ -1022,7 +1022,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower24.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_2000uV gives index 10.
+            // Squelch code 10 (2000 uV) gives index 10.
             switch (srv2.Channels[8].SquelchLevel)
             {
                 case 0:
@@ -1136,7 +1136,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower25.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_130uV gives index 4.
+            // Squelch code 4 (130 uV) gives index 4.
             switch (srv2.Channels[9].SquelchLevel)
             {
                 case 0:
@@ -1248,7 +1248,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower26.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_500uV gives index 7, the middle of the fifteen items.
+            // Squelch code 7 (500 uV) gives index 7, the middle of the fifteen items.
             switch (srv2.Channels[10].SquelchLevel)
             {
                 case 0:
@@ -1301,7 +1301,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[10].RunUpSqulch;
             numericUpDownRunDownSqulch26.Value =
                     (decimal)srv2.Channels[10].RunDownSqulch;
-            // AfFilter_IN3002000DOWN gives index 1; each AF combo box needs at least two items.
+            // AF filter code 1 gives index 1; each AF combo box needs at least two items.
             switch (srv2.Channels[10].AfFilter)
             {
                 case 0:
@@ -1361,7 +1361,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower27.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_3200uV gives index 11.
+            // Squelch code 11 (3200 uV) gives index 11.
             switch (srv2.Channels[11].SquelchLevel)
             {
                 case 0:
@@ -1473,7 +1473,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower28.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_50uV gives index 2.
+            // Squelch code 2 (50 uV) gives index 2.
             switch (srv2.Channels[12].SquelchLevel)
             {
                 case 0:
@@ -1535,7 +1535,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter28.SelectedIndex = 1;
                     break;
             }
-            // IfFilterBandWidth_25 gives index 0, the first item.
+            // IF filter code 0 (25 kHz) gives index 0, the first item.
             switch (srv2.Channels[12].IfFilter)
             {
                 case 0:
@@ -1586,7 +1586,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower29.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_790uV gives index 8.
+            // Squelch code 8 (790 uV) gives index 8.
             switch (srv2.Channels[13].SquelchLevel)
             {
                 case 0:
@@ -1699,7 +1699,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower30.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_20uV gives index 0, the first item.
+            // Squelch code 0 (20 uV) gives index 0, the first item.
             switch (srv2.Channels[14].SquelchLevel)
             {
                 case 0:
@@ -1752,7 +1752,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     (decimal)srv2.Channels[14].RunUpSqulch;
             numericUpDownRunDownSqulch30.Value =
                     (decimal)srv2.Channels[14].RunDownSqulch;
-            // AfFilter_IN3001000DOWN gives index 0.
+            // AF filter code 0 gives index 0.
             switch (srv2.Channels[14].AfFilter)
             {
                 case 0:
@@ -1813,7 +1813,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxPower31.SelectedIndex = 9;
                     break;
             }
-            // RxSquelchLevel_12800uV gives index 14, the last item.
+            // Squelch code 14 (12800 uV) gives index 14, the last item.
             switch (srv2.Channels[15].SquelchLevel)
             {
                 case 0:
