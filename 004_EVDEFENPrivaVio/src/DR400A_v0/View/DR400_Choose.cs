@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
@@ -31,12 +32,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 
         private void InitializeComponent()
         {
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             FlowLayoutPanel panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             this.radioButtonModem = new RadioButton { Text = "Modem parameters", AutoSize = true, Name = "radioButtonModem" };
             this.radioButtonRadioV1 = new RadioButton { Text = "Radio v1 channels", AutoSize = true, Name = "radioButtonRadioV1" };

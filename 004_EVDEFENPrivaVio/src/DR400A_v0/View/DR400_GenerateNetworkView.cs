@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
@@ -41,12 +42,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
         private void InitializeComponent()
         {
             this.Text = "Generate DR400 network";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.numericUpDownCount = new NumericUpDown { Minimum = 1, Maximum = 255, Value = 10, Name = "numericUpDownCount" };
             this.comboBoxType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160, Name = "comboBoxType" };

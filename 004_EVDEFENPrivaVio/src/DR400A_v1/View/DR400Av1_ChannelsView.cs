@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v1.View
 {
@@ -40,12 +41,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         private void InitializeComponent()
         {
             this.Text = "Channels";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 3, AutoSize = true, Padding = new Padding(10) };
             table.Controls.Add(new Label { Text = "Channel", AutoSize = true }, 0, 0);
             table.Controls.Add(new Label { Text = "Frequency [MHz]", AutoSize = true }, 1, 0);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v1.View
 {
@@ -97,12 +98,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         private void InitializeComponent()
         {
             this.Text = "Firmware";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             this.FormClosing += this.DR400Av1_FirmwareView_FormClosing;
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.textFile = new TextBox { Name = "textFile", ReadOnly = true, Width = 320 };

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v1.View
 {
@@ -45,12 +46,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         private void InitializeComponent()
         {
             this.Text = "Generate network";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.numericCount = new NumericUpDown { Name = "numericCount", Minimum = 1, Maximum = 254, Value = 10, Width = 200 };
             this.comboType = new ComboBox { Name = "comboType", DropDownStyle = ComboBoxStyle.DropDownList, Width = 200 };

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
 using EVDEFEN.PrivaVio.Tools;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v1.View
 {
@@ -44,12 +45,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         private void InitializeComponent()
         {
             this.Text = "Ping";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 1, AutoSize = true, Padding = new Padding(10) };
             this.listView1 = new ListView { Name = "listView1", View = System.Windows.Forms.View.Details, FullRowSelect = true, GridLines = true, Width = 460, Height = 180 };
             this.listView1.Columns.Add("From", 170);

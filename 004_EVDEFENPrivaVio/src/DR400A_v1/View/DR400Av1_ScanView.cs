@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v1.View
 {
@@ -56,12 +57,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1.View
         private void InitializeComponent()
         {
             this.Text = "Scan";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.panelChart = new Panel { Name = "panelChart", Size = new Size(480, 240), BorderStyle = BorderStyle.FixedSingle };
             this.panelChart.Paint += this.panelChart_Paint;

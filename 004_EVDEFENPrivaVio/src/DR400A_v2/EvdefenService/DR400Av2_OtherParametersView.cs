@@ -34,12 +34,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
         private void InitializeComponent()
         {
             this.Text = "Other parameters" + (Remote ? " (remote modem)" : string.Empty);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.numericAirProtocol = Number(0, 65535, 1);
             this.numericCompatibility = Number(0, 3, 3);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using EVDEFEN.RadioModem;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
 {
@@ -25,12 +26,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
         private void InitializeComponent()
         {
             this.Text = "Serial number";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             this.numericSerialNumber = new NumericUpDown { Name = "numericSerialNumber", Maximum = uint.MaxValue, Width = 120 };
             this.dateTimeManufacture = new DateTimePicker { Name = "dateTimeManufacture", Format = DateTimePickerFormat.Custom, CustomFormat = "MM.yyyy", ShowUpDown = true, Width = 120 };

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
 {
@@ -42,12 +43,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
         private void InitializeComponent()
         {
             this.Text = "Test maximums";
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             // Connection addresses run 1..n and retranslations reach n + 1, so both stay below 65535.
             this.numericConnections = new NumericUpDown { Name = "numericConnections", Maximum = 65535, Value = 256, Width = 100 };

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.RadioModem;
 using EVDEFEN.Tools;
+using static EVDEFEN.PrivaVio.DR400A_v2.View.DR400Av2_ViewLayout;
 
 namespace EVDEFEN.PrivaVio.DR400A_v2.View
 {
@@ -67,12 +68,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
         private void InitializeComponent(string title, bool restart, bool clone)
         {
             this.Text = title;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            FixedDialog(this);
             TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 3, AutoSize = true, Padding = new Padding(10) };
             this.radioFile = new RadioButton { Name = "radioFile", Text = "File", AutoSize = true, Checked = true, Visible = clone };
             this.textBoxFile = new TextBox { Name = "textBoxFile", Width = 260, ReadOnly = true };

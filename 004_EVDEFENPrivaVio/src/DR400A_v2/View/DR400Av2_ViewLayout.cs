@@ -21,15 +21,21 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
         public static TableLayoutPanel Dialog(Form form, string text)
         {
             form.Text = text;
+            FixedDialog(form);
+            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 1, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(10) };
+            form.Controls.Add(table);
+            return table;
+        }
+
+        /// <summary>The fixed-dialog look of the modem views: no resizing, no taskbar entry, centred on the main form, sized to its content.</summary>
+        public static void FixedDialog(Form form)
+        {
             form.FormBorderStyle = FormBorderStyle.FixedDialog;
             form.MaximizeBox = form.MinimizeBox = false;
             form.ShowInTaskbar = false;
             form.StartPosition = FormStartPosition.CenterParent;
             form.AutoSize = true;
             form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 1, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(10) };
-            form.Controls.Add(table);
-            return table;
         }
 
         /// <summary>The two-column grid at the end of the table, started anew after a whole-row control.</summary>
