@@ -17,28 +17,14 @@ namespace EVDEFEN.RadioModem
             /// </summary>
             private const ushort PING_SIZE = 20;
 
-            private static byte[] ServiceConstant = new byte[] { (byte)'K', (byte)'T', (byte)'I', (byte)'P', (byte)'r', (byte)'o', (byte)'g', (byte)'M', (byte)'o', (byte)'d' };
-
             /// <summary>
-            /// 19200 baud 8N1 without handshake, then a 20 ms break and 10 ms idle.
+            /// The DR400Av2 service line (19200 baud 8N1, no handshake, 20 ms break and 10 ms idle)
+            /// with this session's read timeout.
             /// </summary>
             private static SerialPort InitSerialService(string portName, int readTimeout)
             {
-                SerialPort sPort = new SerialPort();
-                sPort.PortName = portName;
-                sPort.BaudRate = 19200;
-                sPort.DataBits = 8;
-                sPort.Parity = Parity.None;
-                sPort.StopBits = StopBits.One;
-                sPort.Handshake = Handshake.None;
+                SerialPort sPort = DR400Av2.Service.InitSerialService(portName);
                 sPort.ReadTimeout = readTimeout;
-                sPort.Open();
-
-                sPort.BreakState = true;
-                System.Threading.Thread.Sleep(20);
-                sPort.BreakState = false;
-                System.Threading.Thread.Sleep(10);
-
                 return sPort;
             }
 
@@ -74,7 +60,7 @@ namespace EVDEFEN.RadioModem
                 {
                     serialPort.DiscardInBuffer();
                     if (!Exchange(serialPort, new byte[] { 0x31 }, 0x31)) return false;
-                    if (!Exchange(serialPort, ServiceConstant, 0xC3)) return false;
+                    if (!Exchange(serialPort, DR400Av2.Service.ServiceConstant, 0xC3)) return false;
                     if (remoteInfo == null)
                     {
                         if (!Exchange(serialPort, new byte[] { 0x32 }, 0x32)) return false;

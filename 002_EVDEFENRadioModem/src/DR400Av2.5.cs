@@ -796,7 +796,7 @@ namespace EVDEFEN.RadioModem
             /// An ASCII marker sent during every service handshake. The device acknowledges it with
             /// 0xC3.
             /// </summary>
-            private static byte[] ServiceConstant = new byte[] { (byte)'K', (byte)'T', (byte)'I', (byte)'P', (byte)'r', (byte)'o', (byte)'g', (byte)'M', (byte)'o', (byte)'d' };
+            internal static byte[] ServiceConstant = new byte[] { (byte)'K', (byte)'T', (byte)'I', (byte)'P', (byte)'r', (byte)'o', (byte)'g', (byte)'M', (byte)'o', (byte)'d' };
             private static byte[] FirmwareConstant =
             {
                 (byte)'K', (byte)'T', (byte)'I', (byte)'_',
@@ -998,7 +998,7 @@ namespace EVDEFEN.RadioModem
             /// <summary>
             /// The local service link runs at 19200 baud, 8N1, with a 4 s read timeout.
             /// </summary>
-            private static System.IO.Ports.SerialPort InitSerialService(string portName)
+            internal static System.IO.Ports.SerialPort InitSerialService(string portName)
             {
                 // Инициализация виртуального COM-порта
                 System.IO.Ports.SerialPort sPort = new System.IO.Ports.SerialPort();
