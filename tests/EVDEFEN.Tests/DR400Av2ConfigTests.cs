@@ -262,18 +262,16 @@ namespace EVDEFEN.Tests
             using (var form = Form(Serial))
             {
                 ReadLocal(form);
-                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
                 string state = null;
                 using (new ModalAnswerer
                 {
                     Answer = f =>
                     {
-                        foreach (var pair in All<NumericUpDown>(f).Zip(new[] { '4', '2' }, (n, c) => new { Text = Find<TextBox>(n), Char = c }))
+                        foreach (var pair in All<NumericUpDown>(f).Zip(new[] { "4", "2" }, (n, typed) => new { Text = Find<TextBox>(n), Typed = typed }))
                         {
                             pair.Text.Focus();
                             pair.Text.SelectAll();
-                            foreach (int msg in new[] { 0x0100, 0x0102, 0x0101 })
-                                wndProc.Invoke(pair.Text, new object[] { Message.Create(pair.Text.Handle, msg, (IntPtr)pair.Char, IntPtr.Zero) });
+                            TypeKeys(pair.Text, pair.Typed);
                         }
                         All<Button>(f).First(b => b.Text == "Write").PerformClick();
                         state = f.Controls[0].Controls.OfType<Label>().Last().Text;

@@ -61,6 +61,18 @@ namespace EVDEFEN.Tests
             Svc("ServicePort", ServicePort);
         }
 
+        /// <summary>Types the text into the control as the keyboard brings each key: WM_KEYDOWN, WM_CHAR, WM_KEYUP.</summary>
+        internal static void TypeKeys(Control target, string text)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in text)
+            {
+                int key = c == '.' ? (int)Keys.OemPeriod : c;
+                foreach (var message in new[] { new[] { 0x0100, key }, new[] { 0x0102, c }, new[] { 0x0101, key } })
+                    wndProc.Invoke(target, new object[] { Message.Create(target.Handle, message[0], (IntPtr)message[1], IntPtr.Zero) });
+            }
+        }
+
         internal static void Click(RadioModems form, string item) =>
             typeof(RadioModems).GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
 
