@@ -32,9 +32,9 @@ namespace EVDEFEN.RadioModem
                             thread = new Thread(ThreadUpload);                                  //ایجاد رشته ای جهت ارسال فرمور
                             // Captured on the constructing thread so the upload thread can raise
                             // progress and EndUpload there through Send. If the constructor runs
-                            // on a thread with no context this is null and every Send call later
-                            // fails.
-                            context = SynchronizationContext.Current;                           //دریافت ارتباط با رشته همزمان 
+                            // on a thread with no context a default one is used, and Send then
+                            // runs the handlers on the upload thread.
+                            context = SynchronizationContext.Current ?? new SynchronizationContext();  //دریافت ارتباط با رشته همزمان 
                             byte[] fileData = new byte[8];
                             Stream file = File.OpenRead(fileName);
                             file.Read(fileData, 0, fileData.Length );
