@@ -781,7 +781,7 @@ namespace EVDEFEN.RadioModem
                             thread = new Thread(new ThreadStart(ThreadUpload));
                             // The context is captured on the constructing thread, so that the
                             // worker thread raises UploadTick and EndUpload through it.
-                            context = SynchronizationContext.Current;
+                            context = SynchronizationContext.Current ?? new SynchronizationContext();
                             fileInternal = false;
                             byte[] fileHead = new byte[8];
                             Stream fStream = File.OpenRead(fileName);
@@ -812,7 +812,7 @@ namespace EVDEFEN.RadioModem
                         else
                         {
                             thread = new Thread(new ThreadStart(ThreadClone));
-                            context = SynchronizationContext.Current;
+                            context = SynchronizationContext.Current ?? new SynchronizationContext();
                             fileInternal = true;
                         }
                     }
