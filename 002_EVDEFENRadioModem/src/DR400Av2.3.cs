@@ -349,6 +349,7 @@ namespace EVDEFEN.RadioModem
                     Parameters.Ethernet.VSPRemoteIpAddress = ethernet.VSPRemoteIpAddress;
                     Parameters.Ethernet.VSPRemotePort = ethernet.VSPRemotePort;
 
+                    Parameters.Security.PinCode = security.PinCode;
                     Parameters.Security.RemoteConfig = security.RemoteConfig;
                     Parameters.Security.RestrictConfig = security.RestrictConfig;
                     Parameters.Security.RestrictSN1 = security.RestrictSN1;
@@ -359,6 +360,8 @@ namespace EVDEFEN.RadioModem
                     Parameters.Other.AfFilter = other.AfFilter;
                     Parameters.Other.IfFilter = other.IfFilter;
                     Parameters.Other.SynchronisationSize = other.SynchronisationSize;
+                    Parameters.Other.SquelchRunUp = other.SquelchRunUp;
+                    Parameters.Other.SquelchRunDown = other.SquelchRunDown;
                 }
                 /// <summary>
                 /// Pole dat nastaveni radioModemu a region
@@ -370,9 +373,10 @@ namespace EVDEFEN.RadioModem
                 public Byte[] ToArray(Byte[] NewPassword, Byte[] OldPassword, EServiceDataStructureVersion Version)
                 {
                     // The name field is always 16 bytes and zero-padded. A name that encodes to
-                    // more than 16 bytes makes CopyTo throw ArgumentException.
+                    // more than 16 bytes is cut to its first 16 bytes.
                     Byte[] name = new Byte[16];
-                    System.Text.Encoding.GetEncoding(1250).GetBytes(this.name.Name).CopyTo(name, 0);
+                    Byte[] encodedName = System.Text.Encoding.GetEncoding(1250).GetBytes(this.name.Name);
+                    System.Array.Copy(encodedName, name, Math.Min(encodedName.Length, name.Length));
 
                     // Only V2 gets the shorter layout. Any other version value produces the layout
                     // with the VSP fields.
@@ -662,6 +666,12 @@ namespace EVDEFEN.RadioModem
                     if (security.RestrictSN2 != Parameters.Security.RestrictSN2) return true;
                     if (security.RestrictSN3 != Parameters.Security.RestrictSN3) return true;
                     if (security.RestrictSN4 != Parameters.Security.RestrictSN4) return true;
+
+                    if (other.SquelchRunUp != Parameters.Other.SquelchRunUp) return true;
+                    if (other.SquelchRunDown != Parameters.Other.SquelchRunDown) return true;
+                    if (other.AfFilter != Parameters.Other.AfFilter) return true;
+                    if (other.IfFilter != Parameters.Other.IfFilter) return true;
+                    if (other.SynchronisationSize != Parameters.Other.SynchronisationSize) return true;
 
                     return false;
                 }
