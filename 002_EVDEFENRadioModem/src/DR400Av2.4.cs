@@ -987,7 +987,7 @@ namespace EVDEFEN.RadioModem
                     }
 
                     /// <summary>
-                    /// Only IF25 and IF12 are accepted here; any other value, IF20 included, is
+                    /// Only IF25, IF20 and IF12 are accepted here; any other value is
                     /// stored as IF25.
                     /// </summary>
                     public Byte IfFilter
@@ -1000,6 +1000,9 @@ namespace EVDEFEN.RadioModem
                             {
                                 case Range.IfFilter.IF25:
                                     ifFilter = Range.IfFilter.IF25;
+                                    break;
+                                case Range.IfFilter.IF20:
+                                    ifFilter = Range.IfFilter.IF20;
                                     break;
                                 case Range.IfFilter.IF12:
                                     ifFilter = Range.IfFilter.IF12;
