@@ -1159,6 +1159,16 @@ namespace EVDEFEN.RadioModem
                 return tcpClient;
             }
 
+            // Reads one byte of a reply. A connection that ends before the announced bytes have
+            // arrived throws EndOfStreamException, which the callers pass on like other I/O
+            // errors, instead of taking the end of the stream for a 255 byte.
+            private static byte ReadReplyByte(System.IO.Stream stream)
+            {
+                int value = stream.ReadByte();
+                if (value < 0) throw new System.IO.EndOfStreamException();
+                return (byte)value;
+            }
+
             private static System.Net.Sockets.TcpClient InitTcpServiceRemote(System.Net.IPEndPoint ipPoint, ushort metrics)
             {
                 System.Net.Sockets.TcpClient tcpClient = new System.Net.Sockets.TcpClient();

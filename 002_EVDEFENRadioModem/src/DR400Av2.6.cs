@@ -82,13 +82,13 @@ namespace EVDEFEN.RadioModem
             // The reply length comes first as two bytes, high byte first: 0x01 0x2C gives 300. The
             // range is 0 to 65535, and a length of zero returns an empty array rather than null.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             // Bytes are read one at a time until the announced length is filled.
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             // Only a completed exchange waits ETHERNET_WAIT before returning. The early null
