@@ -678,8 +678,9 @@ namespace EVDEFEN.RadioModem
 						{
 							this.thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ThreadUpload));
 							// The context is captured on the constructing thread. Events raised by
-							// the upload thread are later sent back to this context.
-							this.context = System.Threading.SynchronizationContext.Current;
+							// the upload thread are later sent back to this context, or run on the
+							// upload thread when the constructing thread has none.
+							this.context = System.Threading.SynchronizationContext.Current ?? new System.Threading.SynchronizationContext();
 							this.fileInternal = false;
 							byte[] array = new byte[8];
 							System.IO.Stream stream = System.IO.File.OpenRead(this.fileName);
