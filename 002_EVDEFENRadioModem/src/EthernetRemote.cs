@@ -102,16 +102,16 @@ namespace EVDEFEN.RadioModem
                         // bytes, and a zero length yields an empty array rather than null, so
                         // callers can tell an empty reply from a refused one.
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         // ReadByte is called once per byte, so the loop waits until every
                         // announced byte has arrived. A payload shorter than announced keeps it
-                        // waiting for more.
+                        // waiting for more, unless the connection ends, which throws.
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         // Each exchange owns its connection from open to close. The next call
