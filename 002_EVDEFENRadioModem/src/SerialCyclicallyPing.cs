@@ -35,9 +35,8 @@ namespace EVDEFEN.RadioModem
                     this.serviceDataStructureVersion = serviceDataStructureVersion;
                     this.threadPing = new Thread(new ThreadStart(this.ThreadPing)) { IsBackground = true };
                     // Captured on the constructing thread, so events are raised through that
-                    // thread's context; this value is null if the class is constructed without a
-                    // context.
-                    this.context = SynchronizationContext.Current;
+                    // thread's context; without one, they are raised on the ping thread.
+                    this.context = SynchronizationContext.Current ?? new SynchronizationContext();
                     this.SPort = new SerialPort();
                 }
 
@@ -79,9 +78,20 @@ namespace EVDEFEN.RadioModem
 
                             if (this.SPort.IsOpen)
                             {
-                                // The 92 is sent again only while the ping is still running; this
-                                // requests the next message.
-                                if (this.running) this.SPort.Write(new byte[] { 92 }, 0, 1);
+                                try
+                                {
+                                    // Bytes left from a message that failed are dropped, so they are
+                                    // not read as the next length prefix.
+                                    if (receive == null) this.SPort.DiscardInBuffer();
+
+                                    // The 92 is sent again only while the ping is still running; this
+                                    // requests the next message.
+                                    if (this.running) this.SPort.Write(new byte[] { 92 }, 0, 1);
+                                }
+                                catch (Exception)
+                                {
+                                    // A failed write is not fatal; the next read reports the failure.
+                                }
 
                                 this.context.Send(delegate { this.ReceivedPingMessage.Invoke(receive, EventArgs.Empty); }, null);
                             }
