@@ -86,7 +86,7 @@ namespace EVDEFEN.Tools
             {
                 try
                 {
-                    context.Send(this.seedMessage(message), null);
+                    context.Send(this.seedMessage(message + Environment.NewLine), null);
                 }
                 catch (Exception) { }
             }
