@@ -144,6 +144,18 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
             InitializeComponent();
         }
 
+        private void SetForeColor(Label label, Color color)
+        {
+            if (label.InvokeRequired) label.Invoke((MethodInvoker)delegate { label.ForeColor = color; });
+            else label.ForeColor = color;
+        }
+
+        private void SetButtonText(string text)
+        {
+            if (button1.InvokeRequired) button1.Invoke((MethodInvoker)delegate { button1.Text = text; });
+            else button1.Text = text;
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             // The button caption doubles as the state flag: "Start" begins a run, any other
@@ -154,6 +166,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                 // First phase: reads info, parameters, connections and retranslations from the
                 // local modem, then from each remote address. Any null reply shows "Error" and
                 // ends the phase at that step.
+                bool firstPhaseDone = false;
                 System.Threading.ThreadStart job1 = delegate
                 {
                     try
@@ -233,6 +246,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                             if (buffer != null) modems[i].AllParameters.Retranslations = new EVDEFEN.RadioModem.DR400Av2.SParameters.SetRetranslations(buffer);
                             else { MessageBox.Show("Error"); return; }
                         }
+                        firstPhaseDone = true;
                     }
                     catch (Exception)
                     {
@@ -244,6 +258,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                 Thread t = new Thread(job1);
                 t.Start();
                 t.Join();
+                if (!firstPhaseDone) return;
                 #endregion - Start - first connections
 
                 #region - Start - timeout cycle
@@ -263,14 +278,14 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                         byte[] buffer = null;
 
                         // Clears any red left on a label by a failed request in an earlier run.
-                        label1.ForeColor = SystemColors.ControlText;
-                        label2.ForeColor = SystemColors.ControlText;
-                        label3.ForeColor = SystemColors.ControlText;
-                        label4.ForeColor = SystemColors.ControlText;
-                        label5.ForeColor = SystemColors.ControlText;
-                        label6.ForeColor = SystemColors.ControlText;
-                        label7.ForeColor = SystemColors.ControlText;
-                        label8.ForeColor = SystemColors.ControlText;
+                        SetForeColor(label1, SystemColors.ControlText);
+                        SetForeColor(label2, SystemColors.ControlText);
+                        SetForeColor(label3, SystemColors.ControlText);
+                        SetForeColor(label4, SystemColors.ControlText);
+                        SetForeColor(label5, SystemColors.ControlText);
+                        SetForeColor(label6, SystemColors.ControlText);
+                        SetForeColor(label7, SystemColors.ControlText);
+                        SetForeColor(label8, SystemColors.ControlText);
                         // Set inside the worker, just before the loop. A stop click only takes
                         // effect after the thread has reached this line.
                         running = true;
@@ -294,112 +309,112 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                                 // reply or false result it stays red, and the thread returns
                                 // without reaching the Sleep.
                                 case 0:
-                                    label1.ForeColor = Color.Red;
+                                    SetForeColor(label1, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadDiagnosticLite();
                                     else
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadDiagnosticLite();
-                                    if (buffer != null) label1.ForeColor = SystemColors.ControlText;
-                                    else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                    if (buffer != null) SetForeColor(label1, SystemColors.ControlText);
+                                    else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     break;
                                 // Statistic is read with argument 0 here, as are the modem and
                                 // period statistics in cases 3 and 4.
                                 case 1:
-                                    label2.ForeColor = Color.Red;
+                                    SetForeColor(label2, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatistic(0);
                                     else
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatistic(0);
-                                    if (buffer != null) label2.ForeColor = SystemColors.ControlText;
-                                    else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                    if (buffer != null) SetForeColor(label2, SystemColors.ControlText);
+                                    else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     break;
                                 case 2:
-                                    label3.ForeColor = Color.Red;
+                                    SetForeColor(label3, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_List();
                                     else
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_List();
-                                    if (buffer != null) label3.ForeColor = SystemColors.ControlText;
-                                    else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                    if (buffer != null) SetForeColor(label3, SystemColors.ControlText);
+                                    else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     break;
                                 case 3:
-                                    label4.ForeColor = Color.Red;
+                                    SetForeColor(label4, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_Modem(0);
                                     else
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_Modem(0);
-                                    if (buffer != null) label4.ForeColor = SystemColors.ControlText;
-                                    else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                    if (buffer != null) SetForeColor(label4, SystemColors.ControlText);
+                                    else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     break;
                                 case 4:
-                                    label5.ForeColor = Color.Red;
+                                    SetForeColor(label5, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_Periode(0);
                                     else
                                         buffer = new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).ReadStatisticOfListenedModem_Periode(0);
-                                    if (buffer != null) label5.ForeColor = SystemColors.ControlText;
-                                    else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                    if (buffer != null) SetForeColor(label5, SystemColors.ControlText);
+                                    else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     break;
                                 // Writes back the parameters read for this modem in the first
                                 // phase. The modem's NewPassword and OldPassword are included in
                                 // the array.
                                 case 5:
-                                    label6.ForeColor = Color.Red;
+                                    SetForeColor(label6, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteParameters(modems[mo].AllParameters.Parameters.ToArray(modems[mo].NewPassword, modems[mo].OldPassword, modems[mo].RM_ServiceDataStructureVersion)))
-                                            label6.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label6, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     else
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteParameters(modems[mo].AllParameters.Parameters.ToArray(modems[mo].NewPassword, modems[mo].OldPassword, modems[mo].RM_ServiceDataStructureVersion)))
-                                            label6.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label6, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     break;
                                 // Only the first element of the connections array read in the
                                 // first phase is written back.
                                 case 6:
-                                    label7.ForeColor = Color.Red;
+                                    SetForeColor(label7, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteConnections(modems[mo].AllParameters.Connections.ToArray()[0]))
-                                            label7.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label7, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     else
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteConnections(modems[mo].AllParameters.Connections.ToArray()[0]))
-                                            label7.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label7, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     break;
                                 // Only the first element of the retranslations array read in the
                                 // first phase is written back.
                                 case 7:
-                                    label8.ForeColor = Color.Red;
+                                    SetForeColor(label8, Color.Red);
                                     if (Services.ServiceName == "ETH")
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.EthernetRemote(Services.ServiceIpAddress, Services.ServicePort, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteRetranslations(modems[mo].AllParameters.Retranslations.ToArray()[0]))
-                                            label8.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label8, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     else
                                     {
                                         if (new EVDEFEN.RadioModem.DR400Av2.Service.SerialRemote(Services.ServiceName, 1, modems[mo].RemoteInfo(), modems[mo].RM_ServiceDataStructureVersion).WriteRetranslations(modems[mo].AllParameters.Retranslations.ToArray()[0]))
-                                            label8.ForeColor = SystemColors.ControlText;
-                                        else { button1.Text = "Start"; MessageBox.Show("Error"); return; }
+                                            SetForeColor(label8, SystemColors.ControlText);
+                                        else { SetButtonText("Start"); MessageBox.Show("Error"); return; }
                                     }
                                     break;
                             }
                             // The running flag is checked again only after this pause, so stopping
                             // can take up to about six seconds more after the current request.
                             Thread.Sleep(pr);
-                        } button1.Text = "Start";
+                        } SetButtonText("Start");
                     }
                     catch (Exception)
-                    { button1.Text = "Start"; MessageBox.Show("Error"); }
+                    { SetButtonText("Start"); MessageBox.Show("Error"); }
                 };
                 // This thread is not joined, so the click handler returns and the window keeps
                 // handling clicks, including the stop click.
