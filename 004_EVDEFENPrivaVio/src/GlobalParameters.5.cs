@@ -45,10 +45,10 @@ namespace EVDEFEN.PrivaVio
                         {
                             TypeDR currentTypeDR = RMC.Controls[i].RadioModem.GetTypeDR();
 
-                            // The comparison looks at RS-232 stop bits only, yet both RS-232 and
-                            // RS-485 are copied; a modem whose RS-232 value already matches keeps
-                            // its RS-485 stop bits even if they differ.
-                            if (currentTypeDR == TypeDR.DR400Av1 && (RMC.Controls[i].RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits != (RMC.Active.RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits)
+                            // A difference in either RS-232 or RS-485 stop bits triggers copying
+                            // both.
+                            if (currentTypeDR == TypeDR.DR400Av1 && ((RMC.Controls[i].RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits != (RMC.Active.RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits ||
+                                (RMC.Controls[i].RadioModem as DR400Av1).AllParameters.Parameters.SerialPort485.StopBits != (RMC.Active.RadioModem as DR400Av1).AllParameters.Parameters.SerialPort485.StopBits))
                             {
                                 (RMC.Controls[i].RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits = (RMC.Active.RadioModem as DR400Av1).AllParameters.Parameters.SerialPort232.StopBits;
                                 (RMC.Controls[i].RadioModem as DR400Av1).AllParameters.Parameters.SerialPort485.StopBits = (RMC.Active.RadioModem as DR400Av1).AllParameters.Parameters.SerialPort485.StopBits;
