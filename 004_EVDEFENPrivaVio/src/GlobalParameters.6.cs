@@ -62,7 +62,7 @@ namespace EVDEFEN.PrivaVio
                                         // channel is touched.
                                         if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == 0x00 )
                                         {
-                                            if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
                                                 Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                                 // Source levels are converted to the older DR400
@@ -93,7 +93,7 @@ namespace EVDEFEN.PrivaVio
                                             // This is the mirrored index, so channel 0 uses entry
                                             // 15 and channel 15 uses entry 0. An ActiveChannel
                                             // above 15 gives a negative index and throws.
-                                            if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
                                                 Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                                 switch( Temp )
@@ -166,7 +166,7 @@ namespace EVDEFEN.PrivaVio
                                         // ActiveChannel.
                                         if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == 0x00 )
                                         {
-                                            if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
                                             {
                                                 Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                                 // The conversion table is the same as in the
@@ -191,7 +191,7 @@ namespace EVDEFEN.PrivaVio
                                         }
                                         else
                                         {
-                                            if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
                                             {
                                                 // This applies the same table, switching directly on
                                                 // the source field. For example, 0x00 becomes 0x06
@@ -232,6 +232,20 @@ namespace EVDEFEN.PrivaVio
             // Refresh is called once, after every modem has been processed, even when none
             // changed.
             RadioModemContainer.RMC.Refresh();
+        }
+
+        // Returns the DR400 RadioV1 level for a source level, or -1 when the source is
+        // outside 0x00..0x0E.
+        private static int ConvertSquelchV1( Byte source )
+        {
+            switch( source )
+            {
+                case 0x00: return 0x06;
+                case 0x01: return 0x08;
+                case 0x02: case 0x03: case 0x04: case 0x05: case 0x06: case 0x07: case 0x08: return source + 7;
+                case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: return 0x10;
+                default: return -1;
+            }
         }
     }
 }
