@@ -200,7 +200,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add(String.Format("from: {0} {1}  ", data[6], data[7]) +
                                       String.Format("to: {0} {1}  ", data[8], data[9]) +
                                       String.Format("type: {0}  ", type10) +
-                                      String.Format("{0} Bytes", ((int)data[11] << 8) + (int)data[12]));
+                                      String.Format("{0} Bytes", ((int)data[12] << 8) + (int)data[13]));
                     break;
                 case 11:
                     item.BackColor = Color.LightGray;
