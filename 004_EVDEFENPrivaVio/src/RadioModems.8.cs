@@ -324,8 +324,10 @@ namespace EVDEFEN.PrivaVio {
 				if (panel1.Size.Width - (w * (rmc.GridSize.Width * 4)) < rmc.GridSize.Width * 4)
 					w -= 1;
 				w -= 1;
+				if (w < 1)
+					w = 1;
 				// Rows needed for the nodes after the first one, rounded up, plus 3 for the centre
-				// and spacing. This divides by zero when w is 0 on a narrow panel.
+				// and spacing. At least one node per row is kept on a narrow panel.
 				int h = (gn.Count - 1) / w;
 				if ((gn.Count - 1) % w != 0)
 					h += 1;
