@@ -403,12 +403,14 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
                             else
                                 if (((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations[j].Address2 == address)
                                 {
                                     ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations.RemoveAt(j);
                                     RadioModemContainer.RMC.Controls[i].Changed = true;
+                                    j--;
                                 }
                         }
                         for (int j = 0; j < ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.SerialNats.Length; j++)
@@ -417,6 +419,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.SerialNats.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
                             
                         }
@@ -426,6 +429,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av2)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.EthernetNats.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
 
                         }
@@ -446,12 +450,14 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
                             else
                                 if (((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations[j].Address2 == address)
                                 {
                                     ((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Retranslations.RemoveAt(j);
                                     RadioModemContainer.RMC.Controls[i].Changed = true;
+                                    j--;
                                 }
                         }
                         for (int j = 0; j < ((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.SerialNats.Length; j++)
@@ -460,6 +466,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.SerialNats.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
 
                         }
@@ -469,6 +476,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 ((DR400Av1)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.EthernetNats.RemoveAt(j);
                                 RadioModemContainer.RMC.Controls[i].Changed = true;
+                                j--;
                             }
 
                         }
