@@ -833,7 +833,7 @@ namespace EVDEFEN.RadioModem
                     this.remoteInfo = remoteInfo;
                     this.serviceDataStructureVersion = serviceDataStructureVersion;
                     threadPing = new System.Threading.Thread(ThreadPing) { IsBackground = true };
-                    context = System.Threading.SynchronizationContext.Current;
+                    context = System.Threading.SynchronizationContext.Current ?? new System.Threading.SynchronizationContext();
                     tcpClient = new System.Net.Sockets.TcpClient();
                 }
 

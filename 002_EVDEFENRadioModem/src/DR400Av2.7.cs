@@ -1054,7 +1054,7 @@ namespace EVDEFEN.RadioModem
 						if (this.fileName != null)
 						{
 							this.thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.ThreadUpload));
-							this.context = System.Threading.SynchronizationContext.Current;
+							this.context = System.Threading.SynchronizationContext.Current ?? new System.Threading.SynchronizationContext();
 							this.fileInternal = false;
 							byte[] array = new byte[8];
 							System.IO.Stream stream = System.IO.File.OpenRead(this.fileName);

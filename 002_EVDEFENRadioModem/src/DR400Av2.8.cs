@@ -314,7 +314,7 @@ namespace EVDEFEN.RadioModem
                             // Events are later raised on the context captured here. The object
                             // should therefore be constructed on the thread whose context should
                             // receive the events.
-                            context = SynchronizationContext.Current;
+                            context = SynchronizationContext.Current ?? new SynchronizationContext();
                             byte[] bytes = new byte[8];
                             Stream stream = File.OpenRead(fileName);
                             stream.Read(bytes, 0, bytes.Length);

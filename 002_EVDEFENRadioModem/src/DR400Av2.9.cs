@@ -1061,7 +1061,7 @@ namespace EVDEFEN.RadioModem
 					    if (fileName != null)
 					    {
 						    thread = new Thread(ThreadUpload);
-						    context = SynchronizationContext.Current;
+						    context = SynchronizationContext.Current ?? new SynchronizationContext();
 						    fileInternal = false;
 
                             // The 8-byte header holds the marker bytes at 0 and 4..7 and a
@@ -1103,7 +1103,7 @@ namespace EVDEFEN.RadioModem
 						    // With no file name, the clone routine runs instead of the upload, and
 						    // the file properties keep their defaults.
 						    thread = new Thread(ThreadClone);
-						    context = SynchronizationContext.Current;
+						    context = SynchronizationContext.Current ?? new SynchronizationContext();
 						    fileInternal = true;
 					    }
                     }

@@ -600,7 +600,7 @@ namespace EVDEFEN.RadioModem
                         if (fileName != null)
                         {
                             thread = new Thread(ThreadUpload);
-                            context = SynchronizationContext.Current;
+                            context = SynchronizationContext.Current ?? new SynchronizationContext();
 
                             this.fileInternal = false; // устанавливаем флаг внешней прошивки
 
