@@ -851,12 +851,12 @@ namespace EVDEFEN.RadioModem
                     {
                         try
                         {
-                            countByte[0] = (byte)stream.ReadByte();
-                            countByte[1] = (byte)stream.ReadByte();
+                            countByte[0] = ReadReplyByte(stream);
+                            countByte[1] = ReadReplyByte(stream);
                             receive = new byte[countByte[0] << 8 | countByte[1]];
                             for (int i = 0; i < receive.Length; i++)
                             {
-                                receive[i] = (byte)stream.ReadByte();
+                                receive[i] = ReadReplyByte(stream);
                             }
                         }
                         catch (System.Exception)
@@ -1262,13 +1262,13 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] countByte = new byte[2];
-                        countByte[0] = (byte)stream.ReadByte();
-                        countByte[1] = (byte)stream.ReadByte();
+                        countByte[0] = ReadReplyByte(stream);
+                        countByte[1] = ReadReplyByte(stream);
                         // A length of zero gives an empty array, not null.
                         byte[] messageByte = new byte[countByte[0] << 8 | countByte[1]];
                         for (int i = 0; i < messageByte.Length; i++)
                         {
-                            messageByte[i] = (byte)stream.ReadByte();
+                            messageByte[i] = ReadReplyByte(stream);
                         }
                         tcpClient.Close();
 
@@ -1321,12 +1321,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] countByte = new byte[2];
-                        countByte[0] = (byte)stream.ReadByte();
-                        countByte[1] = (byte)stream.ReadByte();
+                        countByte[0] = ReadReplyByte(stream);
+                        countByte[1] = ReadReplyByte(stream);
                         byte[] messageByte = new byte[countByte[0] << 8 | countByte[1]];
                         for (int i = 0; i < messageByte.Length; i++)
                         {
-                            messageByte[i] = (byte)stream.ReadByte();
+                            messageByte[i] = ReadReplyByte(stream);
                         }
                         tcpClient.Close();
 
@@ -1377,12 +1377,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] countByte = new byte[2];
-                        countByte[0] = (byte)stream.ReadByte();
-                        countByte[1] = (byte)stream.ReadByte();
+                        countByte[0] = ReadReplyByte(stream);
+                        countByte[1] = ReadReplyByte(stream);
                         byte[] messageByte = new byte[countByte[0] << 8 | countByte[1]];
                         for (int i = 0; i < messageByte.Length; i++)
                         {
-                            messageByte[i] = (byte)stream.ReadByte();
+                            messageByte[i] = ReadReplyByte(stream);
                         }
                         tcpClient.Close();
 

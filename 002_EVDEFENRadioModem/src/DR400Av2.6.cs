@@ -156,12 +156,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -224,12 +224,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -292,12 +292,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -361,12 +361,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -429,12 +429,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -497,12 +497,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -564,12 +564,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -632,12 +632,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -699,12 +699,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -769,8 +769,8 @@ namespace EVDEFEN.RadioModem
             // The two length bytes come high byte first, as in the other reads, and size the whole
             // result array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
 
             // Sent once after the length and before any data byte is read.
@@ -782,7 +782,7 @@ namespace EVDEFEN.RadioModem
             {
               for (int j = 0; j < 40; j++)
               {
-                RdMs[i * 40 + j] = (byte)netStream.ReadByte();
+                RdMs[i * 40 + j] = ReadReplyByte(netStream);
               }
               // Acknowledges each block, including the last one.
               netStream.WriteByte(0xc3);
@@ -856,12 +856,12 @@ namespace EVDEFEN.RadioModem
             netStream.Write(arrLen, 0, 2);
 
             // The reply length is high byte first, from 0 to 65535; zero gives an empty array.
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -924,12 +924,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -999,12 +999,12 @@ namespace EVDEFEN.RadioModem
             arrLen[1] = (byte)((linkAddress) & 0xff);
             netStream.Write(arrLen, 0, 2);
 
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -1077,12 +1077,12 @@ namespace EVDEFEN.RadioModem
 
             // The buffer is reused. Only its first two bytes take the reply length, high byte
             // first, and the third keeps its old value.
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -1153,12 +1153,12 @@ namespace EVDEFEN.RadioModem
 
             // Only the first two bytes of the buffer take the reply length; the third is left over
             // from the selector.
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -1230,12 +1230,12 @@ namespace EVDEFEN.RadioModem
 
             // Only the first two bytes of the buffer take the reply length; the third is left over
             // from the selector.
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
@@ -1298,12 +1298,12 @@ namespace EVDEFEN.RadioModem
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
             byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)netStream.ReadByte();
-            arrLen[1] = (byte)netStream.ReadByte();
+            arrLen[0] = ReadReplyByte(netStream);
+            arrLen[1] = ReadReplyByte(netStream);
             byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
             for (int i = 0; i < RdMs.Length; i++)
             {
-              RdMs[i] = (byte)netStream.ReadByte();
+              RdMs[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);

@@ -685,14 +685,14 @@ namespace EVDEFEN.RadioModem
                         // Reply: a 2-byte big-endian length, then that many data bytes. Example:
                         // 01 04 means 260 bytes. A length of 0 returns an empty array.
                         byte[] tempLength = new byte[2];
-                        tempLength[0] = (byte)networkStream.ReadByte();
-                        tempLength[1] = (byte)networkStream.ReadByte();
+                        tempLength[0] = ReadReplyByte(networkStream);
+                        tempLength[1] = ReadReplyByte(networkStream);
                         byte[] read = new byte[tempLength[0] << 8 | tempLength[1]];
                         for (int i = 0; i < read.Length; i++)
                         {
-                            // ReadByte returns -1 at the end of the stream. The cast turns that
-                            // into 0xff instead of failing, so a short reply yields padded data.
-                            read[i] = (byte)networkStream.ReadByte();
+                            // A reply that ends before the announced length throws rather than
+                            // being padded.
+                            read[i] = ReadReplyByte(networkStream);
                         }
                         client.Close();
                         // Pause after closing so that the next connection to the modem does not
@@ -768,12 +768,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] tempLength = new byte[2];
-                        tempLength[0] = (byte)networkStream.ReadByte();
-                        tempLength[1] = (byte)networkStream.ReadByte();
+                        tempLength[0] = ReadReplyByte(networkStream);
+                        tempLength[1] = ReadReplyByte(networkStream);
                         byte[] read = new byte[tempLength[0] << 8 | tempLength[1]];
                         for (int i = 0; i < read.Length; i++)
                         {
-                            read[i] = (byte)networkStream.ReadByte();
+                            read[i] = ReadReplyByte(networkStream);
                         }
                         client.Close();
                         Thread.Sleep(ETHERNET_WAIT);
@@ -844,12 +844,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] tempLength = new byte[2];
-                        tempLength[0] = (byte)networkStream.ReadByte();
-                        tempLength[1] = (byte)networkStream.ReadByte();
+                        tempLength[0] = ReadReplyByte(networkStream);
+                        tempLength[1] = ReadReplyByte(networkStream);
                         byte[] read = new byte[tempLength[0] << 8 | tempLength[1]];
                         for (int i = 0; i < read.Length; i++)
                         {
-                            read[i] = (byte)networkStream.ReadByte();
+                            read[i] = ReadReplyByte(networkStream);
                         }
                         client.Close();
                         Thread.Sleep(ETHERNET_WAIT);
@@ -920,12 +920,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] tempLength = new byte[2];
-                        tempLength[0] = (byte)networkStream.ReadByte();
-                        tempLength[1] = (byte)networkStream.ReadByte();
+                        tempLength[0] = ReadReplyByte(networkStream);
+                        tempLength[1] = ReadReplyByte(networkStream);
                         byte[] read = new byte[tempLength[0] << 8 | tempLength[1]];
                         for (int i = 0; i < read.Length; i++)
                         {
-                            read[i] = (byte)networkStream.ReadByte();
+                            read[i] = ReadReplyByte(networkStream);
                         }
                         client.Close();
                         Thread.Sleep(ETHERNET_WAIT);
@@ -996,12 +996,12 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
                         byte[] tempLength = new byte[2];
-                        tempLength[0] = (byte)networkStream.ReadByte();
-                        tempLength[1] = (byte)networkStream.ReadByte();
+                        tempLength[0] = ReadReplyByte(networkStream);
+                        tempLength[1] = ReadReplyByte(networkStream);
                         byte[] read = new byte[tempLength[0] << 8 | tempLength[1]];
                         for (int i = 0; i < read.Length; i++)
                         {
-                            read[i] = (byte)networkStream.ReadByte();
+                            read[i] = ReadReplyByte(networkStream);
                         }
                         client.Close();
                         Thread.Sleep(ETHERNET_WAIT);

@@ -203,13 +203,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -293,13 +293,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -383,13 +383,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -473,13 +473,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -563,13 +563,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -666,13 +666,13 @@ namespace EVDEFEN.RadioModem
                         // len is reused from here on. The two bytes of messageSize are overwritten
                         // by the reply length, so nothing after this line can still see the
                         // request size.
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         // This trailing byte is len[0], which by now holds the high byte of the
@@ -763,13 +763,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -853,13 +853,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -943,13 +943,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -1040,13 +1040,13 @@ namespace EVDEFEN.RadioModem
                         len[1] = (byte)(linkAddress & 0x00ff);
                         stream.Write(len, 0, 2);
 
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -1141,13 +1141,13 @@ namespace EVDEFEN.RadioModem
 
                         // Only the first two slots are overwritten by the reply length. The third
                         // still holds the last request byte and is not read again.
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -1238,13 +1238,13 @@ namespace EVDEFEN.RadioModem
                         len[2] = (byte)((modemAddress) & 0x00ff);
                         stream.Write(len, 0, 3);
 
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -1336,13 +1336,13 @@ namespace EVDEFEN.RadioModem
                         len[2] = periode;
                         stream.Write(len, 0, 3);
 
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
@@ -1426,13 +1426,13 @@ namespace EVDEFEN.RadioModem
                         }
 
                         byte[] len = new byte[2];
-                        len[0] = (byte)stream.ReadByte();
-                        len[1] = (byte)stream.ReadByte();
+                        len[0] = ReadReplyByte(stream);
+                        len[1] = ReadReplyByte(stream);
 
                         var result = new byte[len[0] * 256 + len[1]];
                         for (int i = 0; i < result.Length; i++)
                         {
-                            result[i] = (byte)stream.ReadByte();
+                            result[i] = ReadReplyByte(stream);
                         }
 
                         client.Close();
