@@ -870,9 +870,19 @@ namespace EVDEFEN.RadioModem
                             // the loop ends without asking for more.
                             if (tcpClient.Client.Connected)
                             {
-                                if (running)
+                                try
                                 {
-                                    stream.Write(new byte[] { 0x5C }, 0, 1);
+                                    // Bytes left from a message that failed are dropped, so they
+                                    // are not read as the next length prefix.
+                                    while (receive == null && stream.DataAvailable) stream.ReadByte();
+                                    if (running)
+                                    {
+                                        stream.Write(new byte[] { 0x5C }, 0, 1);
+                                    }
+                                }
+                                catch (System.Exception)
+                                {
+                                    // A failed write is not fatal; the next read reports the failure.
                                 }
 
                                 // Send blocks this thread until the handler returns, so a slow
