@@ -174,12 +174,11 @@ namespace EVDEFEN.PrivaVio
                         }
                     break;
                 case RadioModem.TypeDR.DR400Av1:
-                    // For the 400Av1, only the 232 baud rate decides whether a modem is updated.
-                    // When it differs, both the 232 and the 485 values are copied from the active
-                    // modem. A modem whose 232 rate already matches keeps its own 485 rate, even
-                    // if that differs.
+                    // For the 400Av1, a difference in either the 232 or the 485 baud rate copies
+                    // both values from the active modem.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && (((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate ||
+                            ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.BaudRate != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.BaudRate))
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.BaudRate = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.BaudRate;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.BaudRate = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.BaudRate;
@@ -239,10 +238,11 @@ namespace EVDEFEN.PrivaVio
                         }
                     break;
                 case RadioModem.TypeDR.DR400Av1:
-                    // As with the baud rate, the 232 value is the only one compared. Both the 232
-                    // and 485 data bits are then copied from the active modem.
+                    // As with the baud rate, a difference in either port copies both the 232 and
+                    // 485 data bits from the active modem.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && (((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits ||
+                            ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.DataBits != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.DataBits))
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.DataBits = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.DataBits;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.DataBits = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.DataBits;
@@ -300,12 +300,13 @@ namespace EVDEFEN.PrivaVio
                         }
                     break;
                 case RadioModem.TypeDR.DR400Av1:
-                    // The 232 parity is the only value compared. When it differs, both the 232 and
-                    // 485 parity are copied. For example, if the active modem has 232 set to Even
-                    // and 485 set to None, and another modem has 232 set to Odd, that modem ends
-                    // up with 232 Even and 485 None.
+                    // A difference in either the 232 or the 485 parity copies both. For example,
+                    // if the active modem has 232 set to Even and 485 set to None, and another
+                    // modem has 232 set to Even and 485 set to Odd, that modem ends up with 232
+                    // Even and 485 None.
                     for (int i = 0; i < RMC.Controls.Count; i++)
-                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity)
+                        if (RMC.Controls[i].RadioModem.GetTypeDR() == RadioModem.TypeDR.DR400Av1 && (((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity ||
+                            ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.Parity != ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.Parity))
                         {
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort232.Parity = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort232.Parity;
                             ((DR400Av1)RMC.Controls[i].RadioModem).AllParameters.Parameters.SerialPort485.Parity = ((DR400Av1)RMC.Active.RadioModem).AllParameters.Parameters.SerialPort485.Parity;
