@@ -436,6 +436,7 @@ namespace EVDEFEN.PrivaVio
                     width--; //уменьшаем ширину матрицы, если в форме между контроллерами разместиться один контроллер
                 }
                 width--;
+                if (width < 1) width = 1;
                 // Rows needed for Count - 1 remote modems at width per row, rounded up. With Count
                 // 10 and width 23, the result is 0 rows plus 1 for the remainder.
                 int height = (DR400Av2_GenerateNetworkView.Count - 1)/width;

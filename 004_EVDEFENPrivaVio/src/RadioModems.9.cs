@@ -240,6 +240,7 @@ namespace EVDEFEN.PrivaVio
         sizeX = panel1.Size.Width / (RMC.GridSize.Width * 4);
         if ((panel1.Size.Width - sizeX * (RMC.GridSize.Width * 4)) < (RMC.GridSize.Width * 4)) sizeX--;
         sizeX--;
+        if (sizeX < 1) sizeX = 1;
         // Rows needed by ceiling division, plus three for the top modem, the gap and the margin.
         // With 50 modems and 23 columns: 49/23 = 2, remainder 3 makes 3, then 6 rows.
         sizeY = (gnv.Count - 1) / sizeX; if (((gnv.Count - 1) % sizeX) != 0) sizeY++;
