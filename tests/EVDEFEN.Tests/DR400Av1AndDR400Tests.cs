@@ -304,12 +304,13 @@ namespace EVDEFEN.Tests
                 repeats.Value = 4;
                 Assert.Equal(4, V1(a).Parameters.Modem.Repeat);
                 Assert.True(a.Changed);
-                var label = grid.GetControlFromPosition(0, grid.GetRow(repeats));
-                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label.ContextMenuStrip, new object[] { label });
-                label.ContextMenuStrip.Show(label, 0, 0);
-                label.ContextMenuStrip.Items[0].PerformClick();
+                RowMenu(grid.GetControlFromPosition(0, grid.GetRow(repeats)), 0);
                 Assert.Equal(4, V1(b).Parameters.Modem.Repeat);
                 Assert.True(b.Changed);
+                // Stop bits that differ on RS-485 alone are applied too.
+                V1(a).Parameters.SerialPort485.StopBits = 0x0008;
+                RowMenu(grid.Controls.OfType<Label>().Last(l => l.Text == ParamGrid.T("Stop bits")), 0);
+                Assert.Equal(0x0008, V1(b).Parameters.SerialPort485.StopBits);
             }
         }
 

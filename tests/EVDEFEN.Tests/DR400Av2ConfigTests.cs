@@ -308,13 +308,19 @@ namespace EVDEFEN.Tests
                 Assert.Equal(9, Av2(a).Parameters.Settings.Spontanity);
                 Assert.True(a.Changed);
                 Assert.False(b.Changed);
-                var label = grid.GetControlFromPosition(0, grid.GetRow(spont));
-                // What a right-click on the label does before it opens the menu.
-                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label.ContextMenuStrip, new object[] { label });
-                label.ContextMenuStrip.Show(label, 0, 0);
-                label.ContextMenuStrip.Items[0].PerformClick();
+                RowMenu(grid.GetControlFromPosition(0, grid.GetRow(spont)), 0);
                 Assert.Equal(9, Av2(b).Parameters.Settings.Spontanity);
                 Assert.True(b.Changed);
+                // Squelch to all types: a DR400 radio v1 channel gets the converted level, also
+                // when it holds the DR400Av2's level unconverted.
+                var old = Place(form, new DR400(), 3);
+                var channel = (((DR400)old.RadioModem).AllParameters.RadioV1 = new DR400.SParameters.SetRadioV1()).Channels[0];
+                Av2(a).Parameters.RadioModem.SquelchLevel = 3;
+                channel.SquelchLevel = 3;
+                RMC.Active = a;
+                RowMenu(grid.Controls.OfType<Label>().First(l => l.Text == ParamGrid.T("Squelch level")), 1);
+                Assert.Equal(0x0A, channel.SquelchLevel);
+                Assert.True(old.Changed);
                 // Typed into the box (not yet taken in), then another modem becomes active: the box shows that modem's value.
                 Av2(b).Parameters.Settings.Spontanity = 3;
                 spont.Controls.OfType<TextBox>().First().Text = "4";

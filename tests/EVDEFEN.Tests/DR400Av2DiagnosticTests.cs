@@ -312,6 +312,11 @@ namespace EVDEFEN.Tests
                 using (var m = new ModalAnswerer { Answer = f => { opened = Rows(Field<ListView>(f, "listView1")); return DialogResult.Cancel; } })
                     new MonitoringWindow(file).ShowDialog();
                 Assert.Equal(shown.Select(r => string.Join("|", r)), opened.Select(r => string.Join("|", r)));
+                // A sent RF event with both addresses (10): from 2, to 3, data, direct, 40 bytes.
+                File.WriteAllBytes(file, new byte[] { 14, 10, 12, 0, 0, 0, 0, 0, 2, 0, 3, 1, 1, 0, 40 });
+                using (var m = new ModalAnswerer { Answer = f => { opened = Rows(Field<ListView>(f, "listView1")); return DialogResult.Cancel; } })
+                    new MonitoringWindow(file).ShowDialog();
+                Assert.EndsWith("40 Bytes", opened.Single().Last());
                 File.Delete(file);
 
                 // Closing the program ends a running monitoring.

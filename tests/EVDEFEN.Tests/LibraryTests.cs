@@ -30,6 +30,7 @@ namespace EVDEFEN.Tests
             p.SerialPort.BaudRate = 9600;
             p.Ethernet.IpAddress = 0x0101A8C0;   // 192.168.1.1, low byte first
             p.Ethernet.VSPRemoteIpAddress = 0x0A00A8C0;
+            p.Other.IfFilter = 1;   // IF20
             byte[] pw = { 0x61, 0x61, 0x61, 0x61 };
 
             byte[] written = p.ToArray(pw, pw, EServiceDataStructureVersion.v3);
@@ -43,6 +44,7 @@ namespace EVDEFEN.Tests
             Assert.Equal(9600u, back.SerialPort.BaudRate);
             Assert.Equal(0x0101A8C0u, back.Ethernet.IpAddress);
             Assert.Equal(0x0A00A8C0u, back.Ethernet.VSPRemoteIpAddress);
+            Assert.Equal(1, back.Other.IfFilter);
             Assert.Equal(102, p.ToArray(pw, pw, EServiceDataStructureVersion.v2).Length);
         }
 

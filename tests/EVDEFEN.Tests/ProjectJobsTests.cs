@@ -175,9 +175,18 @@ namespace EVDEFEN.Tests
                 Click(form, "setAsConnectToolStripButton");
                 Assert.Same(added, RadioModemContainer.RMC.Connected);
 
+                // Every relay and serial translation of another modem that uses the deleted
+                // address goes with it, also when two of them lie side by side.
+                var tables = ((DR400Av2)first.RadioModem).AllParameters;
+                tables.Retranslations.Add(8, 20, 1, 1);
+                tables.Retranslations.Add(8, 21, 1, 1);
+                tables.SerialNats.Add(1, 8);
+                tables.SerialNats.Add(2, 8);
                 Call(form, "RadioModemControl_KeyUp", added, new KeyEventArgs(Keys.Delete));
                 Assert.Null(RadioModemContainer.RMC.Connected);
                 Assert.Same(first, RadioModemContainer.RMC.Active);
+                Assert.Equal(0, tables.Retranslations.Length);
+                Assert.Equal(0, tables.SerialNats.Length);
                 Click(form, "deleteRadioModemToolStripButton");
                 Assert.Empty(RadioModemContainer.RMC.Controls);
                 Assert.False(Field<ToolStripItem>(form, "deleteRadioModemToolStripMenuItem").Enabled);

@@ -76,6 +76,14 @@ namespace EVDEFEN.Tests
         internal static void Click(RadioModems form, string item) =>
             typeof(RadioModems).GetMethod(item + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
 
+        /// <summary>What a right-click on a parameter row's label does before it opens the menu, then the menu's item.</summary>
+        internal static void RowMenu(Control label, int item)
+        {
+            typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label.ContextMenuStrip, new object[] { label });
+            label.ContextMenuStrip.Show(label, 0, 0);
+            label.ContextMenuStrip.Items[item].PerformClick();
+        }
+
         internal static string Status(RadioModems form) => MainFormTests.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text;
 
         /// <summary>A modem of the given address added to the map as the form adds one.</summary>
