@@ -1,1461 +1,905 @@
+using System.Windows.Forms;
+
 namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
 {
     partial class DR400Av0ParamPanel
     {
-        private void InitializeComponentPart2()
+        /// <summary>
+        /// Creates the controls and lays out the modem, line, radio v1 and radio v2 sections; the
+        /// settings of most controls follow in InitializeComponentPart2 to Part7.
+        /// </summary>
+        private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DR400Av0ParamPanel));
-            this.tableLayoutPanel4.Controls.Add(this.textBox17, 0, 2);
-            this.tableLayoutPanel4.Controls.Add(this.textBox18, 0, 1);
-            this.tableLayoutPanel4.Controls.Add(this.textBox19, 0, 0);
-            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-            // 
-            // comboBoxPower0
-            // 
-            resources.ApplyResources(this.comboBoxPower0, "comboBoxPower0");
-            this.comboBoxPower0.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower0.FormattingEnabled = true;
-            this.comboBoxPower0.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower0.Items"),
-            resources.GetString("comboBoxPower0.Items1"),
-            resources.GetString("comboBoxPower0.Items2"),
-            resources.GetString("comboBoxPower0.Items3"),
-            resources.GetString("comboBoxPower0.Items4"),
-            resources.GetString("comboBoxPower0.Items5"),
-            resources.GetString("comboBoxPower0.Items6"),
-            resources.GetString("comboBoxPower0.Items7"),
-            resources.GetString("comboBoxPower0.Items8")});
-            this.comboBoxPower0.Name = "comboBoxPower0";
-            this.comboBoxPower0.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch0
-            // 
-            this.numericUpDownRunDownSqulch0.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch0, "numericUpDownRunDownSqulch0");
-            this.numericUpDownRunDownSqulch0.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch0.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch0.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch0.Name = "numericUpDownRunDownSqulch0";
-            this.numericUpDownRunDownSqulch0.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch0.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch0
-            // 
-            this.numericUpDownRunUpSqulch0.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch0, "numericUpDownRunUpSqulch0");
-            this.numericUpDownRunUpSqulch0.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch0.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch0.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch0.Name = "numericUpDownRunUpSqulch0";
-            this.numericUpDownRunUpSqulch0.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch0.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch0
-            // 
-            resources.ApplyResources(this.comboBoxSquelch0, "comboBoxSquelch0");
-            this.comboBoxSquelch0.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch0.FormattingEnabled = true;
-            this.comboBoxSquelch0.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch0.Items"),
-            resources.GetString("comboBoxSquelch0.Items1"),
-            resources.GetString("comboBoxSquelch0.Items2"),
-            resources.GetString("comboBoxSquelch0.Items3"),
-            resources.GetString("comboBoxSquelch0.Items4"),
-            resources.GetString("comboBoxSquelch0.Items5"),
-            resources.GetString("comboBoxSquelch0.Items6"),
-            resources.GetString("comboBoxSquelch0.Items7"),
-            resources.GetString("comboBoxSquelch0.Items8"),
-            resources.GetString("comboBoxSquelch0.Items9"),
-            resources.GetString("comboBoxSquelch0.Items10"),
-            resources.GetString("comboBoxSquelch0.Items11"),
-            resources.GetString("comboBoxSquelch0.Items12"),
-            resources.GetString("comboBoxSquelch0.Items13"),
-            resources.GetString("comboBoxSquelch0.Items14"),
-            resources.GetString("comboBoxSquelch0.Items15"),
-            resources.GetString("comboBoxSquelch0.Items16")});
-            this.comboBoxSquelch0.Name = "comboBoxSquelch0";
-            this.comboBoxSquelch0.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency0
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency0, "numericUpDownTxFrequency0");
-            this.numericUpDownTxFrequency0.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency0.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency0.Name = "numericUpDownTxFrequency0";
-            this.numericUpDownTxFrequency0.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency0.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency0
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency0, "numericUpDownRxFrequency0");
-            this.numericUpDownRxFrequency0.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency0.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency0.Name = "numericUpDownRxFrequency0";
-            this.numericUpDownRxFrequency0.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency0.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox8
-            // 
-            this.textBox8.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox8, "textBox8");
-            this.textBox8.Name = "textBox8";
-            this.textBox8.ReadOnly = true;
-            this.textBox8.TabStop = false;
-            // 
-            // textBox9
-            // 
-            this.textBox9.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox9, "textBox9");
-            this.textBox9.Name = "textBox9";
-            this.textBox9.ReadOnly = true;
-            this.textBox9.TabStop = false;
-            // 
-            // textBox10
-            // 
-            this.textBox10.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox10, "textBox10");
-            this.textBox10.Name = "textBox10";
-            this.textBox10.ReadOnly = true;
-            this.textBox10.TabStop = false;
-            // 
-            // textBox17
-            // 
-            this.textBox17.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox17, "textBox17");
-            this.textBox17.Name = "textBox17";
-            this.textBox17.ReadOnly = true;
-            this.textBox17.TabStop = false;
-            // 
-            // textBox18
-            // 
-            this.textBox18.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox18, "textBox18");
-            this.textBox18.Name = "textBox18";
-            this.textBox18.ReadOnly = true;
-            this.textBox18.TabStop = false;
-            // 
-            // textBox19
-            // 
-            this.textBox19.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox19, "textBox19");
-            this.textBox19.Name = "textBox19";
-            this.textBox19.ReadOnly = true;
-            this.textBox19.TabStop = false;
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.BackColor = System.Drawing.Color.Transparent;
-            this.tabPage2.Controls.Add(this.tableLayoutPanel5);
-            resources.ApplyResources(this.tabPage2, "tabPage2");
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel5
-            // 
-            this.tableLayoutPanel5.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel5, "tableLayoutPanel5");
-            this.tableLayoutPanel5.Controls.Add(this.comboBoxPower1, 1, 2);
-            this.tableLayoutPanel5.Controls.Add(this.numericUpDownRunDownSqulch1, 1, 5);
-            this.tableLayoutPanel5.Controls.Add(this.numericUpDownRunUpSqulch1, 1, 4);
-            this.tableLayoutPanel5.Controls.Add(this.comboBoxSquelch1, 1, 3);
-            this.tableLayoutPanel5.Controls.Add(this.numericUpDownTxFrequency1, 1, 1);
-            this.tableLayoutPanel5.Controls.Add(this.numericUpDownRxFrequency1, 1, 0);
-            this.tableLayoutPanel5.Controls.Add(this.textBox20, 0, 5);
-            this.tableLayoutPanel5.Controls.Add(this.textBox21, 0, 4);
-            this.tableLayoutPanel5.Controls.Add(this.textBox22, 0, 3);
-            this.tableLayoutPanel5.Controls.Add(this.textBox25, 0, 2);
-            this.tableLayoutPanel5.Controls.Add(this.textBox26, 0, 1);
-            this.tableLayoutPanel5.Controls.Add(this.textBox27, 0, 0);
-            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
-            // 
-            // comboBoxPower1
-            // 
-            resources.ApplyResources(this.comboBoxPower1, "comboBoxPower1");
-            this.comboBoxPower1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower1.FormattingEnabled = true;
-            this.comboBoxPower1.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower1.Items"),
-            resources.GetString("comboBoxPower1.Items1"),
-            resources.GetString("comboBoxPower1.Items2"),
-            resources.GetString("comboBoxPower1.Items3"),
-            resources.GetString("comboBoxPower1.Items4"),
-            resources.GetString("comboBoxPower1.Items5"),
-            resources.GetString("comboBoxPower1.Items6"),
-            resources.GetString("comboBoxPower1.Items7"),
-            resources.GetString("comboBoxPower1.Items8")});
-            this.comboBoxPower1.Name = "comboBoxPower1";
-            this.comboBoxPower1.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch1
-            // 
-            this.numericUpDownRunDownSqulch1.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch1, "numericUpDownRunDownSqulch1");
-            this.numericUpDownRunDownSqulch1.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch1.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch1.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch1.Name = "numericUpDownRunDownSqulch1";
-            this.numericUpDownRunDownSqulch1.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch1.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch1
-            // 
-            this.numericUpDownRunUpSqulch1.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch1, "numericUpDownRunUpSqulch1");
-            this.numericUpDownRunUpSqulch1.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch1.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch1.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch1.Name = "numericUpDownRunUpSqulch1";
-            this.numericUpDownRunUpSqulch1.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch1.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch1
-            // 
-            resources.ApplyResources(this.comboBoxSquelch1, "comboBoxSquelch1");
-            this.comboBoxSquelch1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch1.FormattingEnabled = true;
-            this.comboBoxSquelch1.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch1.Items"),
-            resources.GetString("comboBoxSquelch1.Items1"),
-            resources.GetString("comboBoxSquelch1.Items2"),
-            resources.GetString("comboBoxSquelch1.Items3"),
-            resources.GetString("comboBoxSquelch1.Items4"),
-            resources.GetString("comboBoxSquelch1.Items5"),
-            resources.GetString("comboBoxSquelch1.Items6"),
-            resources.GetString("comboBoxSquelch1.Items7"),
-            resources.GetString("comboBoxSquelch1.Items8"),
-            resources.GetString("comboBoxSquelch1.Items9"),
-            resources.GetString("comboBoxSquelch1.Items10"),
-            resources.GetString("comboBoxSquelch1.Items11"),
-            resources.GetString("comboBoxSquelch1.Items12"),
-            resources.GetString("comboBoxSquelch1.Items13"),
-            resources.GetString("comboBoxSquelch1.Items14"),
-            resources.GetString("comboBoxSquelch1.Items15"),
-            resources.GetString("comboBoxSquelch1.Items16")});
-            this.comboBoxSquelch1.Name = "comboBoxSquelch1";
-            this.comboBoxSquelch1.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency1
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency1, "numericUpDownTxFrequency1");
-            this.numericUpDownTxFrequency1.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency1.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency1.Name = "numericUpDownTxFrequency1";
-            this.numericUpDownTxFrequency1.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency1.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency1
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency1, "numericUpDownRxFrequency1");
-            this.numericUpDownRxFrequency1.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency1.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency1.Name = "numericUpDownRxFrequency1";
-            this.numericUpDownRxFrequency1.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency1.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox20
-            // 
-            this.textBox20.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox20, "textBox20");
-            this.textBox20.Name = "textBox20";
-            this.textBox20.ReadOnly = true;
-            this.textBox20.TabStop = false;
-            // 
-            // textBox21
-            // 
-            this.textBox21.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox21, "textBox21");
-            this.textBox21.Name = "textBox21";
-            this.textBox21.ReadOnly = true;
-            this.textBox21.TabStop = false;
-            // 
-            // textBox22
-            // 
-            this.textBox22.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox22, "textBox22");
-            this.textBox22.Name = "textBox22";
-            this.textBox22.ReadOnly = true;
-            this.textBox22.TabStop = false;
-            // 
-            // textBox25
-            // 
-            this.textBox25.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox25, "textBox25");
-            this.textBox25.Name = "textBox25";
-            this.textBox25.ReadOnly = true;
-            this.textBox25.TabStop = false;
-            // 
-            // textBox26
-            // 
-            this.textBox26.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox26, "textBox26");
-            this.textBox26.Name = "textBox26";
-            this.textBox26.ReadOnly = true;
-            this.textBox26.TabStop = false;
-            // 
-            // textBox27
-            // 
-            this.textBox27.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox27, "textBox27");
-            this.textBox27.Name = "textBox27";
-            this.textBox27.ReadOnly = true;
-            this.textBox27.TabStop = false;
-            // 
-            // tabPage3
-            // 
-            this.tabPage3.Controls.Add(this.tableLayoutPanel6);
-            resources.ApplyResources(this.tabPage3, "tabPage3");
-            this.tabPage3.Name = "tabPage3";
-            this.tabPage3.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel6
-            // 
-            this.tableLayoutPanel6.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel6, "tableLayoutPanel6");
-            this.tableLayoutPanel6.Controls.Add(this.comboBoxPower2, 1, 2);
-            this.tableLayoutPanel6.Controls.Add(this.numericUpDownRunDownSqulch2, 1, 5);
-            this.tableLayoutPanel6.Controls.Add(this.numericUpDownRunUpSqulch2, 1, 4);
-            this.tableLayoutPanel6.Controls.Add(this.comboBoxSquelch2, 1, 3);
-            this.tableLayoutPanel6.Controls.Add(this.numericUpDownTxFrequency2, 1, 1);
-            this.tableLayoutPanel6.Controls.Add(this.numericUpDownRxFrequency2, 1, 0);
-            this.tableLayoutPanel6.Controls.Add(this.textBox28, 0, 5);
-            this.tableLayoutPanel6.Controls.Add(this.textBox29, 0, 4);
-            this.tableLayoutPanel6.Controls.Add(this.textBox30, 0, 3);
-            this.tableLayoutPanel6.Controls.Add(this.textBox31, 0, 2);
-            this.tableLayoutPanel6.Controls.Add(this.textBox32, 0, 1);
-            this.tableLayoutPanel6.Controls.Add(this.textBox33, 0, 0);
-            this.tableLayoutPanel6.Name = "tableLayoutPanel6";
-            // 
-            // comboBoxPower2
-            // 
-            resources.ApplyResources(this.comboBoxPower2, "comboBoxPower2");
-            this.comboBoxPower2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower2.FormattingEnabled = true;
-            this.comboBoxPower2.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower2.Items"),
-            resources.GetString("comboBoxPower2.Items1"),
-            resources.GetString("comboBoxPower2.Items2"),
-            resources.GetString("comboBoxPower2.Items3"),
-            resources.GetString("comboBoxPower2.Items4"),
-            resources.GetString("comboBoxPower2.Items5"),
-            resources.GetString("comboBoxPower2.Items6"),
-            resources.GetString("comboBoxPower2.Items7"),
-            resources.GetString("comboBoxPower2.Items8")});
-            this.comboBoxPower2.Name = "comboBoxPower2";
-            this.comboBoxPower2.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch2
-            // 
-            this.numericUpDownRunDownSqulch2.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch2, "numericUpDownRunDownSqulch2");
-            this.numericUpDownRunDownSqulch2.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch2.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch2.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch2.Name = "numericUpDownRunDownSqulch2";
-            this.numericUpDownRunDownSqulch2.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch2.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch2
-            // 
-            this.numericUpDownRunUpSqulch2.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch2, "numericUpDownRunUpSqulch2");
-            this.numericUpDownRunUpSqulch2.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch2.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch2.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch2.Name = "numericUpDownRunUpSqulch2";
-            this.numericUpDownRunUpSqulch2.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch2.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch2
-            // 
-            resources.ApplyResources(this.comboBoxSquelch2, "comboBoxSquelch2");
-            this.comboBoxSquelch2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch2.FormattingEnabled = true;
-            this.comboBoxSquelch2.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch2.Items"),
-            resources.GetString("comboBoxSquelch2.Items1"),
-            resources.GetString("comboBoxSquelch2.Items2"),
-            resources.GetString("comboBoxSquelch2.Items3"),
-            resources.GetString("comboBoxSquelch2.Items4"),
-            resources.GetString("comboBoxSquelch2.Items5"),
-            resources.GetString("comboBoxSquelch2.Items6"),
-            resources.GetString("comboBoxSquelch2.Items7"),
-            resources.GetString("comboBoxSquelch2.Items8"),
-            resources.GetString("comboBoxSquelch2.Items9"),
-            resources.GetString("comboBoxSquelch2.Items10"),
-            resources.GetString("comboBoxSquelch2.Items11"),
-            resources.GetString("comboBoxSquelch2.Items12"),
-            resources.GetString("comboBoxSquelch2.Items13"),
-            resources.GetString("comboBoxSquelch2.Items14"),
-            resources.GetString("comboBoxSquelch2.Items15"),
-            resources.GetString("comboBoxSquelch2.Items16")});
-            this.comboBoxSquelch2.Name = "comboBoxSquelch2";
-            this.comboBoxSquelch2.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency2
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency2, "numericUpDownTxFrequency2");
-            this.numericUpDownTxFrequency2.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency2.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency2.Name = "numericUpDownTxFrequency2";
-            this.numericUpDownTxFrequency2.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency2.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency2
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency2, "numericUpDownRxFrequency2");
-            this.numericUpDownRxFrequency2.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency2.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency2.Name = "numericUpDownRxFrequency2";
-            this.numericUpDownRxFrequency2.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency2.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox28
-            // 
-            this.textBox28.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox28, "textBox28");
-            this.textBox28.Name = "textBox28";
-            this.textBox28.ReadOnly = true;
-            this.textBox28.TabStop = false;
-            // 
-            // textBox29
-            // 
-            this.textBox29.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox29, "textBox29");
-            this.textBox29.Name = "textBox29";
-            this.textBox29.ReadOnly = true;
-            this.textBox29.TabStop = false;
-            // 
-            // textBox30
-            // 
-            this.textBox30.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox30, "textBox30");
-            this.textBox30.Name = "textBox30";
-            this.textBox30.ReadOnly = true;
-            this.textBox30.TabStop = false;
-            // 
-            // textBox31
-            // 
-            this.textBox31.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox31, "textBox31");
-            this.textBox31.Name = "textBox31";
-            this.textBox31.ReadOnly = true;
-            this.textBox31.TabStop = false;
-            // 
-            // textBox32
-            // 
-            this.textBox32.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox32, "textBox32");
-            this.textBox32.Name = "textBox32";
-            this.textBox32.ReadOnly = true;
-            this.textBox32.TabStop = false;
-            // 
-            // textBox33
-            // 
-            this.textBox33.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox33, "textBox33");
-            this.textBox33.Name = "textBox33";
-            this.textBox33.ReadOnly = true;
-            this.textBox33.TabStop = false;
-            // 
-            // tabPage4
-            // 
-            this.tabPage4.Controls.Add(this.tableLayoutPanel7);
-            resources.ApplyResources(this.tabPage4, "tabPage4");
-            this.tabPage4.Name = "tabPage4";
-            this.tabPage4.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel7
-            // 
-            this.tableLayoutPanel7.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel7, "tableLayoutPanel7");
-            this.tableLayoutPanel7.Controls.Add(this.comboBoxPower3, 1, 2);
-            this.tableLayoutPanel7.Controls.Add(this.numericUpDownRunDownSqulch3, 1, 5);
-            this.tableLayoutPanel7.Controls.Add(this.numericUpDownRunUpSqulch3, 1, 4);
-            this.tableLayoutPanel7.Controls.Add(this.comboBoxSquelch3, 1, 3);
-            this.tableLayoutPanel7.Controls.Add(this.numericUpDownTxFrequency3, 1, 1);
-            this.tableLayoutPanel7.Controls.Add(this.numericUpDownRxFrequency3, 1, 0);
-            this.tableLayoutPanel7.Controls.Add(this.textBox34, 0, 5);
-            this.tableLayoutPanel7.Controls.Add(this.textBox35, 0, 4);
-            this.tableLayoutPanel7.Controls.Add(this.textBox36, 0, 3);
-            this.tableLayoutPanel7.Controls.Add(this.textBox37, 0, 2);
-            this.tableLayoutPanel7.Controls.Add(this.textBox38, 0, 1);
-            this.tableLayoutPanel7.Controls.Add(this.textBox39, 0, 0);
-            this.tableLayoutPanel7.Name = "tableLayoutPanel7";
-            // 
-            // comboBoxPower3
-            // 
-            resources.ApplyResources(this.comboBoxPower3, "comboBoxPower3");
-            this.comboBoxPower3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower3.FormattingEnabled = true;
-            this.comboBoxPower3.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower3.Items"),
-            resources.GetString("comboBoxPower3.Items1"),
-            resources.GetString("comboBoxPower3.Items2"),
-            resources.GetString("comboBoxPower3.Items3"),
-            resources.GetString("comboBoxPower3.Items4"),
-            resources.GetString("comboBoxPower3.Items5"),
-            resources.GetString("comboBoxPower3.Items6"),
-            resources.GetString("comboBoxPower3.Items7"),
-            resources.GetString("comboBoxPower3.Items8")});
-            this.comboBoxPower3.Name = "comboBoxPower3";
-            this.comboBoxPower3.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch3
-            // 
-            this.numericUpDownRunDownSqulch3.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch3, "numericUpDownRunDownSqulch3");
-            this.numericUpDownRunDownSqulch3.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch3.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch3.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch3.Name = "numericUpDownRunDownSqulch3";
-            this.numericUpDownRunDownSqulch3.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch3.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch3
-            // 
-            this.numericUpDownRunUpSqulch3.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch3, "numericUpDownRunUpSqulch3");
-            this.numericUpDownRunUpSqulch3.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch3.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch3.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch3.Name = "numericUpDownRunUpSqulch3";
-            this.numericUpDownRunUpSqulch3.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch3.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch3
-            // 
-            resources.ApplyResources(this.comboBoxSquelch3, "comboBoxSquelch3");
-            this.comboBoxSquelch3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch3.FormattingEnabled = true;
-            this.comboBoxSquelch3.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch3.Items"),
-            resources.GetString("comboBoxSquelch3.Items1"),
-            resources.GetString("comboBoxSquelch3.Items2"),
-            resources.GetString("comboBoxSquelch3.Items3"),
-            resources.GetString("comboBoxSquelch3.Items4"),
-            resources.GetString("comboBoxSquelch3.Items5"),
-            resources.GetString("comboBoxSquelch3.Items6"),
-            resources.GetString("comboBoxSquelch3.Items7"),
-            resources.GetString("comboBoxSquelch3.Items8"),
-            resources.GetString("comboBoxSquelch3.Items9"),
-            resources.GetString("comboBoxSquelch3.Items10"),
-            resources.GetString("comboBoxSquelch3.Items11"),
-            resources.GetString("comboBoxSquelch3.Items12"),
-            resources.GetString("comboBoxSquelch3.Items13"),
-            resources.GetString("comboBoxSquelch3.Items14"),
-            resources.GetString("comboBoxSquelch3.Items15"),
-            resources.GetString("comboBoxSquelch3.Items16")});
-            this.comboBoxSquelch3.Name = "comboBoxSquelch3";
-            this.comboBoxSquelch3.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency3
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency3, "numericUpDownTxFrequency3");
-            this.numericUpDownTxFrequency3.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency3.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency3.Name = "numericUpDownTxFrequency3";
-            this.numericUpDownTxFrequency3.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency3.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency3
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency3, "numericUpDownRxFrequency3");
-            this.numericUpDownRxFrequency3.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency3.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency3.Name = "numericUpDownRxFrequency3";
-            this.numericUpDownRxFrequency3.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency3.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox34
-            // 
-            this.textBox34.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox34, "textBox34");
-            this.textBox34.Name = "textBox34";
-            this.textBox34.ReadOnly = true;
-            this.textBox34.TabStop = false;
-            // 
-            // textBox35
-            // 
-            this.textBox35.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox35, "textBox35");
-            this.textBox35.Name = "textBox35";
-            this.textBox35.ReadOnly = true;
-            this.textBox35.TabStop = false;
-            // 
-            // textBox36
-            // 
-            this.textBox36.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox36, "textBox36");
-            this.textBox36.Name = "textBox36";
-            this.textBox36.ReadOnly = true;
-            this.textBox36.TabStop = false;
-            // 
-            // textBox37
-            // 
-            this.textBox37.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox37, "textBox37");
-            this.textBox37.Name = "textBox37";
-            this.textBox37.ReadOnly = true;
-            this.textBox37.TabStop = false;
-            // 
-            // textBox38
-            // 
-            this.textBox38.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox38, "textBox38");
-            this.textBox38.Name = "textBox38";
-            this.textBox38.ReadOnly = true;
-            this.textBox38.TabStop = false;
-            // 
-            // textBox39
-            // 
-            this.textBox39.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox39, "textBox39");
-            this.textBox39.Name = "textBox39";
-            this.textBox39.ReadOnly = true;
-            this.textBox39.TabStop = false;
-            // 
-            // tabPage5
-            // 
-            this.tabPage5.Controls.Add(this.tableLayoutPanel8);
-            resources.ApplyResources(this.tabPage5, "tabPage5");
-            this.tabPage5.Name = "tabPage5";
-            this.tabPage5.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel8
-            // 
-            this.tableLayoutPanel8.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel8, "tableLayoutPanel8");
-            this.tableLayoutPanel8.Controls.Add(this.comboBoxPower4, 1, 2);
-            this.tableLayoutPanel8.Controls.Add(this.numericUpDownRunDownSqulch4, 1, 5);
-            this.tableLayoutPanel8.Controls.Add(this.numericUpDownRunUpSqulch4, 1, 4);
-            this.tableLayoutPanel8.Controls.Add(this.comboBoxSquelch4, 1, 3);
-            this.tableLayoutPanel8.Controls.Add(this.numericUpDownTxFrequency4, 1, 1);
-            this.tableLayoutPanel8.Controls.Add(this.numericUpDownRxFrequency4, 1, 0);
-            this.tableLayoutPanel8.Controls.Add(this.textBox40, 0, 5);
-            this.tableLayoutPanel8.Controls.Add(this.textBox41, 0, 4);
-            this.tableLayoutPanel8.Controls.Add(this.textBox42, 0, 3);
-            this.tableLayoutPanel8.Controls.Add(this.textBox43, 0, 2);
-            this.tableLayoutPanel8.Controls.Add(this.textBox44, 0, 1);
-            this.tableLayoutPanel8.Controls.Add(this.textBox45, 0, 0);
-            this.tableLayoutPanel8.Name = "tableLayoutPanel8";
-            // 
-            // comboBoxPower4
-            // 
-            resources.ApplyResources(this.comboBoxPower4, "comboBoxPower4");
-            this.comboBoxPower4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower4.FormattingEnabled = true;
-            this.comboBoxPower4.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower4.Items"),
-            resources.GetString("comboBoxPower4.Items1"),
-            resources.GetString("comboBoxPower4.Items2"),
-            resources.GetString("comboBoxPower4.Items3"),
-            resources.GetString("comboBoxPower4.Items4"),
-            resources.GetString("comboBoxPower4.Items5"),
-            resources.GetString("comboBoxPower4.Items6"),
-            resources.GetString("comboBoxPower4.Items7"),
-            resources.GetString("comboBoxPower4.Items8")});
-            this.comboBoxPower4.Name = "comboBoxPower4";
-            this.comboBoxPower4.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch4
-            // 
-            this.numericUpDownRunDownSqulch4.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch4, "numericUpDownRunDownSqulch4");
-            this.numericUpDownRunDownSqulch4.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch4.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch4.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch4.Name = "numericUpDownRunDownSqulch4";
-            this.numericUpDownRunDownSqulch4.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch4.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch4
-            // 
-            this.numericUpDownRunUpSqulch4.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch4, "numericUpDownRunUpSqulch4");
-            this.numericUpDownRunUpSqulch4.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch4.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch4.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch4.Name = "numericUpDownRunUpSqulch4";
-            this.numericUpDownRunUpSqulch4.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch4.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch4
-            // 
-            resources.ApplyResources(this.comboBoxSquelch4, "comboBoxSquelch4");
-            this.comboBoxSquelch4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch4.FormattingEnabled = true;
-            this.comboBoxSquelch4.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch4.Items"),
-            resources.GetString("comboBoxSquelch4.Items1"),
-            resources.GetString("comboBoxSquelch4.Items2"),
-            resources.GetString("comboBoxSquelch4.Items3"),
-            resources.GetString("comboBoxSquelch4.Items4"),
-            resources.GetString("comboBoxSquelch4.Items5"),
-            resources.GetString("comboBoxSquelch4.Items6"),
-            resources.GetString("comboBoxSquelch4.Items7"),
-            resources.GetString("comboBoxSquelch4.Items8"),
-            resources.GetString("comboBoxSquelch4.Items9"),
-            resources.GetString("comboBoxSquelch4.Items10"),
-            resources.GetString("comboBoxSquelch4.Items11"),
-            resources.GetString("comboBoxSquelch4.Items12"),
-            resources.GetString("comboBoxSquelch4.Items13"),
-            resources.GetString("comboBoxSquelch4.Items14"),
-            resources.GetString("comboBoxSquelch4.Items15"),
-            resources.GetString("comboBoxSquelch4.Items16")});
-            this.comboBoxSquelch4.Name = "comboBoxSquelch4";
-            this.comboBoxSquelch4.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency4
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency4, "numericUpDownTxFrequency4");
-            this.numericUpDownTxFrequency4.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency4.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency4.Name = "numericUpDownTxFrequency4";
-            this.numericUpDownTxFrequency4.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency4.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency4
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency4, "numericUpDownRxFrequency4");
-            this.numericUpDownRxFrequency4.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency4.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency4.Name = "numericUpDownRxFrequency4";
-            this.numericUpDownRxFrequency4.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency4.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox40
-            // 
-            this.textBox40.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox40, "textBox40");
-            this.textBox40.Name = "textBox40";
-            this.textBox40.ReadOnly = true;
-            this.textBox40.TabStop = false;
-            // 
-            // textBox41
-            // 
-            this.textBox41.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox41, "textBox41");
-            this.textBox41.Name = "textBox41";
-            this.textBox41.ReadOnly = true;
-            this.textBox41.TabStop = false;
-            // 
-            // textBox42
-            // 
-            this.textBox42.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox42, "textBox42");
-            this.textBox42.Name = "textBox42";
-            this.textBox42.ReadOnly = true;
-            this.textBox42.TabStop = false;
-            // 
-            // textBox43
-            // 
-            this.textBox43.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox43, "textBox43");
-            this.textBox43.Name = "textBox43";
-            this.textBox43.ReadOnly = true;
-            this.textBox43.TabStop = false;
-            // 
-            // textBox44
-            // 
-            this.textBox44.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox44, "textBox44");
-            this.textBox44.Name = "textBox44";
-            this.textBox44.ReadOnly = true;
-            this.textBox44.TabStop = false;
-            // 
-            // textBox45
-            // 
-            this.textBox45.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox45, "textBox45");
-            this.textBox45.Name = "textBox45";
-            this.textBox45.ReadOnly = true;
-            this.textBox45.TabStop = false;
-            // 
-            // tabPage6
-            // 
-            this.tabPage6.Controls.Add(this.tableLayoutPanel9);
-            resources.ApplyResources(this.tabPage6, "tabPage6");
-            this.tabPage6.Name = "tabPage6";
-            this.tabPage6.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel9
-            // 
-            this.tableLayoutPanel9.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel9, "tableLayoutPanel9");
-            this.tableLayoutPanel9.Controls.Add(this.comboBoxPower5, 1, 2);
-            this.tableLayoutPanel9.Controls.Add(this.numericUpDownRunDownSqulch5, 1, 5);
-            this.tableLayoutPanel9.Controls.Add(this.numericUpDownRunUpSqulch5, 1, 4);
-            this.tableLayoutPanel9.Controls.Add(this.comboBoxSquelch5, 1, 3);
-            this.tableLayoutPanel9.Controls.Add(this.numericUpDownTxFrequency5, 1, 1);
-            this.tableLayoutPanel9.Controls.Add(this.numericUpDownRxFrequency5, 1, 0);
-            this.tableLayoutPanel9.Controls.Add(this.textBox46, 0, 5);
-            this.tableLayoutPanel9.Controls.Add(this.textBox47, 0, 4);
-            this.tableLayoutPanel9.Controls.Add(this.textBox48, 0, 3);
-            this.tableLayoutPanel9.Controls.Add(this.textBox49, 0, 2);
-            this.tableLayoutPanel9.Controls.Add(this.textBox50, 0, 1);
-            this.tableLayoutPanel9.Controls.Add(this.textBox51, 0, 0);
-            this.tableLayoutPanel9.Name = "tableLayoutPanel9";
-            // 
-            // comboBoxPower5
-            // 
-            resources.ApplyResources(this.comboBoxPower5, "comboBoxPower5");
-            this.comboBoxPower5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower5.FormattingEnabled = true;
-            this.comboBoxPower5.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower5.Items"),
-            resources.GetString("comboBoxPower5.Items1"),
-            resources.GetString("comboBoxPower5.Items2"),
-            resources.GetString("comboBoxPower5.Items3"),
-            resources.GetString("comboBoxPower5.Items4"),
-            resources.GetString("comboBoxPower5.Items5"),
-            resources.GetString("comboBoxPower5.Items6"),
-            resources.GetString("comboBoxPower5.Items7"),
-            resources.GetString("comboBoxPower5.Items8")});
-            this.comboBoxPower5.Name = "comboBoxPower5";
-            this.comboBoxPower5.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch5
-            // 
-            this.numericUpDownRunDownSqulch5.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch5, "numericUpDownRunDownSqulch5");
-            this.numericUpDownRunDownSqulch5.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch5.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch5.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch5.Name = "numericUpDownRunDownSqulch5";
-            this.numericUpDownRunDownSqulch5.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch5.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch5
-            // 
-            this.numericUpDownRunUpSqulch5.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch5, "numericUpDownRunUpSqulch5");
-            this.numericUpDownRunUpSqulch5.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch5.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch5.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch5.Name = "numericUpDownRunUpSqulch5";
-            this.numericUpDownRunUpSqulch5.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch5.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch5
-            // 
-            resources.ApplyResources(this.comboBoxSquelch5, "comboBoxSquelch5");
-            this.comboBoxSquelch5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch5.FormattingEnabled = true;
-            this.comboBoxSquelch5.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch5.Items"),
-            resources.GetString("comboBoxSquelch5.Items1"),
-            resources.GetString("comboBoxSquelch5.Items2"),
-            resources.GetString("comboBoxSquelch5.Items3"),
-            resources.GetString("comboBoxSquelch5.Items4"),
-            resources.GetString("comboBoxSquelch5.Items5"),
-            resources.GetString("comboBoxSquelch5.Items6"),
-            resources.GetString("comboBoxSquelch5.Items7"),
-            resources.GetString("comboBoxSquelch5.Items8"),
-            resources.GetString("comboBoxSquelch5.Items9"),
-            resources.GetString("comboBoxSquelch5.Items10"),
-            resources.GetString("comboBoxSquelch5.Items11"),
-            resources.GetString("comboBoxSquelch5.Items12"),
-            resources.GetString("comboBoxSquelch5.Items13"),
-            resources.GetString("comboBoxSquelch5.Items14"),
-            resources.GetString("comboBoxSquelch5.Items15"),
-            resources.GetString("comboBoxSquelch5.Items16")});
-            this.comboBoxSquelch5.Name = "comboBoxSquelch5";
-            this.comboBoxSquelch5.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency5
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency5, "numericUpDownTxFrequency5");
-            this.numericUpDownTxFrequency5.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency5.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency5.Name = "numericUpDownTxFrequency5";
-            this.numericUpDownTxFrequency5.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency5.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency5
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency5, "numericUpDownRxFrequency5");
-            this.numericUpDownRxFrequency5.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency5.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency5.Name = "numericUpDownRxFrequency5";
-            this.numericUpDownRxFrequency5.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency5.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox46
-            // 
-            this.textBox46.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox46, "textBox46");
-            this.textBox46.Name = "textBox46";
-            this.textBox46.ReadOnly = true;
-            this.textBox46.TabStop = false;
-            // 
-            // textBox47
-            // 
-            this.textBox47.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox47, "textBox47");
-            this.textBox47.Name = "textBox47";
-            this.textBox47.ReadOnly = true;
-            this.textBox47.TabStop = false;
-            // 
-            // textBox48
-            // 
-            this.textBox48.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox48, "textBox48");
-            this.textBox48.Name = "textBox48";
-            this.textBox48.ReadOnly = true;
-            this.textBox48.TabStop = false;
-            // 
-            // textBox49
-            // 
-            this.textBox49.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox49, "textBox49");
-            this.textBox49.Name = "textBox49";
-            this.textBox49.ReadOnly = true;
-            this.textBox49.TabStop = false;
-            // 
-            // textBox50
-            // 
-            this.textBox50.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox50, "textBox50");
-            this.textBox50.Name = "textBox50";
-            this.textBox50.ReadOnly = true;
-            this.textBox50.TabStop = false;
-            // 
-            // textBox51
-            // 
-            this.textBox51.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox51, "textBox51");
-            this.textBox51.Name = "textBox51";
-            this.textBox51.ReadOnly = true;
-            this.textBox51.TabStop = false;
-            // 
-            // tabPage7
-            // 
-            this.tabPage7.Controls.Add(this.tableLayoutPanel10);
-            resources.ApplyResources(this.tabPage7, "tabPage7");
-            this.tabPage7.Name = "tabPage7";
-            this.tabPage7.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel10
-            // 
-            this.tableLayoutPanel10.BackColor = System.Drawing.Color.Transparent;
-            resources.ApplyResources(this.tableLayoutPanel10, "tableLayoutPanel10");
-            this.tableLayoutPanel10.Controls.Add(this.comboBoxPower6, 1, 2);
-            this.tableLayoutPanel10.Controls.Add(this.numericUpDownRunDownSqulch6, 1, 5);
-            this.tableLayoutPanel10.Controls.Add(this.numericUpDownRunUpSqulch6, 1, 4);
-            this.tableLayoutPanel10.Controls.Add(this.comboBoxSquelch6, 1, 3);
-            this.tableLayoutPanel10.Controls.Add(this.numericUpDownTxFrequency6, 1, 1);
-            this.tableLayoutPanel10.Controls.Add(this.numericUpDownRxFrequency6, 1, 0);
-            this.tableLayoutPanel10.Controls.Add(this.textBox52, 0, 5);
-            this.tableLayoutPanel10.Controls.Add(this.textBox53, 0, 4);
-            this.tableLayoutPanel10.Controls.Add(this.textBox54, 0, 3);
-            this.tableLayoutPanel10.Controls.Add(this.textBox55, 0, 2);
-            this.tableLayoutPanel10.Controls.Add(this.textBox56, 0, 1);
-            this.tableLayoutPanel10.Controls.Add(this.textBox57, 0, 0);
-            this.tableLayoutPanel10.Name = "tableLayoutPanel10";
-            // 
-            // comboBoxPower6
-            // 
-            resources.ApplyResources(this.comboBoxPower6, "comboBoxPower6");
-            this.comboBoxPower6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPower6.FormattingEnabled = true;
-            this.comboBoxPower6.Items.AddRange(new object[] {
-            resources.GetString("comboBoxPower6.Items"),
-            resources.GetString("comboBoxPower6.Items1"),
-            resources.GetString("comboBoxPower6.Items2"),
-            resources.GetString("comboBoxPower6.Items3"),
-            resources.GetString("comboBoxPower6.Items4"),
-            resources.GetString("comboBoxPower6.Items5"),
-            resources.GetString("comboBoxPower6.Items6"),
-            resources.GetString("comboBoxPower6.Items7"),
-            resources.GetString("comboBoxPower6.Items8")});
-            this.comboBoxPower6.Name = "comboBoxPower6";
-            this.comboBoxPower6.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunDownSqulch6
-            // 
-            this.numericUpDownRunDownSqulch6.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunDownSqulch6, "numericUpDownRunDownSqulch6");
-            this.numericUpDownRunDownSqulch6.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch6.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch6.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch6.Name = "numericUpDownRunDownSqulch6";
-            this.numericUpDownRunDownSqulch6.Value = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunDownSqulch6.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRunUpSqulch6
-            // 
-            this.numericUpDownRunUpSqulch6.DecimalPlaces = 1;
-            resources.ApplyResources(this.numericUpDownRunUpSqulch6, "numericUpDownRunUpSqulch6");
-            this.numericUpDownRunUpSqulch6.Increment = new decimal(new int[] {
-            1,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch6.Maximum = new decimal(new int[] {
-            254,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch6.Minimum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch6.Name = "numericUpDownRunUpSqulch6";
-            this.numericUpDownRunUpSqulch6.Value = new decimal(new int[] {
-            60,
-            0,
-            0,
-            65536});
-            this.numericUpDownRunUpSqulch6.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // comboBoxSquelch6
-            // 
-            resources.ApplyResources(this.comboBoxSquelch6, "comboBoxSquelch6");
-            this.comboBoxSquelch6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxSquelch6.FormattingEnabled = true;
-            this.comboBoxSquelch6.Items.AddRange(new object[] {
-            resources.GetString("comboBoxSquelch6.Items"),
-            resources.GetString("comboBoxSquelch6.Items1"),
-            resources.GetString("comboBoxSquelch6.Items2"),
-            resources.GetString("comboBoxSquelch6.Items3"),
-            resources.GetString("comboBoxSquelch6.Items4"),
-            resources.GetString("comboBoxSquelch6.Items5"),
-            resources.GetString("comboBoxSquelch6.Items6"),
-            resources.GetString("comboBoxSquelch6.Items7"),
-            resources.GetString("comboBoxSquelch6.Items8"),
-            resources.GetString("comboBoxSquelch6.Items9"),
-            resources.GetString("comboBoxSquelch6.Items10"),
-            resources.GetString("comboBoxSquelch6.Items11"),
-            resources.GetString("comboBoxSquelch6.Items12"),
-            resources.GetString("comboBoxSquelch6.Items13"),
-            resources.GetString("comboBoxSquelch6.Items14"),
-            resources.GetString("comboBoxSquelch6.Items15"),
-            resources.GetString("comboBoxSquelch6.Items16")});
-            this.comboBoxSquelch6.Name = "comboBoxSquelch6";
-            this.comboBoxSquelch6.SelectedIndexChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownTxFrequency6
-            // 
-            resources.ApplyResources(this.numericUpDownTxFrequency6, "numericUpDownTxFrequency6");
-            this.numericUpDownTxFrequency6.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency6.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency6.Name = "numericUpDownTxFrequency6";
-            this.numericUpDownTxFrequency6.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownTxFrequency6.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // numericUpDownRxFrequency6
-            // 
-            resources.ApplyResources(this.numericUpDownRxFrequency6, "numericUpDownRxFrequency6");
-            this.numericUpDownRxFrequency6.Maximum = new decimal(new int[] {
-            470000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency6.Minimum = new decimal(new int[] {
-            400000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency6.Name = "numericUpDownRxFrequency6";
-            this.numericUpDownRxFrequency6.Value = new decimal(new int[] {
-            435000000,
-            0,
-            0,
-            0});
-            this.numericUpDownRxFrequency6.ValueChanged += new System.EventHandler(this.radioItems_ValueChanged);
-            // 
-            // textBox52
-            // 
-            this.textBox52.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox52, "textBox52");
-            this.textBox52.Name = "textBox52";
-            this.textBox52.ReadOnly = true;
-            this.textBox52.TabStop = false;
-            // 
-            // textBox53
-            // 
-            this.textBox53.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox53, "textBox53");
-            this.textBox53.Name = "textBox53";
-            this.textBox53.ReadOnly = true;
-            this.textBox53.TabStop = false;
-            // 
-            // textBox54
-            // 
-            this.textBox54.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            resources.ApplyResources(this.textBox54, "textBox54");
-            this.textBox54.Name = "textBox54";
-            this.textBox54.ReadOnly = true;
-            this.textBox54.TabStop = false;
-            // 
-            // textBox55
-            // 
-            this.textBox55.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            this.addressBoxMyID = new EVDEFEN.Tools.AddressBox();
+            this.addressBoxToID = new EVDEFEN.Tools.AddressBox();
+            this.collapsiblePanel1 = new EVDEFEN.Tools.CollapsiblePanel();
+            this.collapsiblePanel2 = new EVDEFEN.Tools.CollapsiblePanel();
+            this.collapsiblePanel3 = new EVDEFEN.Tools.CollapsiblePanel();
+            this.collapsiblePanel4 = new EVDEFEN.Tools.CollapsiblePanel();
+            this.comboBoxAfFilter16 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter17 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter18 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter19 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter20 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter21 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter22 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter23 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter24 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter25 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter26 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter27 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter28 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter29 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter30 = new System.Windows.Forms.ComboBox();
+            this.comboBoxAfFilter31 = new System.Windows.Forms.ComboBox();
+            this.comboBoxBaudRate = new System.Windows.Forms.ComboBox();
+            this.comboBoxChannelsPolarity = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter16 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter17 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter18 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter19 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter20 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter21 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter22 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter23 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter24 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter25 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter26 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter27 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter28 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter29 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter30 = new System.Windows.Forms.ComboBox();
+            this.comboBoxIfFilter31 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPcsma = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower0 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower1 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower2 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower3 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower4 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower5 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower6 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower7 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower8 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower9 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower10 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower11 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower12 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower13 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower14 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower15 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower16 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower17 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower18 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower19 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower20 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower21 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower22 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower23 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower24 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower25 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower26 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower27 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower28 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower29 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower30 = new System.Windows.Forms.ComboBox();
+            this.comboBoxPower31 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSinglePacket = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch0 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch1 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch2 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch3 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch4 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch5 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch6 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch7 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch8 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch9 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch10 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch11 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch12 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch13 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch14 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch15 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch16 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch17 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch18 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch19 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch20 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch21 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch22 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch23 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch24 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch25 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch26 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch27 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch28 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch29 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch30 = new System.Windows.Forms.ComboBox();
+            this.comboBoxSquelch31 = new System.Windows.Forms.ComboBox();
+            this.comboBoxTransmit = new System.Windows.Forms.ComboBox();
+            this.numericUpDownActiveChannel = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownPreamble = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownPresistance = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch0 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch5 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch6 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch7 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch8 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch9 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch10 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch11 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch12 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch13 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch14 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch15 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch16 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch17 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch18 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch19 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch20 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch21 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch23 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch24 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch25 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch26 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch27 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch28 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch29 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch30 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunDownSqulch31 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch0 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch5 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch6 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch7 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch8 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch9 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch10 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch11 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch12 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch13 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch14 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch15 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch16 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch17 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch18 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch19 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch20 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch21 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch23 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch24 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch25 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch26 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch27 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch28 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch29 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch30 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRunUpSqulch31 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxBottom = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency0 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency5 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency6 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency7 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency8 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency9 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency10 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency11 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency12 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency13 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency14 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency15 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency16 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency17 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency18 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency19 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency20 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency21 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency23 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency24 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency25 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency26 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency27 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency28 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency29 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency30 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxFrequency31 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownRxTop = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownSlotTime = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxBottom = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency0 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency5 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency6 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency7 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency8 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency9 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency10 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency11 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency12 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency13 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency14 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency15 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency16 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency17 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency18 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency19 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency20 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency21 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency23 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency24 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency25 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency26 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency27 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency28 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency29 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency30 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxFrequency31 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTxTop = new System.Windows.Forms.NumericUpDown();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.tabPage14 = new System.Windows.Forms.TabPage();
+            this.tabPage15 = new System.Windows.Forms.TabPage();
+            this.tabPage16 = new System.Windows.Forms.TabPage();
+            this.tabPage17 = new System.Windows.Forms.TabPage();
+            this.tabPage18 = new System.Windows.Forms.TabPage();
+            this.tabPage19 = new System.Windows.Forms.TabPage();
+            this.tabPage20 = new System.Windows.Forms.TabPage();
+            this.tabPage21 = new System.Windows.Forms.TabPage();
+            this.tabPage22 = new System.Windows.Forms.TabPage();
+            this.tabPage23 = new System.Windows.Forms.TabPage();
+            this.tabPage24 = new System.Windows.Forms.TabPage();
+            this.tabPage25 = new System.Windows.Forms.TabPage();
+            this.tabPage26 = new System.Windows.Forms.TabPage();
+            this.tabPage27 = new System.Windows.Forms.TabPage();
+            this.tabPage28 = new System.Windows.Forms.TabPage();
+            this.tabPage29 = new System.Windows.Forms.TabPage();
+            this.tabPage30 = new System.Windows.Forms.TabPage();
+            this.tabPage31 = new System.Windows.Forms.TabPage();
+            this.tabPage32 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel16 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel18 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel19 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel20 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel22 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel23 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel24 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel25 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel26 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel27 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel28 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel29 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel30 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel31 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel32 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel33 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel34 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel35 = new System.Windows.Forms.TableLayoutPanel();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.textBox5 = new System.Windows.Forms.TextBox();
+            this.textBox6 = new System.Windows.Forms.TextBox();
+            this.textBox7 = new System.Windows.Forms.TextBox();
+            this.textBox8 = new System.Windows.Forms.TextBox();
+            this.textBox9 = new System.Windows.Forms.TextBox();
+            this.textBox10 = new System.Windows.Forms.TextBox();
+            this.textBox11 = new System.Windows.Forms.TextBox();
+            this.textBox12 = new System.Windows.Forms.TextBox();
+            this.textBox13 = new System.Windows.Forms.TextBox();
+            this.textBox14 = new System.Windows.Forms.TextBox();
+            this.textBox15 = new System.Windows.Forms.TextBox();
+            this.textBox16 = new System.Windows.Forms.TextBox();
+            this.textBox17 = new System.Windows.Forms.TextBox();
+            this.textBox18 = new System.Windows.Forms.TextBox();
+            this.textBox19 = new System.Windows.Forms.TextBox();
+            this.textBox20 = new System.Windows.Forms.TextBox();
+            this.textBox21 = new System.Windows.Forms.TextBox();
+            this.textBox22 = new System.Windows.Forms.TextBox();
+            this.textBox23 = new System.Windows.Forms.TextBox();
+            this.textBox24 = new System.Windows.Forms.TextBox();
+            this.textBox25 = new System.Windows.Forms.TextBox();
+            this.textBox26 = new System.Windows.Forms.TextBox();
+            this.textBox27 = new System.Windows.Forms.TextBox();
+            this.textBox28 = new System.Windows.Forms.TextBox();
+            this.textBox29 = new System.Windows.Forms.TextBox();
+            this.textBox30 = new System.Windows.Forms.TextBox();
+            this.textBox31 = new System.Windows.Forms.TextBox();
+            this.textBox32 = new System.Windows.Forms.TextBox();
+            this.textBox33 = new System.Windows.Forms.TextBox();
+            this.textBox34 = new System.Windows.Forms.TextBox();
+            this.textBox35 = new System.Windows.Forms.TextBox();
+            this.textBox36 = new System.Windows.Forms.TextBox();
+            this.textBox37 = new System.Windows.Forms.TextBox();
+            this.textBox38 = new System.Windows.Forms.TextBox();
+            this.textBox39 = new System.Windows.Forms.TextBox();
+            this.textBox40 = new System.Windows.Forms.TextBox();
+            this.textBox41 = new System.Windows.Forms.TextBox();
+            this.textBox42 = new System.Windows.Forms.TextBox();
+            this.textBox43 = new System.Windows.Forms.TextBox();
+            this.textBox44 = new System.Windows.Forms.TextBox();
+            this.textBox45 = new System.Windows.Forms.TextBox();
+            this.textBox46 = new System.Windows.Forms.TextBox();
+            this.textBox47 = new System.Windows.Forms.TextBox();
+            this.textBox48 = new System.Windows.Forms.TextBox();
+            this.textBox49 = new System.Windows.Forms.TextBox();
+            this.textBox50 = new System.Windows.Forms.TextBox();
+            this.textBox51 = new System.Windows.Forms.TextBox();
+            this.textBox52 = new System.Windows.Forms.TextBox();
+            this.textBox53 = new System.Windows.Forms.TextBox();
+            this.textBox54 = new System.Windows.Forms.TextBox();
+            this.textBox55 = new System.Windows.Forms.TextBox();
+            this.textBox56 = new System.Windows.Forms.TextBox();
+            this.textBox57 = new System.Windows.Forms.TextBox();
+            this.textBox58 = new System.Windows.Forms.TextBox();
+            this.textBox59 = new System.Windows.Forms.TextBox();
+            this.textBox60 = new System.Windows.Forms.TextBox();
+            this.textBox61 = new System.Windows.Forms.TextBox();
+            this.textBox62 = new System.Windows.Forms.TextBox();
+            this.textBox63 = new System.Windows.Forms.TextBox();
+            this.textBox64 = new System.Windows.Forms.TextBox();
+            this.textBox65 = new System.Windows.Forms.TextBox();
+            this.textBox66 = new System.Windows.Forms.TextBox();
+            this.textBox67 = new System.Windows.Forms.TextBox();
+            this.textBox68 = new System.Windows.Forms.TextBox();
+            this.textBox69 = new System.Windows.Forms.TextBox();
+            this.textBox70 = new System.Windows.Forms.TextBox();
+            this.textBox71 = new System.Windows.Forms.TextBox();
+            this.textBox72 = new System.Windows.Forms.TextBox();
+            this.textBox73 = new System.Windows.Forms.TextBox();
+            this.textBox74 = new System.Windows.Forms.TextBox();
+            this.textBox75 = new System.Windows.Forms.TextBox();
+            this.textBox76 = new System.Windows.Forms.TextBox();
+            this.textBox77 = new System.Windows.Forms.TextBox();
+            this.textBox78 = new System.Windows.Forms.TextBox();
+            this.textBox79 = new System.Windows.Forms.TextBox();
+            this.textBox80 = new System.Windows.Forms.TextBox();
+            this.textBox81 = new System.Windows.Forms.TextBox();
+            this.textBox82 = new System.Windows.Forms.TextBox();
+            this.textBox83 = new System.Windows.Forms.TextBox();
+            this.textBox84 = new System.Windows.Forms.TextBox();
+            this.textBox85 = new System.Windows.Forms.TextBox();
+            this.textBox86 = new System.Windows.Forms.TextBox();
+            this.textBox87 = new System.Windows.Forms.TextBox();
+            this.textBox88 = new System.Windows.Forms.TextBox();
+            this.textBox89 = new System.Windows.Forms.TextBox();
+            this.textBox90 = new System.Windows.Forms.TextBox();
+            this.textBox91 = new System.Windows.Forms.TextBox();
+            this.textBox92 = new System.Windows.Forms.TextBox();
+            this.textBox93 = new System.Windows.Forms.TextBox();
+            this.textBox94 = new System.Windows.Forms.TextBox();
+            this.textBox95 = new System.Windows.Forms.TextBox();
+            this.textBox96 = new System.Windows.Forms.TextBox();
+            this.textBox97 = new System.Windows.Forms.TextBox();
+            this.textBox98 = new System.Windows.Forms.TextBox();
+            this.textBox99 = new System.Windows.Forms.TextBox();
+            this.textBox100 = new System.Windows.Forms.TextBox();
+            this.textBox101 = new System.Windows.Forms.TextBox();
+            this.textBox102 = new System.Windows.Forms.TextBox();
+            this.textBox103 = new System.Windows.Forms.TextBox();
+            this.textBox104 = new System.Windows.Forms.TextBox();
+            this.textBox105 = new System.Windows.Forms.TextBox();
+            this.textBox106 = new System.Windows.Forms.TextBox();
+            this.textBox107 = new System.Windows.Forms.TextBox();
+            this.textBox108 = new System.Windows.Forms.TextBox();
+            this.textBox109 = new System.Windows.Forms.TextBox();
+            this.textBox110 = new System.Windows.Forms.TextBox();
+            this.textBox111 = new System.Windows.Forms.TextBox();
+            this.textBox112 = new System.Windows.Forms.TextBox();
+            this.textBox113 = new System.Windows.Forms.TextBox();
+            this.textBox114 = new System.Windows.Forms.TextBox();
+            this.textBox115 = new System.Windows.Forms.TextBox();
+            this.textBox116 = new System.Windows.Forms.TextBox();
+            this.textBox117 = new System.Windows.Forms.TextBox();
+            this.textBox118 = new System.Windows.Forms.TextBox();
+            this.textBox119 = new System.Windows.Forms.TextBox();
+            this.textBox120 = new System.Windows.Forms.TextBox();
+            this.textBox121 = new System.Windows.Forms.TextBox();
+            this.textBox122 = new System.Windows.Forms.TextBox();
+            this.textBox123 = new System.Windows.Forms.TextBox();
+            this.textBox124 = new System.Windows.Forms.TextBox();
+            this.textBox125 = new System.Windows.Forms.TextBox();
+            this.textBox126 = new System.Windows.Forms.TextBox();
+            this.textBox127 = new System.Windows.Forms.TextBox();
+            this.textBox128 = new System.Windows.Forms.TextBox();
+            this.textBox129 = new System.Windows.Forms.TextBox();
+            this.textBox130 = new System.Windows.Forms.TextBox();
+            this.textBox131 = new System.Windows.Forms.TextBox();
+            this.textBox132 = new System.Windows.Forms.TextBox();
+            this.textBox133 = new System.Windows.Forms.TextBox();
+            this.textBox134 = new System.Windows.Forms.TextBox();
+            this.textBox135 = new System.Windows.Forms.TextBox();
+            this.textBox136 = new System.Windows.Forms.TextBox();
+            this.textBox137 = new System.Windows.Forms.TextBox();
+            this.textBox138 = new System.Windows.Forms.TextBox();
+            this.textBox139 = new System.Windows.Forms.TextBox();
+            this.textBox140 = new System.Windows.Forms.TextBox();
+            this.textBox141 = new System.Windows.Forms.TextBox();
+            this.textBox142 = new System.Windows.Forms.TextBox();
+            this.textBox143 = new System.Windows.Forms.TextBox();
+            this.textBox144 = new System.Windows.Forms.TextBox();
+            this.textBox145 = new System.Windows.Forms.TextBox();
+            this.textBox146 = new System.Windows.Forms.TextBox();
+            this.textBox147 = new System.Windows.Forms.TextBox();
+            this.textBox148 = new System.Windows.Forms.TextBox();
+            this.textBox149 = new System.Windows.Forms.TextBox();
+            this.textBox150 = new System.Windows.Forms.TextBox();
+            this.textBox151 = new System.Windows.Forms.TextBox();
+            this.textBox152 = new System.Windows.Forms.TextBox();
+            this.textBox153 = new System.Windows.Forms.TextBox();
+            this.textBox154 = new System.Windows.Forms.TextBox();
+            this.textBox155 = new System.Windows.Forms.TextBox();
+            this.textBox156 = new System.Windows.Forms.TextBox();
+            this.textBox157 = new System.Windows.Forms.TextBox();
+            this.textBox158 = new System.Windows.Forms.TextBox();
+            this.textBox159 = new System.Windows.Forms.TextBox();
+            this.textBox160 = new System.Windows.Forms.TextBox();
+            this.textBox161 = new System.Windows.Forms.TextBox();
+            this.textBox162 = new System.Windows.Forms.TextBox();
+            this.textBox163 = new System.Windows.Forms.TextBox();
+            this.textBox164 = new System.Windows.Forms.TextBox();
+            this.textBox165 = new System.Windows.Forms.TextBox();
+            this.textBox166 = new System.Windows.Forms.TextBox();
+            this.textBox167 = new System.Windows.Forms.TextBox();
+            this.textBox168 = new System.Windows.Forms.TextBox();
+            this.textBox169 = new System.Windows.Forms.TextBox();
+            this.textBox170 = new System.Windows.Forms.TextBox();
+            this.textBox171 = new System.Windows.Forms.TextBox();
+            this.textBox172 = new System.Windows.Forms.TextBox();
+            this.textBox173 = new System.Windows.Forms.TextBox();
+            this.textBox174 = new System.Windows.Forms.TextBox();
+            this.textBox175 = new System.Windows.Forms.TextBox();
+            this.textBox176 = new System.Windows.Forms.TextBox();
+            this.textBox177 = new System.Windows.Forms.TextBox();
+            this.textBox178 = new System.Windows.Forms.TextBox();
+            this.textBox179 = new System.Windows.Forms.TextBox();
+            this.textBox180 = new System.Windows.Forms.TextBox();
+            this.textBox181 = new System.Windows.Forms.TextBox();
+            this.textBox182 = new System.Windows.Forms.TextBox();
+            this.textBox183 = new System.Windows.Forms.TextBox();
+            this.textBox184 = new System.Windows.Forms.TextBox();
+            this.textBox185 = new System.Windows.Forms.TextBox();
+            this.textBox186 = new System.Windows.Forms.TextBox();
+            this.textBox187 = new System.Windows.Forms.TextBox();
+            this.textBox188 = new System.Windows.Forms.TextBox();
+            this.textBox189 = new System.Windows.Forms.TextBox();
+            this.textBox190 = new System.Windows.Forms.TextBox();
+            this.textBox191 = new System.Windows.Forms.TextBox();
+            this.textBox192 = new System.Windows.Forms.TextBox();
+            this.textBox193 = new System.Windows.Forms.TextBox();
+            this.textBox194 = new System.Windows.Forms.TextBox();
+            this.textBox195 = new System.Windows.Forms.TextBox();
+            this.textBox196 = new System.Windows.Forms.TextBox();
+            this.textBox197 = new System.Windows.Forms.TextBox();
+            this.textBox198 = new System.Windows.Forms.TextBox();
+            this.textBox199 = new System.Windows.Forms.TextBox();
+            this.textBox200 = new System.Windows.Forms.TextBox();
+            this.textBox201 = new System.Windows.Forms.TextBox();
+            this.textBox202 = new System.Windows.Forms.TextBox();
+            this.textBox203 = new System.Windows.Forms.TextBox();
+            this.textBox204 = new System.Windows.Forms.TextBox();
+            this.textBox205 = new System.Windows.Forms.TextBox();
+            this.textBox206 = new System.Windows.Forms.TextBox();
+            this.textBox207 = new System.Windows.Forms.TextBox();
+            this.textBox208 = new System.Windows.Forms.TextBox();
+            this.textBox209 = new System.Windows.Forms.TextBox();
+            this.textBox210 = new System.Windows.Forms.TextBox();
+            this.textBox211 = new System.Windows.Forms.TextBox();
+            this.textBox212 = new System.Windows.Forms.TextBox();
+            this.textBox213 = new System.Windows.Forms.TextBox();
+            this.textBox214 = new System.Windows.Forms.TextBox();
+            this.textBox215 = new System.Windows.Forms.TextBox();
+            this.textBox216 = new System.Windows.Forms.TextBox();
+            this.textBox217 = new System.Windows.Forms.TextBox();
+            this.textBox218 = new System.Windows.Forms.TextBox();
+            this.textBox219 = new System.Windows.Forms.TextBox();
+            this.textBox220 = new System.Windows.Forms.TextBox();
+            this.textBox221 = new System.Windows.Forms.TextBox();
+            this.textBox222 = new System.Windows.Forms.TextBox();
+            this.textBox223 = new System.Windows.Forms.TextBox();
+            this.textBox224 = new System.Windows.Forms.TextBox();
+            this.textBox225 = new System.Windows.Forms.TextBox();
+            this.textBox226 = new System.Windows.Forms.TextBox();
+            this.textBox227 = new System.Windows.Forms.TextBox();
+            this.textBox228 = new System.Windows.Forms.TextBox();
+            this.textBox229 = new System.Windows.Forms.TextBox();
+            this.textBox230 = new System.Windows.Forms.TextBox();
+            this.textBox231 = new System.Windows.Forms.TextBox();
+            this.textBox232 = new System.Windows.Forms.TextBox();
+            this.textBox233 = new System.Windows.Forms.TextBox();
+            this.textBox234 = new System.Windows.Forms.TextBox();
+            this.textBox235 = new System.Windows.Forms.TextBox();
+            this.textBox236 = new System.Windows.Forms.TextBox();
+            this.textBox237 = new System.Windows.Forms.TextBox();
+            this.textBox238 = new System.Windows.Forms.TextBox();
+            this.textBox239 = new System.Windows.Forms.TextBox();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.collapsiblePanel2.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxBottom)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxTop)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxBottom)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxTop)).BeginInit();
+            this.collapsiblePanel3.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tableLayoutPanel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency0)).BeginInit();
+            this.tabPage2.SuspendLayout();
+            this.tableLayoutPanel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency1)).BeginInit();
+            this.tabPage3.SuspendLayout();
+            this.tableLayoutPanel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency2)).BeginInit();
+            this.tabPage4.SuspendLayout();
+            this.tableLayoutPanel7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency3)).BeginInit();
+            this.tabPage5.SuspendLayout();
+            this.tableLayoutPanel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency4)).BeginInit();
+            this.tabPage6.SuspendLayout();
+            this.tableLayoutPanel9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency5)).BeginInit();
+            this.tabPage7.SuspendLayout();
+            this.tableLayoutPanel10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency6)).BeginInit();
+            this.tabPage8.SuspendLayout();
+            this.tableLayoutPanel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency7)).BeginInit();
+            this.tabPage9.SuspendLayout();
+            this.tableLayoutPanel12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency8)).BeginInit();
+            this.tabPage10.SuspendLayout();
+            this.tableLayoutPanel13.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency9)).BeginInit();
+            this.tabPage11.SuspendLayout();
+            this.tableLayoutPanel14.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency10)).BeginInit();
+            this.tabPage12.SuspendLayout();
+            this.tableLayoutPanel15.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency11)).BeginInit();
+            this.tabPage13.SuspendLayout();
+            this.tableLayoutPanel16.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency12)).BeginInit();
+            this.tabPage14.SuspendLayout();
+            this.tableLayoutPanel17.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency13)).BeginInit();
+            this.tabPage15.SuspendLayout();
+            this.tableLayoutPanel18.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency14)).BeginInit();
+            this.tabPage16.SuspendLayout();
+            this.tableLayoutPanel19.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency15)).BeginInit();
+            this.tableLayoutPanel3.SuspendLayout();
+            this.collapsiblePanel1.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownSlotTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPresistance)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownActiveChannel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownPreamble)).BeginInit();
+            this.collapsiblePanel4.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage17.SuspendLayout();
+            this.tableLayoutPanel20.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency16)).BeginInit();
+            this.tabPage18.SuspendLayout();
+            this.tableLayoutPanel21.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency17)).BeginInit();
+            this.tabPage19.SuspendLayout();
+            this.tableLayoutPanel22.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency18)).BeginInit();
+            this.tabPage20.SuspendLayout();
+            this.tableLayoutPanel23.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency19)).BeginInit();
+            this.tabPage21.SuspendLayout();
+            this.tableLayoutPanel24.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency20)).BeginInit();
+            this.tabPage22.SuspendLayout();
+            this.tableLayoutPanel25.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency21)).BeginInit();
+            this.tabPage23.SuspendLayout();
+            this.tableLayoutPanel26.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency22)).BeginInit();
+            this.tabPage24.SuspendLayout();
+            this.tableLayoutPanel27.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency23)).BeginInit();
+            this.tabPage25.SuspendLayout();
+            this.tableLayoutPanel28.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency24)).BeginInit();
+            this.tabPage26.SuspendLayout();
+            this.tableLayoutPanel29.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency25)).BeginInit();
+            this.tabPage27.SuspendLayout();
+            this.tableLayoutPanel30.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency26)).BeginInit();
+            this.tabPage28.SuspendLayout();
+            this.tableLayoutPanel31.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency27)).BeginInit();
+            this.tabPage29.SuspendLayout();
+            this.tableLayoutPanel32.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency28)).BeginInit();
+            this.tabPage30.SuspendLayout();
+            this.tableLayoutPanel33.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency29)).BeginInit();
+            this.tabPage31.SuspendLayout();
+            this.tableLayoutPanel34.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency30)).BeginInit();
+            this.tabPage32.SuspendLayout();
+            this.tableLayoutPanel35.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunDownSqulch31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRunUpSqulch31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTxFrequency31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownRxFrequency31)).BeginInit();
+            this.toolStrip1.SuspendLayout();
+            this.SuspendLayout();
+            //collapsiblePanel2
+            this.collapsiblePanel2.Controls.Add(this.tableLayoutPanel2);
+            resources.ApplyResources(this.collapsiblePanel2, "collapsiblePanel2");
+            this.collapsiblePanel2.ExpandedHeight = 160;
+            this.collapsiblePanel2.Mode = EVDEFEN.Tools.CollapsiblePanel.CollapsibleMode.Open;
+            this.collapsiblePanel2.Name = "collapsiblePanel2";
+            //tableLayoutPanel2
+            resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
+            this.tableLayoutPanel2.Controls.Add(this.comboBoxBaudRate, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.numericUpDownTxTop, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.numericUpDownTxBottom, 1, 2);
+            this.tableLayoutPanel2.Controls.Add(this.numericUpDownRxTop, 1, 3);
+            this.tableLayoutPanel2.Controls.Add(this.numericUpDownRxBottom, 1, 4);
+            this.tableLayoutPanel2.Controls.Add(this.textBox13, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.textBox15, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.textBox16, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.textBox1, 0, 3);
+            this.tableLayoutPanel2.Controls.Add(this.textBox2, 0, 4);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            resources.ApplyResources(this.comboBoxBaudRate, "comboBoxBaudRate");
+            this.comboBoxBaudRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBaudRate.FormattingEnabled = true;
+            this.comboBoxBaudRate.Items.AddRange(new object[] {
+            resources.GetString("comboBoxBaudRate.Items"),
+            resources.GetString("comboBoxBaudRate.Items1"),
+            resources.GetString("comboBoxBaudRate.Items2"),
+            resources.GetString("comboBoxBaudRate.Items3"),
+            resources.GetString("comboBoxBaudRate.Items4")});
+            this.comboBoxBaudRate.Name = "comboBoxBaudRate";
+            this.comboBoxBaudRate.SelectedIndexChanged += new System.EventHandler(this.modemItems_ValueChanged);
+            resources.ApplyResources(this.numericUpDownTxTop, "numericUpDownTxTop");
+            this.numericUpDownTxTop.Maximum = new decimal(new int[] {64, 0, 0, 0});
+            this.numericUpDownTxTop.Minimum = new decimal(new int[] {1, 0, 0, 0});
+            this.numericUpDownTxTop.Name = "numericUpDownTxTop";
+            this.numericUpDownTxTop.Value = new decimal(new int[] {5, 0, 0, 0});
+            this.numericUpDownTxTop.ValueChanged += new System.EventHandler(this.modemItems_ValueChanged);
+            resources.ApplyResources(this.numericUpDownTxBottom, "numericUpDownTxBottom");
+            this.numericUpDownTxBottom.Maximum = new decimal(new int[] {64, 0, 0, 0});
+            this.numericUpDownTxBottom.Minimum = new decimal(new int[] {0, 0, 0, 0});
+            this.numericUpDownTxBottom.Name = "numericUpDownTxBottom";
+            this.numericUpDownTxBottom.Value = new decimal(new int[] {1, 0, 0, 0});
+            this.numericUpDownTxBottom.ValueChanged += new System.EventHandler(this.modemItems_ValueChanged);
+            resources.ApplyResources(this.numericUpDownRxTop, "numericUpDownRxTop");
+            this.numericUpDownRxTop.Maximum = new decimal(new int[] {64, 0, 0, 0});
+            this.numericUpDownRxTop.Minimum = new decimal(new int[] {1, 0, 0, 0});
+            this.numericUpDownRxTop.Name = "numericUpDownRxTop";
+            this.numericUpDownRxTop.Value = new decimal(new int[] {5, 0, 0, 0});
+            this.numericUpDownRxTop.ValueChanged += new System.EventHandler(this.modemItems_ValueChanged);
+            resources.ApplyResources(this.numericUpDownRxBottom, "numericUpDownRxBottom");
+            this.numericUpDownRxBottom.Maximum = new decimal(new int[] {64, 0, 0, 0});
+            this.numericUpDownRxBottom.Minimum = new decimal(new int[] {0, 0, 0, 0});
+            this.numericUpDownRxBottom.Name = "numericUpDownRxBottom";
+            this.numericUpDownRxBottom.Value = new decimal(new int[] {1, 0, 0, 0});
+            this.numericUpDownRxBottom.ValueChanged += new System.EventHandler(this.modemItems_ValueChanged);
+            resources.ApplyResources(this.textBox13, "textBox13");
+            this.textBox13.Name = "textBox13";
+            this.textBox13.ReadOnly = true;
+            this.textBox13.TabStop = false;
+            resources.ApplyResources(this.textBox15, "textBox15");
+            this.textBox15.Name = "textBox15";
+            this.textBox15.ReadOnly = true;
+            this.textBox15.TabStop = false;
+            resources.ApplyResources(this.textBox16, "textBox16");
+            this.textBox16.Name = "textBox16";
+            this.textBox16.ReadOnly = true;
+            this.textBox16.TabStop = false;
+            resources.ApplyResources(this.textBox1, "textBox1");
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ReadOnly = true;
+            this.textBox1.TabStop = false;
+            resources.ApplyResources(this.textBox2, "textBox2");
+            this.textBox2.Name = "textBox2";
+            this.textBox2.ReadOnly = true;
+            this.textBox2.TabStop = false;
+            //collapsiblePanel3
+            this.collapsiblePanel3.Controls.Add(this.tabControl1);
+            this.collapsiblePanel3.Controls.Add(this.tableLayoutPanel3);
+            resources.ApplyResources(this.collapsiblePanel3, "collapsiblePanel3");
+            this.collapsiblePanel3.ExpandedHeight = 260;
+            this.collapsiblePanel3.Mode = EVDEFEN.Tools.CollapsiblePanel.CollapsibleMode.Open;
+            this.collapsiblePanel3.Name = "collapsiblePanel3";
+            //tabControl1
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage7);
+            this.tabControl1.Controls.Add(this.tabPage8);
+            this.tabControl1.Controls.Add(this.tabPage9);
+            this.tabControl1.Controls.Add(this.tabPage10);
+            this.tabControl1.Controls.Add(this.tabPage11);
+            this.tabControl1.Controls.Add(this.tabPage12);
+            this.tabControl1.Controls.Add(this.tabPage13);
+            this.tabControl1.Controls.Add(this.tabPage14);
+            this.tabControl1.Controls.Add(this.tabPage15);
+            this.tabControl1.Controls.Add(this.tabPage16);
+            resources.ApplyResources(this.tabControl1, "tabControl1");
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            //tabPage1
+            this.tabPage1.Controls.Add(this.tableLayoutPanel4);
+            resources.ApplyResources(this.tabPage1, "tabPage1");
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            //tableLayoutPanel4
+            resources.ApplyResources(this.tableLayoutPanel4, "tableLayoutPanel4");
+            this.tableLayoutPanel4.Controls.Add(this.comboBoxPower0, 1, 2);
+            this.tableLayoutPanel4.Controls.Add(this.numericUpDownRunDownSqulch0, 1, 5);
+            this.tableLayoutPanel4.Controls.Add(this.numericUpDownRunUpSqulch0, 1, 4);
+            this.tableLayoutPanel4.Controls.Add(this.comboBoxSquelch0, 1, 3);
+            this.tableLayoutPanel4.Controls.Add(this.numericUpDownTxFrequency0, 1, 1);
+            this.tableLayoutPanel4.Controls.Add(this.numericUpDownRxFrequency0, 1, 0);
+            this.tableLayoutPanel4.Controls.Add(this.textBox8, 0, 5);
+            this.tableLayoutPanel4.Controls.Add(this.textBox9, 0, 4);
+            this.tableLayoutPanel4.Controls.Add(this.textBox10, 0, 3);
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            this.AutoScroll = true;
+            DR400Layout.Arrange(this);
         }
     }
 }
