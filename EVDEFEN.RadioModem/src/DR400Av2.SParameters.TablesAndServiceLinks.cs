@@ -1263,10 +1263,9 @@ namespace EVDEFEN.RadioModem
                             tcpClient.Close();
                             return null;
                         }
-                        // The command byte here is the value of ETHERNET_WAIT, and the device must
-                        // echo it back.
-                        stream.WriteByte(ETHERNET_WAIT);
-                        if (stream.ReadByte() != ETHERNET_WAIT)
+                        // The device must echo the command byte back.
+                        stream.WriteByte((byte)EServiceCommands.Read_AirProtocol);
+                        if (stream.ReadByte() != (byte)EServiceCommands.Read_AirProtocol)
                         {
                             tcpClient.Close();
                             return null;

@@ -674,10 +674,8 @@ namespace EVDEFEN.RadioModem
                                 return null;
                             }
                         }
-                        // ETHERNET_WAIT is used both as the query command byte here and as the
-                        // pause in milliseconds after closing.
-                        networkStream.WriteByte(ETHERNET_WAIT);
-                        if (networkStream.ReadByte() != ETHERNET_WAIT)
+                        networkStream.WriteByte((byte)EServiceCommands.Read_AirProtocol);
+                        if (networkStream.ReadByte() != (byte)EServiceCommands.Read_AirProtocol)
                         {
                             client.Close();
                             return null;

@@ -65,11 +65,9 @@ namespace EVDEFEN.RadioModem
                             return null;
                         }
 
-                        // The request byte here is the constant ETHERNET_WAIT, which must also fit
-                        // in a byte.
-                        port.Write(new byte[] { ETHERNET_WAIT }, 0, 1);
+                        port.Write(new byte[] { (byte)EServiceCommands.Read_AirProtocol }, 0, 1);
 
-                        if (port.ReadByte() != ETHERNET_WAIT)
+                        if (port.ReadByte() != (byte)EServiceCommands.Read_AirProtocol)
                         {
                             port.Close();
 
