@@ -310,8 +310,7 @@ namespace EVDEFEN.RadioModem {
                     // Only the codes 0–4 are kept. Anything else becomes Default, which is 4 (the
                     // 19200 entry), not the nearest code.
                     set {
-                        byte _value = value;
-                        switch (_value) {
+                        switch (value) {
                             case DR400.SParameters.SetModem.Range.BaudRate.BR1200:
                                 this.baudRate = DR400.SParameters.SetModem.Range.BaudRate.BR1200;
                                 break;
@@ -463,8 +462,7 @@ namespace EVDEFEN.RadioModem {
                     }
                     // Any value other than 0 and 1 becomes Default, which is 1.
                     set {
-                        byte _value = value;
-                        switch (_value) {
+                        switch (value) {
                             case DR400.SParameters.SetModem.Range.Echo.Disable:
                                 this.echo = DR400.SParameters.SetModem.Range.Echo.Disable;
                                 break;
@@ -559,8 +557,7 @@ namespace EVDEFEN.RadioModem {
                     }
                     set {
                         // Any value other than 0 and 1 becomes Default, which is 1.
-                        byte _value = value;
-                        switch (_value) {
+                        switch (value) {
                             case DR400.SParameters.SetModem.Range.SinglePacket.Disable:
                                 this.singlePacket = DR400.SParameters.SetModem.Range.SinglePacket.Disable;
                                 break;
@@ -584,8 +581,7 @@ namespace EVDEFEN.RadioModem {
                     }
                     set {
                         // Any value other than 0 and 1 becomes Default, which is 0.
-                        byte _value = value;
-                        switch (_value) {
+                        switch (value) {
                             case DR400.SParameters.SetModem.Range.PCSMA.Disable:
                                 this.pCSMA = DR400.SParameters.SetModem.Range.PCSMA.Disable;
                                 break;
@@ -1098,14 +1094,14 @@ namespace EVDEFEN.RadioModem {
                     /// lies on the 6250 grid, so a default channel always encodes.
                     /// </summary>
                     public SetChannel() {
-                        this.txFrequency = 435000000;
-                        this.rxFrequency = 435000000;
-                        this.power = 4;
-                        this.squelchLevel = 8;
-                        this.runUpSqulch = 60;
-                        this.runDownSqulch = 20;
-                        this.channelsPolarity = 0;
-                        this.transmit = 1;
+                        this.txFrequency = DR400.SParameters.SetRadioV1.SetChannel.Range.TxFrequency.Default;
+                        this.rxFrequency = DR400.SParameters.SetRadioV1.SetChannel.Range.RxFrequency.Default;
+                        this.power = DR400.SParameters.SetRadioV1.SetChannel.Range.Power.Default;
+                        this.squelchLevel = DR400.SParameters.SetRadioV1.SetChannel.Range.SquelchLevel.Default;
+                        this.runUpSqulch = DR400.SParameters.SetRadioV1.SetChannel.Range.RunUpSqulch.Default;
+                        this.runDownSqulch = DR400.SParameters.SetRadioV1.SetChannel.Range.RunDownSqulch.Default;
+                        this.channelsPolarity = DR400.SParameters.SetRadioV1.SetChannel.Range.ChannelPolarity.Default;
+                        this.transmit = DR400.SParameters.SetRadioV1.SetChannel.Range.Transmit.Default;
                     }
                     
                     /// <summary>
@@ -1118,9 +1114,9 @@ namespace EVDEFEN.RadioModem {
                     /// setter clamping and defaulting do not apply here.
                     /// </summary>
                     public SetChannel(byte[] array) {
-                        int k;
+                        int channelClass;
                         uint freqStep;
-                        k = ((array[2] << 8) 
+                        channelClass = ((array[2] << 8) 
                                     | array[1]);
                         byte subClass = ((byte)((array[3] & 0x7)));
                         freqStep = 6250;
@@ -1132,7 +1128,7 @@ namespace EVDEFEN.RadioModem {
                         // 6250 that is 480000000 − 45000000 = 435000000. Any change to the offset
                         // here must match the offset added in ToArray, or values drift on every
                         // read and write cycle.
-                        this.rxFrequency = ((uint)(((50000 * k) 
+                        this.rxFrequency = ((uint)(((50000 * channelClass) 
                                         + ((int)(((freqStep * subClass) 
                                             - 45000000))))));
                         this.transmit = ((byte)(((array[3] >> 4) & 1)));
@@ -1140,7 +1136,7 @@ namespace EVDEFEN.RadioModem {
                         this.squelchLevel = ((byte)((array[4] & 31)));
                         this.runUpSqulch = array[6];
                         this.runDownSqulch = array[7];
-                        k = ((array[10] << 8) 
+                        channelClass = ((array[10] << 8) 
                                     | array[9]);
                         subClass = ((byte)((array[11] & 0x7)));
                         freqStep = 6250;
@@ -1150,7 +1146,7 @@ namespace EVDEFEN.RadioModem {
                         // Transmit uses the same class and sub-class rule but without the 45000000
                         // offset. Example: class 8700 and sub-class 0 give 50000 × 8700 =
                         // 435000000.
-                        this.txFrequency = ((uint)(((50000 * k) 
+                        this.txFrequency = ((uint)(((50000 * channelClass) 
                                         + ((int)((freqStep * subClass))))));
                         this.power = array[12];
                     }
@@ -1214,8 +1210,7 @@ namespace EVDEFEN.RadioModem {
                         // Codes 0–8 are kept; any other value becomes Default 4, the P1 entry, not
                         // the nearest code.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV1.SetChannel.Range.Power.P001:
                                     this.power = DR400.SParameters.SetRadioV1.SetChannel.Range.Power.P001;
                                     break;
@@ -1262,8 +1257,7 @@ namespace EVDEFEN.RadioModem {
                         // the SL114 entry. 16 is the largest code that fits the five squelch bits
                         // of the record.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV1.SetChannel.Range.SquelchLevel.SLoff:
                                     this.squelchLevel = DR400.SParameters.SetRadioV1.SetChannel.Range.SquelchLevel.SLoff;
                                     break;
@@ -1382,8 +1376,7 @@ namespace EVDEFEN.RadioModem {
                         // Polarity occupies a single bit of the record, so only 0 and 1 are kept;
                         // any other value becomes 0.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV1.SetChannel.Range.ChannelPolarity.High:
                                     this.channelsPolarity = DR400.SParameters.SetRadioV1.SetChannel.Range.ChannelPolarity.High;
                                     break;
@@ -1408,8 +1401,7 @@ namespace EVDEFEN.RadioModem {
                         // Transmit is a single bit in byte 3 of the record; any value other than 0
                         // or 1 becomes 1.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV1.SetChannel.Range.Transmit.Disable:
                                     this.transmit = DR400.SParameters.SetRadioV1.SetChannel.Range.Transmit.Disable;
                                     break;
@@ -1870,14 +1862,14 @@ namespace EVDEFEN.RadioModem {
                     /// These values equal the version 2 Range Default constants.
                     /// </summary>
                     public SetChannel() {
-                        this.txFrequency = 435000000;
-                        this.rxFrequency = 435000000;
-                        this.power = 5;
-                        this.squelchLevel = 5;
-                        this.runUpSqulch = 8;
-                        this.runDownSqulch = 2;
-                        this.afFilter = 0;
-                        this.ifFilter = 0;
+                        this.txFrequency = DR400.SParameters.SetRadioV2.SetChannel.Range.TxFrequency.Default;
+                        this.rxFrequency = DR400.SParameters.SetRadioV2.SetChannel.Range.RxFrequency.Default;
+                        this.power = DR400.SParameters.SetRadioV2.SetChannel.Range.Power.Default;
+                        this.squelchLevel = DR400.SParameters.SetRadioV2.SetChannel.Range.SquelchLevel.Default;
+                        this.runUpSqulch = DR400.SParameters.SetRadioV2.SetChannel.Range.RunUpSqulch.Default;
+                        this.runDownSqulch = DR400.SParameters.SetRadioV2.SetChannel.Range.RunDownSqulch.Default;
+                        this.afFilter = DR400.SParameters.SetRadioV2.SetChannel.Range.AfFilter.Default;
+                        this.ifFilter = DR400.SParameters.SetRadioV2.SetChannel.Range.IfFilter.Default;
                     }
                     
                     /// <summary>
@@ -1961,8 +1953,7 @@ namespace EVDEFEN.RadioModem {
                         // P005 sits at 1. Any other value becomes 5, the P1 entry. Codes are not
                         // interchangeable between the two versions.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV2.SetChannel.Range.Power.P001:
                                     this.power = DR400.SParameters.SetRadioV2.SetChannel.Range.Power.P001;
                                     break;
@@ -2012,8 +2003,7 @@ namespace EVDEFEN.RadioModem {
                         // gives the same level names different codes, so levels cannot be copied
                         // across by number.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV2.SetChannel.Range.SquelchLevel.SL118:
                                     this.squelchLevel = DR400.SParameters.SetRadioV2.SetChannel.Range.SquelchLevel.SL118;
                                     break;
@@ -2125,8 +2115,7 @@ namespace EVDEFEN.RadioModem {
                         // Only 0 or 1 is kept; any other value becomes 0. The value must stay
                         // below 16 because it is packed into the channel byte when written.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV2.SetChannel.Range.AfFilter.Wide:
                                     this.afFilter = DR400.SParameters.SetRadioV2.SetChannel.Range.AfFilter.Wide;
                                     break;
@@ -2151,8 +2140,7 @@ namespace EVDEFEN.RadioModem {
                         // Only 0–2 is kept; any other value becomes 0. The same below-16 rule as
                         // AfFilter applies.
                         set {
-                            byte _value = value;
-                            switch (_value) {
+                            switch (value) {
                                 case DR400.SParameters.SetRadioV2.SetChannel.Range.IfFilter.IF25:
                                     this.ifFilter = DR400.SParameters.SetRadioV2.SetChannel.Range.IfFilter.IF25;
                                     break;
@@ -2198,12 +2186,12 @@ namespace EVDEFEN.RadioModem {
                         array[5] = ((byte)(((this.txFrequency >> 8) & 255)));
                         array[6] = ((byte)(((this.txFrequency >> 16) & 255)));
                         array[7] = ((byte)(((this.txFrequency >> 24) & 255)));
-                        array[8] = ((byte)((byte)(this.power)));
-                        array[9] = ((byte)((byte)(this.squelchLevel)));
-                        array[10] = ((byte)((byte)(this.runUpSqulch)));
-                        array[11] = ((byte)((byte)(this.runDownSqulch)));
-                        array[12] = ((byte)((byte)(this.afFilter)));
-                        array[13] = ((byte)((byte)(this.ifFilter)));
+                        array[8] = this.power;
+                        array[9] = this.squelchLevel;
+                        array[10] = this.runUpSqulch;
+                        array[11] = this.runDownSqulch;
+                        array[12] = this.afFilter;
+                        array[13] = this.ifFilter;
                         return array;
                     }
                     

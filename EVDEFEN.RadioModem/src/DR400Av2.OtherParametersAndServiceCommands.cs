@@ -49,239 +49,239 @@ namespace EVDEFEN.RadioModem
                 /// <summary>
                 /// Команда ПА на вход в сервисный режим.
                 /// </summary>
-                Service_Start = (byte)0x31,
+                Service_Start = 0x31,
                 /// <summary>
                 /// На удаленный ПА передано сообщение о выходе в локальный сервисный режим
                 /// </summary>
-                Service_Local = (byte)0x32,
+                Service_Local = 0x32,
                 /// <summary>
                 /// На удаленный ПА передано сообщение о входе в удаленный сервисный режим.
                 /// </summary>
-                Service_Remote = (byte)0x33,
+                Service_Remote = 0x33,
                 /// <summary>
                 /// Команда ПА на запуск мониторинга удаленного радиомодема с удаленного пульта .
                 /// </summary>
-                Service_MonitorStart = (byte)0x34,
+                Service_MonitorStart = 0x34,
                 /// <summary>
                 /// Команда ПА на остановку мониторинга удаленного радиомодема с удаленного пульта .
                 /// </summary>
-                Service_MonitorStop = (byte)0x35,
+                Service_MonitorStop = 0x35,
                 /// <summary>
                 /// Команда ПА на вход в режим перепрошивки чипа флеш памяти микроконтроллера.
                 /// </summary>
-                Service_FirmwareStart = (byte)0x36,
+                Service_FirmwareStart = 0x36,
                 /// <summary>
                 /// Команда ПА на вход в режим перепрошивки чипа флеш памяти микроконтроллера c сервисной структурой версии 1.x.x.x.
                 /// </summary>
-                Service_OldStructureVersion = (byte)0x37,
+                Service_OldStructureVersion = 0x37,
                 /// <summary>
                 /// Команда ПА на вход в режим перепрошивки чипа флеш памяти микроконтроллера без вызова сервисного режима.
                 /// </summary>
-                Service_IndependentStart = (byte)0x38,
+                Service_IndependentStart = 0x38,
                 #endregion режимы
                 #region запросы чтения
                 /// <summary>
                 /// Команда ПА на чтение информации об устройстве (серийный номер, дата производства, ревизия аппаратной части и т.д.).
                 /// </summary>
-                Read_Info = (byte)0x51,
+                Read_Info = 0x51,
                 /// <summary>
                 ///  Команда ПА на чтение основных параметров (мощность передатчика, сенситивность приемника, системные задержки и т.д.).
                 /// </summary>
-                Read_Parameters = (byte)0x52,
+                Read_Parameters = 0x52,
                 /// <summary>
                 /// Команда ПА на чтение параметров соединений для спутникового режима ИЛИ автономных режимов (сетевой адрес устройства, сетевой адрес конечного устройства, IP-адрес и т.д.)
                 /// </summary>
-                Read_Connections = (byte)0x53,
+                Read_Connections = 0x53,
                 /// <summary>
                 /// Команда ПА на чтение параметров соединений для ретрансляционного режима (сетевой адрес устройства, направление приема, расписание работы в реальном масштабе времени и т.д.).
                 /// </summary>
-                Read_Retranslations = (byte)0x54,
+                Read_Retranslations = 0x54,
                 /// <summary>
                 /// Команда ПА на чтение параметров протокола NATS для асинхронного последовательного интерфейса  (код группы, адрес устройства и т.д.).
                 /// </summary>
-                Read_SerialNats = (byte)0x55,
+                Read_SerialNats = 0x55,
                 /// <summary>
                 /// Команда ПА на чтение параметров протокола NATS для интерфейса Ethernet (код группы, адрес устройства и т.д.).
                 /// </summary>
-                Read_EthernetNats = (byte)0x56,
+                Read_EthernetNats = 0x56,
                 /// <summary>
                 /// Команда ПА на чтение ошибок внутреннего и внешнего обмена (количество сбоев оперативной памяти, количество внутренних перегревов, количество ошибок внешнего обмена и т.д.).
                 /// </summary>
-                Read_Errors = (byte)0x57,
+                Read_Errors = 0x57,
                 /// <summary>
                 /// Команда ПА на чтение результатов проверки радиочастотного тракта.
                 /// </summary>
-                Read_Diagnostic = (byte)0x58,
+                Read_Diagnostic = 0x58,
                 /// <summary>
                 /// Команда ПА на чтение результатов проверки в выбранном мегагерцовом диапазоне  с разрешением 125 кГц.
                 /// </summary>
-                Read_Channels = (byte)0x5A,
+                Read_Channels = 0x5A,
                 /// <summary>
                 ///  Команда ПА на чтение результата переключения основного(резервного) канала.
                 /// </summary>
-                Read_Scan = (byte)0x5B,
+                Read_Scan = 0x5B,
                 /// <summary>
                 /// Команда ПА на чтение результатов проверки радиочастотного тракта спутниковых ретрансляторов DR400A.
                 /// </summary>
-                Read_Ping = (byte)0x5C,
+                Read_Ping = 0x5C,
                 /// <summary>
                 /// Команда ПА на чтение статистических данных (количество расшифрованных пакетов, ошибки контрольных сумм и т.д.).
                 /// </summary>
-                Read_SetStatistic = (byte)0x5D,
+                Read_SetStatistic = 0x5D,
                 /// <summary>
                 /// Команда ПА на чтение статистических данных ряда клиентских статистических счетчиков между SYNC-сообщениями.
                 /// </summary>
-                Read_Statistic = (byte)0x5E,
+                Read_Statistic = 0x5E,
                 /// <summary>
                 /// Команда ПА на чтение текущего времени.
                 /// </summary>
-                Read_DateTime = (byte)0x5F,
+                Read_DateTime = 0x5F,
                 /// <summary>
                 /// Команда ПА на чтение установленных параметров между удаленным устройством и пультом удаленного управления (PROTOCOL).
                 /// </summary>
-                Read_Protocol = (byte)0x60,
+                Read_Protocol = 0x60,
                 /// <summary>
                 /// Команда возвращающая длину скользящей истории кадров.
                 /// </summary>
-                Read_Ber = (byte)0x61,
+                Read_Ber = 0x61,
                 /// <summary>
                 /// Команда ПА на чтение параметров совместной работы спутниковых роутеров разных версий.
                 /// </summary>
-                Read_Compatibility = (byte)0x62,
+                Read_Compatibility = 0x62,
                 /// <summary>
                 /// Команда ПА на чтение результатов проверки радиочастотного тракта с разрешением 1 МГц.
                 /// </summary>
-                Read_Scan1MHz = (byte)0x63,
+                Read_Scan1MHz = 0x63,
                 /// <summary>
                 /// Команда чтения основных параметров протоколов и размера применяемого списка значений мощностей.
                 /// </summary>
-                Read_AirProtocol = (byte)0x64,
+                Read_AirProtocol = 0x64,
                 /// <summary>
                 /// Команда ПА на чтение результатов прослушивания радиоканала устройством.
                 /// </summary>
-                Read_StatisticOfListenedModem = (byte)0x65,
+                Read_StatisticOfListenedModem = 0x65,
                 /// <summary>
                 /// Команда ПА на чтение результатов проверки функционирования приемопередающего тракта с другого модема
                 /// </summary>
-                Read_DiagnosticLite = (byte)0x66,
+                Read_DiagnosticLite = 0x66,
                 #endregion запросы чтения
                 #region запросы записи
                 /// <summary>
                 /// Команда ПА на запись основных параметров (мощность передатчика, сенситивность приемника, системные задержки и т.д.).
                 /// </summary>
-                Write_Parameters = (byte)0xA1,
+                Write_Parameters = 0xA1,
                 /// <summary>
                 /// Команда ПА на запись параметров соединений для спутникового режима ИЛИ автономных режимов (сетевой адрес устройства, сетевой адрес конечного устройства, IP-адрес и т.д.).
                 /// </summary>
-                Write_Connections = (byte)0xA2,
+                Write_Connections = 0xA2,
                 /// <summary>
                 /// Команда ПА на запись параметров соединений для ретрансляционного режима (сетевой адрес устройства, направление приема, расписание работы в реальном масштабе времени и т.д.).
                 /// </summary>
-                Write_Retranslations = (byte)0xA3,
+                Write_Retranslations = 0xA3,
                 /// <summary>
                 /// Команда ПА на запись параметров протокола NATS для асинхронного последовательного интерфейса (код группы, адрес устройства).
                 /// </summary>
-                Write_SerialNats = (byte)0xA4,
+                Write_SerialNats = 0xA4,
                 /// <summary>
                 /// Команда ПА на запись параметров протокола NATS для интерфейса Ethernet (код группы, адрес устройства и т.д.).
                 /// </summary>
-                Write_EthernetNats = (byte)0xA5,
+                Write_EthernetNats = 0xA5,
                 /// <summary>
                 /// Команда ПА на запись выбранного мегагерцового диапазона и переключение заданного мегагерцового канала.
                 /// </summary>
-                Write_Channels = (byte)0xA7,
+                Write_Channels = 0xA7,
                 /// <summary>
                 /// Команда ПА на выполнение инициализации starter-а на выбранный нижний мегагерцовый диапазон с разрешением 125 КГц.
                 /// </summary>
-                Write_Loader = (byte)0xA8,
+                Write_Loader = 0xA8,
                 /// <summary>
                 /// Команда ПА на выполнение инициализации starter-а на выбранный нижний мегагерцовый диапазон с разрешением 200 КГц.
                 /// </summary>
-                Write_Firmware = (byte)0xA9,
+                Write_Firmware = 0xA9,
                 /// <summary>
                 /// Команда ПА на обнуление статистических данных (количество расшифрованных пакетов, ошибки контрольных сумм и т.д.).
                 /// </summary>
-                Write_SetStatistic = (byte)0xAA,
+                Write_SetStatistic = 0xAA,
                 /// <summary>
                 /// Команда ПА на установку текущего времени.
                 /// </summary>
-                Write_DateTime = (byte)0xAB,
+                Write_DateTime = 0xAB,
                 /// <summary>
                 /// Команда ПА перезагрузки радиомодема.
                 /// </summary>
-                Write_Reset = (byte)0xAC,
+                Write_Reset = 0xAC,
                 /// <summary>
                 /// Команда ПА на запись параметров между удаленным устройством и пультом удаленного управления (PROTOCOL).
                 /// </summary>
-                Write_Protocol = (byte)0xAD,
+                Write_Protocol = 0xAD,
                 /// <summary>
                 /// This code is sent as a single byte after the Write_Protocol code and before
                 /// Write_Compatibility. It is the only write command without its own description.
                 /// </summary>
-                Write_TestPtt = (byte)0xAE,
+                Write_TestPtt = 0xAE,
                 /// <summary>
                 /// Команда ПА на запись параметров совместной работы спутниковых роутеров разных версий.
                 /// </summary>
-                Write_Compatibility = (byte)0xAF,
+                Write_Compatibility = 0xAF,
                 /// <summary>
                 /// Команда ПА на запись основных параметров протоколов и размера применяемого списка значений мощностей.
                 /// </summary>
-                Write_AirProtocol = (byte)0xB0,
+                Write_AirProtocol = 0xB0,
                 /// <summary>
                 /// Команда ПА на выполнение клонирование модема с собственной прошивкой в модем с прошивкой LonerAuto.
                 /// </summary>
-                Write_CloneFirmware = (byte)0xB1,
+                Write_CloneFirmware = 0xB1,
                 /// <summary>
                 /// Команда ПА на запись основных параметров (мощность передатчика, сенситивность приемника, системные задержки и
                 /// т.д.) в соответствии с сохраненным профилем лаборатории.
                 /// </summary>
-                Write_FactoryDefault = (byte)0xB2,
+                Write_FactoryDefault = 0xB2,
                 #endregion запросы записи
                 #region ответы
                 /// <summary>
                 /// ПА - Служба занята. Удаленный радиомодем уже находится в сервисном режиме достаточно долгое время.
                 /// </summary>
-                Reply_ServiceBusy = (byte)0xC1,
+                Reply_ServiceBusy = 0xC1,
                 /// <summary>
                 /// ПА - Получена неверная команда.
                 /// </summary>
-                Reply_BadCommand = (byte)0xC2,
+                Reply_BadCommand = 0xC2,
                 /// <summary>
                 /// ПА - Получены правильные данные.
                 /// </summary>
-                Reply_DataACK = (byte)0xC3,
+                Reply_DataACK = 0xC3,
                 /// <summary>
                 /// ПА - Получены неверные данные.
                 /// </summary>
-                Reply_DataNACK = (byte)0xC4,
+                Reply_DataNACK = 0xC4,
                 /// <summary>
                 /// ПА - Данные не были получены за определенный период времени.
                 /// </summary>
-                Reply_DataTimeout = (byte)0xC5,
+                Reply_DataTimeout = 0xC5,
                 /// <summary>
                 /// УПА - Получены правильные данные.
                 /// </summary>
-                Reply_RemoteDataACK = (byte)0xC6,
+                Reply_RemoteDataACK = 0xC6,
                 /// <summary>
                 /// УПА - Получены неверные данные.
                 /// </summary>
-                Reply_RemoteDataNACK = (byte)0xC7,
+                Reply_RemoteDataNACK = 0xC7,
                 /// <summary>
                 /// УПА - Данные не были получены за определенный период времени.
                 /// </summary>
-                Reply_RemoteDataTimeout = (byte)0xC8,
+                Reply_RemoteDataTimeout = 0xC8,
                 /// <summary>
                 /// ПА - Удаленный радиомодем получил в целом правильный блок данных, но окончательная проверка перед записью во флеш память детектировала ошибку.
                 /// </summary>
-                Reply_FirmwareACK = (byte)0xC9,
+                Reply_FirmwareACK = 0xC9,
                 /// <summary>
                 /// ПА - Удаленный радиомодем получил неверный блок данных и требует принять его повторно.
                 /// </summary>
-                Reply_FirmwareNACK = (byte)0xCA,
+                Reply_FirmwareNACK = 0xCA,
                 /// <summary>
                 /// ПА - Удаленный радиомодем не смог принять выбранный блок данных.
                 /// </summary>
-                Reply_FirmwareTimeout = (byte)0xCB
+                Reply_FirmwareTimeout = 0xCB
                 #endregion ответы
             }
 

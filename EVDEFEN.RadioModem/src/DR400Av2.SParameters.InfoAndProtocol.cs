@@ -97,11 +97,10 @@ namespace EVDEFEN.RadioModem
                     {
                         // The version is read as decimal digits major, minor, build; 123 gives
                         // "1.2.3" and 1057 gives "10.5.7".
-                        UInt16 fv = (UInt16)(firmwareVersion / 100);
-                        UInt16 sv = (UInt16)((firmwareVersion - (fv * 100)) / 10);
-                        UInt16 bv = (UInt16)(firmwareVersion % 10);
-                        string s = fv.ToString() + "." + sv.ToString() + "." + bv.ToString();
-                        return s;
+                        UInt16 major = (UInt16)(firmwareVersion / 100);
+                        UInt16 minor = (UInt16)((firmwareVersion - (major * 100)) / 10);
+                        UInt16 build = (UInt16)(firmwareVersion % 10);
+                        return major.ToString() + "." + minor.ToString() + "." + build.ToString();
                     }
                 }
 
@@ -110,11 +109,10 @@ namespace EVDEFEN.RadioModem
                     get
                     {
                         // Same decimal split as the firmware version; 205 gives "2.0.5".
-                        UInt16 fv = (UInt16)(loaderVersion / 100);
-                        UInt16 sv = (UInt16)((loaderVersion - (fv * 100)) / 10);
-                        UInt16 bv = (UInt16)(loaderVersion % 10);
-                        string s = fv.ToString() + "." + sv.ToString() + "." + bv.ToString();
-                        return s;
+                        UInt16 major = (UInt16)(loaderVersion / 100);
+                        UInt16 minor = (UInt16)((loaderVersion - (major * 100)) / 10);
+                        UInt16 build = (UInt16)(loaderVersion % 10);
+                        return major.ToString() + "." + minor.ToString() + "." + build.ToString();
                     }
                 }
 
@@ -284,9 +282,7 @@ namespace EVDEFEN.RadioModem
                         // Known protocol codes are kept and any other code falls back to
                         // Transparent, so the stored type is always a known protocol when set
                         // through this property.
-                        UInt16 t = (UInt16)value;
-
-                        switch ((EProtocol)t)
+                        switch ((EProtocol)value)
                         {
                             case EProtocol.Transparent: type = (UInt16)EProtocol.Transparent; break;
                             case EProtocol.Universal: type = (UInt16)EProtocol.Universal; break;
@@ -325,11 +321,9 @@ namespace EVDEFEN.RadioModem
                     get { return universalMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
                         // Only Length (0) and ETX (1) are accepted; any other value falls back to
                         // 0.
-                        switch ((EUniversalMode)v)
+                        switch ((EUniversalMode)value)
                         {
                             case EUniversalMode.Length: universalMode = 0; break;
                             case EUniversalMode.ETX: universalMode = 1; break;
@@ -343,10 +337,8 @@ namespace EVDEFEN.RadioModem
                     get { return universalSize; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
                         // Only 8 and 16 are stored; any other value, including 0, becomes 8.
-                        switch ((EUniversalSize)v)
+                        switch ((EUniversalSize)value)
                         {
                             case EUniversalSize.Eight: universalSize = 8; break;
                             case EUniversalSize.Sixteen: universalSize = 16; break;
@@ -372,9 +364,7 @@ namespace EVDEFEN.RadioModem
                     get { return iec_870_5_101Mode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EIEC_870_5_101Mode)v)
+                        switch ((EIEC_870_5_101Mode)value)
                         {
                             case EIEC_870_5_101Mode.Master: iec_870_5_101Mode = 0; break;
                             case EIEC_870_5_101Mode.Slave: iec_870_5_101Mode = 1; break;
@@ -388,9 +378,6 @@ namespace EVDEFEN.RadioModem
                     get { return iec_870_5_101Size; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        // The switch casts value directly; v is unused, with the same result.
                         switch ((EIEC_870_5_101Size)value)
                         {
                             case EIEC_870_5_101Size.Eight: iec_870_5_101Size = 8; break;
@@ -430,9 +417,7 @@ namespace EVDEFEN.RadioModem
                     get { return siemens_3964RPriority; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((ESiemens_3964RPriority)v)
+                        switch ((ESiemens_3964RPriority)value)
                         {
                             case ESiemens_3964RPriority.Low: siemens_3964RPriority = 0; break;
                             case ESiemens_3964RPriority.High: siemens_3964RPriority = 1; break;
@@ -469,9 +454,7 @@ namespace EVDEFEN.RadioModem
                     get { return allen_Bradley_DF1CheckSum; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EAllen_Bradley_DF1CheckSum)v)
+                        switch ((EAllen_Bradley_DF1CheckSum)value)
                         {
                             case EAllen_Bradley_DF1CheckSum.BCC: allen_Bradley_DF1CheckSum = 0; break;
                             case EAllen_Bradley_DF1CheckSum.CRC: allen_Bradley_DF1CheckSum = 1; break;
@@ -485,9 +468,7 @@ namespace EVDEFEN.RadioModem
                     get { return comliMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EComliMode)v)
+                        switch ((EComliMode)value)
                         {
                             case EComliMode.Master: comliMode = 0; break;
                             case EComliMode.Slave: comliMode = 1; break;
@@ -501,9 +482,7 @@ namespace EVDEFEN.RadioModem
                     get { return comliIntercharacter; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EComliIntercharacter)v)
+                        switch ((EComliIntercharacter)value)
                         {
                             case EComliIntercharacter.Off: comliIntercharacter = 0; break;
                             case EComliIntercharacter.On: comliIntercharacter = 1; break;
@@ -553,9 +532,7 @@ namespace EVDEFEN.RadioModem
                     get { return sinaut_ST7Mode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((ESinaut_ST7Mode)v)
+                        switch ((ESinaut_ST7Mode)value)
                         {
                             case ESinaut_ST7Mode.Master: sinaut_ST7Mode = 0; break;
                             case ESinaut_ST7Mode.Slave: sinaut_ST7Mode = 1; break;
@@ -569,9 +546,7 @@ namespace EVDEFEN.RadioModem
                     get { return modbusTransmissionMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EModbusTransmissionMode)v)
+                        switch ((EModbusTransmissionMode)value)
                         {
                             case EModbusTransmissionMode.RTU: modbusTransmissionMode = 0; break;
                             case EModbusTransmissionMode.ASCII: modbusTransmissionMode = 1; break;
@@ -585,9 +560,7 @@ namespace EVDEFEN.RadioModem
                     get { return modbusMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EModbusMode)v)
+                        switch ((EModbusMode)value)
                         {
                             case EModbusMode.Master: modbusMode = 0; break;
                             case EModbusMode.Slave: modbusMode = 1; break;
@@ -601,9 +574,7 @@ namespace EVDEFEN.RadioModem
                     get { return biisMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EBIISMode)v)
+                        switch ((EBIISMode)value)
                         {
                             case EBIISMode.Master: biisMode = 0; break;
                             case EBIISMode.Slave: biisMode = 1; break;
@@ -639,9 +610,7 @@ namespace EVDEFEN.RadioModem
                     get { return miniNetMode; }
                     set
                     {
-                        UInt16 v = (UInt16)value;
-
-                        switch ((EMiniNetMode)v)
+                        switch ((EMiniNetMode)value)
                         {
                             case EMiniNetMode.Master: miniNetMode = 0; break;
                             case EMiniNetMode.Slave: miniNetMode = 1; break;

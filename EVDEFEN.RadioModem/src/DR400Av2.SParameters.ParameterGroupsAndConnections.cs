@@ -162,14 +162,14 @@ namespace EVDEFEN.RadioModem
 
                     public SetSerialPort()
                     {
-                        baudRate = 19200;
+                        baudRate = Range.BaudRate.Default;
                         dataBits = Range.DataBits.Eight;
                         parity = Range.Parity.No;
                         stopBits = Range.StopBits.One;
                         flowControl = Range.FlowControl.None;
-                        timeOut = 5;
-                        bufferSize = 1000;
-                        type = 2;
+                        timeOut = Range.TimeOut.Default;
+                        bufferSize = Range.BufferSize.Default;
+                        type = Range.Type.Default;
                     }
 
                     /// <summary>
@@ -181,8 +181,7 @@ namespace EVDEFEN.RadioModem
                         get { return baudRate; }
                         set
                         {
-                            UInt32 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x00000258:
                                     baudRate = 0x00000258;
@@ -230,8 +229,7 @@ namespace EVDEFEN.RadioModem
                         get { return dataBits; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x0000:
                                     dataBits = 0x0000;
@@ -260,8 +258,7 @@ namespace EVDEFEN.RadioModem
                         get { return parity; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x0000:
                                     parity = 0x0000;
@@ -287,8 +284,7 @@ namespace EVDEFEN.RadioModem
                         get { return stopBits; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x0008:
                                     stopBits = 0x0008;
@@ -311,8 +307,7 @@ namespace EVDEFEN.RadioModem
                         get { return flowControl; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x0000:
                                     flowControl = 0x0000;
@@ -369,8 +364,7 @@ namespace EVDEFEN.RadioModem
                         get { return type; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0x0001:
                                     type = 0x0001;
@@ -579,8 +573,7 @@ namespace EVDEFEN.RadioModem
                         get { return type; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 1:
                                     type = 1;
@@ -612,8 +605,7 @@ namespace EVDEFEN.RadioModem
                         get { return vspMode; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0:
                                     vspMode = 0;
@@ -760,8 +752,7 @@ namespace EVDEFEN.RadioModem
                         get { return remoteConfig; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0:
                                     remoteConfig = 0;
@@ -784,8 +775,7 @@ namespace EVDEFEN.RadioModem
                         get { return restrictConfig; }
                         set
                         {
-                            UInt16 _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case 0:
                                     restrictConfig = 0;
@@ -970,8 +960,7 @@ namespace EVDEFEN.RadioModem
                         get { return afFilter; }
                         set
                         {
-                            Byte _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case Range.AfFilter.Wide:
                                     afFilter = Range.AfFilter.Wide;
@@ -995,8 +984,7 @@ namespace EVDEFEN.RadioModem
                         get { return ifFilter; }
                         set
                         {
-                            Byte _value = value;
-                            switch (_value)
+                            switch (value)
                             {
                                 case Range.IfFilter.IF25:
                                     ifFilter = Range.IfFilter.IF25;

@@ -81,20 +81,20 @@ namespace EVDEFEN.RadioModem
 
             // The reply length comes first as two bytes, high byte first: 0x01 0x2C gives 300. The
             // range is 0 to 65535, and a length of zero returns an empty array rather than null.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
             // Bytes are read one at a time until the announced length is filled.
-            for (int i = 0; i < RdMs.Length; i++)
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             // Only a completed exchange waits ETHERNET_WAIT before returning. The early null
             // returns skip this pause.
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -155,17 +155,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -223,17 +223,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -291,17 +291,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -360,17 +360,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
 
           }
           catch (Exception e)
@@ -428,17 +428,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -496,17 +496,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -563,17 +563,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -631,17 +631,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -698,17 +698,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -768,28 +768,28 @@ namespace EVDEFEN.RadioModem
 
             // The two length bytes come high byte first, as in the other reads, and size the whole
             // result array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
 
             // Sent once after the length and before any data byte is read.
             netStream.WriteByte(0xc3);
 
-            // RdMs.Length / 40 whole blocks are read into the array in order. A length of 400
+            // reply.Length / 40 whole blocks are read into the array in order. A length of 400
             // gives 10 blocks and 11 bytes of 0xc3 sent in total.
-            for (int i = 0; i < RdMs.Length / 40; i++)
+            for (int i = 0; i < reply.Length / 40; i++)
             {
               for (int j = 0; j < 40; j++)
               {
-                RdMs[i * 40 + j] = ReadReplyByte(netStream);
+                reply[i * 40 + j] = ReadReplyByte(netStream);
               }
               // Acknowledges each block, including the last one.
               netStream.WriteByte(0xc3);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -850,22 +850,22 @@ namespace EVDEFEN.RadioModem
 
             // mHz goes out high byte first: 433 is sent as 0x01 0xB1. The same buffer is then
             // reused to receive the reply length.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)((mHz >> 8) & 0xff);
-            arrLen[1] = (byte)((mHz) & 0xff);
-            netStream.Write(arrLen, 0, 2);
+            byte[] length = new byte[2];
+            length[0] = (byte)((mHz >> 8) & 0xff);
+            length[1] = (byte)((mHz) & 0xff);
+            netStream.Write(length, 0, 2);
 
             // The reply length is high byte first, from 0 to 65535; zero gives an empty array.
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -923,17 +923,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -994,21 +994,21 @@ namespace EVDEFEN.RadioModem
 
             // linkAddress goes out high byte first: 258 is sent as 0x01 0x02. The buffer is reused
             // for the reply length.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = (byte)((linkAddress >> 8) & 0xff);
-            arrLen[1] = (byte)((linkAddress) & 0xff);
-            netStream.Write(arrLen, 0, 2);
+            byte[] length = new byte[2];
+            length[0] = (byte)((linkAddress >> 8) & 0xff);
+            length[1] = (byte)((linkAddress) & 0xff);
+            netStream.Write(length, 0, 2);
 
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -1069,24 +1069,24 @@ namespace EVDEFEN.RadioModem
 
             // Selector 0x02 followed by two zero bytes. All three bytes are sent even though the
             // last two carry nothing.
-            byte[] arrLen = new byte[3];
-            arrLen[0] = 0x02;
-            arrLen[1] = 0x00;
-            arrLen[2] = 0x00;
-            netStream.Write(arrLen, 0, 3);
+            byte[] length = new byte[3];
+            length[0] = 0x02;
+            length[1] = 0x00;
+            length[2] = 0x00;
+            netStream.Write(length, 0, 3);
 
             // The buffer is reused. Only its first two bytes take the reply length, high byte
             // first, and the third keeps its old value.
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -1145,24 +1145,24 @@ namespace EVDEFEN.RadioModem
             }
 
             // Selector 0x00, then modemAddress high byte first: 258 is sent as 0x00 0x01 0x02.
-            byte[] arrLen = new byte[3];
-            arrLen[0] = 0x00;
-            arrLen[1] = (byte)((modemAddress >> 8) & 0xff);
-            arrLen[2] = (byte)((modemAddress) & 0xff);
-            netStream.Write(arrLen, 0, 3);
+            byte[] length = new byte[3];
+            length[0] = 0x00;
+            length[1] = (byte)((modemAddress >> 8) & 0xff);
+            length[2] = (byte)((modemAddress) & 0xff);
+            netStream.Write(length, 0, 3);
 
             // Only the first two bytes of the buffer take the reply length; the third is left over
             // from the selector.
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -1222,24 +1222,24 @@ namespace EVDEFEN.RadioModem
 
             // Selector 0x01, a zero byte, then periode. The byte type limits periode to 0 to 255:
             // 10 is sent as 0x01 0x00 0x0A.
-            byte[] arrLen = new byte[3];
-            arrLen[0] = 0x01;
-            arrLen[1] = 0x00;
-            arrLen[2] = periode;
-            netStream.Write(arrLen, 0, 3);
+            byte[] length = new byte[3];
+            length[0] = 0x01;
+            length[1] = 0x00;
+            length[2] = periode;
+            netStream.Write(length, 0, 3);
 
             // Only the first two bytes of the buffer take the reply length; the third is left over
             // from the selector.
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -1297,17 +1297,17 @@ namespace EVDEFEN.RadioModem
             }
 
             // Length is high byte first, from 0 to 65535; zero gives an empty array.
-            byte[] arrLen = new byte[2];
-            arrLen[0] = ReadReplyByte(netStream);
-            arrLen[1] = ReadReplyByte(netStream);
-            byte[] RdMs = new byte[(arrLen[0] << 8) | arrLen[1]];
-            for (int i = 0; i < RdMs.Length; i++)
+            byte[] length = new byte[2];
+            length[0] = ReadReplyByte(netStream);
+            length[1] = ReadReplyByte(netStream);
+            byte[] reply = new byte[(length[0] << 8) | length[1]];
+            for (int i = 0; i < reply.Length; i++)
             {
-              RdMs[i] = ReadReplyByte(netStream);
+              reply[i] = ReadReplyByte(netStream);
             }
             TcpClientObj.Close();
             System.Threading.Thread.Sleep(ETHERNET_WAIT);
-            return RdMs;
+            return reply;
           }
           catch (Exception e)
           {
@@ -1375,11 +1375,11 @@ namespace EVDEFEN.RadioModem
             {
               // The length goes out high byte first: 300 is sent as 0x01 0x2C. Only the low 16
               // bits are kept, so 70000 is sent as 0x11 0x70, which is 4464.
-              byte[] arrLen = new byte[2];
-              arrLen[0] = (byte)((array.Length >> 8) & 0xff);
-              arrLen[1] = (byte)((array.Length) & 0xff);
+              byte[] length = new byte[2];
+              length[0] = (byte)((array.Length >> 8) & 0xff);
+              length[1] = (byte)((array.Length) & 0xff);
 
-              netStream.Write(arrLen, 0, 2);
+              netStream.Write(length, 0, 2);
 
               // The modem must accept the length with 0xc3 before any data is written.
               if (netStream.ReadByte() != 0xc3)
@@ -1465,11 +1465,11 @@ namespace EVDEFEN.RadioModem
             {
               // The length goes out high byte first. Only the low 16 bits are kept, so 70000
               // becomes 4464.
-              byte[] arrLen = new byte[2];
-              arrLen[0] = (byte)((array.Length >> 8) & 0xff);
-              arrLen[1] = (byte)((array.Length) & 0xff);
+              byte[] length = new byte[2];
+              length[0] = (byte)((array.Length >> 8) & 0xff);
+              length[1] = (byte)((array.Length) & 0xff);
 
-              netStream.Write(arrLen, 0, 2);
+              netStream.Write(length, 0, 2);
 
               // The length must be accepted with 0xc3 before the data is written.
               if (netStream.ReadByte() != 0xc3)
@@ -1552,11 +1552,11 @@ namespace EVDEFEN.RadioModem
             {
               // The length goes out high byte first. Only the low 16 bits are kept, so 70000
               // becomes 4464.
-              byte[] arrLen = new byte[2];
-              arrLen[0] = (byte)((array.Length >> 8) & 0xff);
-              arrLen[1] = (byte)((array.Length) & 0xff);
+              byte[] length = new byte[2];
+              length[0] = (byte)((array.Length >> 8) & 0xff);
+              length[1] = (byte)((array.Length) & 0xff);
 
-              netStream.Write(arrLen, 0, 2);
+              netStream.Write(length, 0, 2);
 
               // The length must be accepted with 0xc3 before the data is written.
               if (netStream.ReadByte() != 0xc3)

@@ -689,7 +689,7 @@ namespace EVDEFEN.RadioModem
 							{
 								// The version is a big-endian 16-bit value taken from header bytes
 								// 2 and 3. For example, bytes 0x04 and 0xD2 give 1234.
-								int num = (int)(array[2] << 8 | array[3]);
+								int version = array[2] << 8 | array[3];
 								// FileSize counts only the payload after the 8-byte header. The
 								// header itself is never sent as data.
 								this.fileSize = (int)stream.Length - array.Length;
@@ -697,11 +697,11 @@ namespace EVDEFEN.RadioModem
 								// then units. For example, 123 becomes "1.2.3" and 1234 becomes
 								// "12.3.4". When the header does not match, the text stays
 								// "0.0.0".
-								this.fileVersion = num / 100 + "." + ((num - num / 100 * 100) / 10).ToString() + "." + (num % 10).ToString();
+								this.fileVersion = version / 100 + "." + ((version - version / 100 * 100) / 10).ToString() + "." + (version % 10).ToString();
 								// Only a matching header whose version is at least
 								// MIN_FIRMWARE_VERSION sets fileVerify. StartUpload and
 								// RestartToLoader refuse to act without it.
-								if (num >= MIN_FIRMWARE_VERSION)
+								if (version >= MIN_FIRMWARE_VERSION)
 								{
 									this.fileVerify = true;
 								}
@@ -727,7 +727,7 @@ namespace EVDEFEN.RadioModem
 							sizeFile = (int)stream.Length - 8;
 							// The buffer holds 512 payload bytes plus a 4-byte checksum. A final
 							// short block also fits, because sizeFile + 4 is at most 516 there.
-							byte[] array = new byte[516];
+							byte[] array = new byte[ONE_BLOCK_SIZE + 4];
 							// The header is consumed here, so the block reads that follow start at
 							// the payload. Only header byte 1 is sent to the modem.
 							stream.Read(array, 0, 8);
@@ -797,22 +797,22 @@ namespace EVDEFEN.RadioModem
 												this.UploadTick.Invoke(this.fileSize - sizeFile, System.EventArgs.Empty);
 											}, null);
 										}
-										stream.Read(array, 0, 512);
-										if (sizeFile > 512)
+										stream.Read(array, 0, ONE_BLOCK_SIZE);
+										if (sizeFile > ONE_BLOCK_SIZE)
 										{
 											// The checksum is the unsigned sum of the block's
 											// bytes, appended in big-endian order. A full block
 											// sums to at most 512 * 255, so the value never wraps.
-											uint num = 0u;
-											for (uint num2 = 0u; num2 < 512u; num2 += 1u)
+											uint checksum = 0u;
+											for (uint i = 0u; i < ONE_BLOCK_SIZE; i += 1u)
 											{
-												num += (uint)array[(int)num2];
+												checksum += (uint)array[(int)i];
 											}
-											array[512] = (byte)(num >> 24 & 255u);
-											array[513] = (byte)(num >> 16 & 255u);
-											array[514] = (byte)(num >> 8 & 255u);
-											array[515] = (byte)(num & 255u);
-											networkStream.Write(array, 0, 516);
+											array[ONE_BLOCK_SIZE] = (byte)(checksum >> 24 & 255u);
+											array[ONE_BLOCK_SIZE + 1] = (byte)(checksum >> 16 & 255u);
+											array[ONE_BLOCK_SIZE + 2] = (byte)(checksum >> 8 & 255u);
+											array[ONE_BLOCK_SIZE + 3] = (byte)(checksum & 255u);
+											networkStream.Write(array, 0, ONE_BLOCK_SIZE + 4);
 											if (networkStream.ReadByte() != 201)
 											{
 												stream.Close();
@@ -829,18 +829,18 @@ namespace EVDEFEN.RadioModem
 										}
 										else
 										{
-											uint num3 = 0u;
+											uint checksum = 0u;
 											for (int i = 0; i < sizeFile; i++)
 											{
-												num3 += (uint)array[i];
+												checksum += (uint)array[i];
 											}
 											// In the short final block, the checksum is placed
 											// directly after the data rather than at offset 512.
 											// The write length is therefore sizeFile + 4.
-											array[sizeFile] = (byte)(num3 >> 24 & 255u);
-											array[sizeFile + 1] = (byte)(num3 >> 16 & 255u);
-											array[sizeFile + 2] = (byte)(num3 >> 8 & 255u);
-											array[sizeFile + 3] = (byte)(num3 & 255u);
+											array[sizeFile] = (byte)(checksum >> 24 & 255u);
+											array[sizeFile + 1] = (byte)(checksum >> 16 & 255u);
+											array[sizeFile + 2] = (byte)(checksum >> 8 & 255u);
+											array[sizeFile + 3] = (byte)(checksum & 255u);
 											networkStream.Write(array, 0, sizeFile + 4);
 											if (networkStream.ReadByte() != 201)
 											{
@@ -858,7 +858,7 @@ namespace EVDEFEN.RadioModem
 										}
 										// After the short final block, sizeFile drops to zero or
 										// below, and that ends the loop.
-										sizeFile -= 512;
+										sizeFile -= ONE_BLOCK_SIZE;
 									}
 									stream.Close();
 									tcpClient.Close();
@@ -1040,9 +1040,9 @@ namespace EVDEFEN.RadioModem
 
 					private int fileSize;
 
-					private EventHandler z; public event EventHandler UploadTick { add { z += value; } remove { z -= value; } }
+					public event EventHandler UploadTick;
 
-					private EventHandler aa; public event EventHandler EndUpload { add { aa += value; } remove { aa -= value; } }
+					public event EventHandler EndUpload;
 
 					/// <summary>
 					/// This checks the header and version in the same way as Firmware.
@@ -1063,10 +1063,10 @@ namespace EVDEFEN.RadioModem
 							{
 								// The version is a big-endian value from header bytes 2 and 3,
 								// formatted the same way as in Firmware.
-								int num = (int)(array[2] << 8 | array[3]);
+								int version = array[2] << 8 | array[3];
 								this.fileSize = (int)stream.Length - array.Length;
-								this.fileVersion = num / 100 + "." + ((num - num / 100 * 100) / 10).ToString() + "." + (num % 10).ToString();
-								if (num >= MIN_FIRMWARE_VERSION)
+								this.fileVersion = version / 100 + "." + ((version - version / 100 * 100) / 10).ToString() + "." + (version % 10).ToString();
+								if (version >= MIN_FIRMWARE_VERSION)
 								{
 									this.fileVerify = true;
 								}

@@ -32,7 +32,7 @@ namespace EVDEFEN.RadioModem
                             // 516 = one 512-byte data block plus a 4-byte checksum. The array is
                             // reused for every block, so the checksum bytes are overwritten each
                             // time.
-                            byte[] bytes = new byte[516];
+                            byte[] bytes = new byte[ONE_BLOCK_SIZE + 4];
                             // Consumes the 8-byte header so that the following reads start at the
                             // payload. The header itself is not sent in this upload.
                             stream.Read(bytes, 0, 8);
@@ -41,19 +41,19 @@ namespace EVDEFEN.RadioModem
                             NetworkStream networkStream = client.GetStream();
                             // Opening byte of the firmware session. The modem must answer 0xc9
                             // before anything else is sent.
-                            networkStream.WriteByte((byte)0x36);
+                            networkStream.WriteByte(0x36);
                             if (networkStream.ReadByte() != 0xc9)
                             {
                                 stream.Close();
                                 client.Close();
-                                if (aa != null)
+                                if (EndUpload != null)
                                 {
                                     // context.Send runs the handler synchronously on the context
                                     // captured at construction, so the worker thread blocks until
                                     // the handler returns.
                                     context.Send(delegate(object state)
                                     {
-                                        aa(false, EventArgs.Empty);
+                                        EndUpload(false, EventArgs.Empty);
                                     }, null);
                                 }
                                 return;
@@ -67,11 +67,11 @@ namespace EVDEFEN.RadioModem
                             {
                                 stream.Close();
                                 client.Close();
-                                if (aa != null)
+                                if (EndUpload != null)
                                 {
                                     context.Send(delegate(object state)
                                     {
-                                        aa(false, EventArgs.Empty);
+                                        EndUpload(false, EventArgs.Empty);
                                     }, null);
                                 }
                                 return;
@@ -83,11 +83,11 @@ namespace EVDEFEN.RadioModem
                             {
                                 // Progress is reported before each block is sent, as bytes already
                                 // sent. Example: total 10,240 with 9,728 remaining reports 512.
-                                if (z != null)
+                                if (UploadTick != null)
                                 {
                                     context.Send(delegate(object state)
                                     {
-                                        z(this.fileSize - fileSize, EventArgs.Empty);
+                                        UploadTick(this.fileSize - fileSize, EventArgs.Empty);
                                     }, null);
                                 }
                                 // A single Read is trusted to fill the whole block; the return
@@ -108,20 +108,20 @@ namespace EVDEFEN.RadioModem
                                     {
                                         sum = sum + bytes[i];
                                     }
-                                    bytes[512] = (byte)(sum >> 24);
-                                    bytes[513] = (byte)(sum >> 16);
-                                    bytes[514] = (byte)(sum >> 8);
-                                    bytes[515] = (byte)(sum);
-                                    networkStream.Write(bytes, 0, 516);
+                                    bytes[ONE_BLOCK_SIZE] = (byte)(sum >> 24);
+                                    bytes[ONE_BLOCK_SIZE + 1] = (byte)(sum >> 16);
+                                    bytes[ONE_BLOCK_SIZE + 2] = (byte)(sum >> 8);
+                                    bytes[ONE_BLOCK_SIZE + 3] = (byte)(sum);
+                                    networkStream.Write(bytes, 0, ONE_BLOCK_SIZE + 4);
                                     if (networkStream.ReadByte() != 0xc9)
                                     {
                                         stream.Close();
                                         client.Close();
-                                        if (aa != null)
+                                        if (EndUpload != null)
                                         {
                                             context.Send(delegate(object state)
                                             {
-                                                aa(false, EventArgs.Empty);
+                                                EndUpload(false, EventArgs.Empty);
                                             }, null);
                                         }
                                         return;
@@ -145,11 +145,11 @@ namespace EVDEFEN.RadioModem
                                     {
                                         stream.Close();
                                         client.Close();
-                                        if (aa != null)
+                                        if (EndUpload != null)
                                         {
                                             context.Send(delegate(object state)
                                             {
-                                                aa(false, EventArgs.Empty);
+                                                EndUpload(false, EventArgs.Empty);
                                             }, null);
                                         }
                                         return;
@@ -163,20 +163,20 @@ namespace EVDEFEN.RadioModem
                             client.Close();
                             // A final tick with the full size lets the progress display reach 100%
                             // before completion is reported.
-                            if (z != null)
+                            if (UploadTick != null)
                             {
                                 context.Send(delegate(object state)
                                 {
-                                    z(this.fileSize, EventArgs.Empty);
+                                    UploadTick(this.fileSize, EventArgs.Empty);
                                 }, null);
                             }
                             // The outcome is delivered as the sender argument: true on success,
                             // false on any failure.
-                            if (aa != null)
+                            if (EndUpload != null)
                             {
                                 context.Send(delegate(object state)
                                 {
-                                    aa(true, EventArgs.Empty);
+                                    EndUpload(true, EventArgs.Empty);
                                 }, null);
                             }
                         }
@@ -187,11 +187,11 @@ namespace EVDEFEN.RadioModem
                                 stream.Close();
                             }
                             client.Close();
-                            if (aa != null)
+                            if (EndUpload != null)
                             {
                                 context.Send(delegate(object state)
                                 {
-                                    aa(false, EventArgs.Empty);
+                                    EndUpload(false, EventArgs.Empty);
                                 }, null);
                             }
                         }
@@ -261,7 +261,7 @@ namespace EVDEFEN.RadioModem
                     /// </summary>
                     public bool StartUpload()
                     {
-                        if (fileVerify && aa != null)
+                        if (fileVerify && EndUpload != null)
                         {
                             // A new Thread object is needed because a finished thread cannot be
                             // started again. While an upload is still running, the call returns
@@ -388,7 +388,7 @@ namespace EVDEFEN.RadioModem
                         {
                             stream = File.OpenRead(fileName);
                             int fileSize = (int)stream.Length - 8;
-                            byte[] bytes = new byte[516];
+                            byte[] bytes = new byte[ONE_BLOCK_SIZE + 4];
                             stream.Read(bytes, 0, 8);
 
                             client = InitTcpService(ipPoint);
@@ -501,11 +501,11 @@ namespace EVDEFEN.RadioModem
                                     {
                                         sum = sum + bytes[i];
                                     }
-                                    bytes[512] = (byte)(sum >> 24);
-                                    bytes[513] = (byte)(sum >> 16);
-                                    bytes[514] = (byte)(sum >> 8);
-                                    bytes[515] = (byte)(sum);
-                                    networkStream.Write(bytes, 0, 516);
+                                    bytes[ONE_BLOCK_SIZE] = (byte)(sum >> 24);
+                                    bytes[ONE_BLOCK_SIZE + 1] = (byte)(sum >> 16);
+                                    bytes[ONE_BLOCK_SIZE + 2] = (byte)(sum >> 8);
+                                    bytes[ONE_BLOCK_SIZE + 3] = (byte)(sum);
+                                    networkStream.Write(bytes, 0, ONE_BLOCK_SIZE + 4);
                                     if (networkStream.ReadByte() != 0xc9)
                                     {
                                         stream.Close();

@@ -1040,8 +1040,8 @@ namespace EVDEFEN.RadioModem
                     private bool fileInternal;
                     private int fileSize;
 
-                    private EventHandler aw; public event EventHandler UploadTick { add { aw += value; } remove { aw -= value; } }
-                    private EventHandler ax; public event EventHandler EndUpload { add { ax += value; } remove { ax -= value; } }
+                    public event EventHandler UploadTick;
+                    public event EventHandler EndUpload;
                     
                     /// <summary>
                     /// A non-null FileName prepares an upload from that file and reads its header

@@ -70,7 +70,7 @@ namespace EVDEFEN.RadioModem
                         // The reply length comes high byte first, so 0x01 then 0x2C gives 300
                         // bytes. A length of zero returns an empty array rather than null, which
                         // lets callers tell an empty table apart from a failed handshake.
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             // Bytes are read one at a time until the announced length is reached.
@@ -130,7 +130,7 @@ namespace EVDEFEN.RadioModem
                         buffer[1] = (byte)serialPort.ReadByte();
                         // The reply length is read high byte first, and a zero length yields an
                         // empty array.
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();
@@ -182,7 +182,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();
@@ -234,7 +234,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();
@@ -285,7 +285,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();
@@ -337,7 +337,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         // Scan data is paced by the host. One 195 goes out before the first block
                         // and another after each 40-byte block, so a length of 120 means three
                         // blocks and four 195 bytes written in all.
@@ -409,13 +409,13 @@ namespace EVDEFEN.RadioModem
                         // argument bytes already sent.
                         array[0] = (byte)serialPort.ReadByte();
                         array[1] = (byte)serialPort.ReadByte();
-                        byte[] array2 = new byte[(int)array[0] << 8 | (int)array[1]];
-                        for (int i = 0; i < array2.Length; i++)
+                        byte[] reply = new byte[array[0] << 8 | array[1]];
+                        for (int i = 0; i < reply.Length; i++)
                         {
-                            array2[i] = (byte)serialPort.ReadByte();
+                            reply[i] = (byte)serialPort.ReadByte();
                         }
                         serialPort.Close();
-                        return array2;
+                        return reply;
                     }
                     catch (Exception ex)
                     {
@@ -460,7 +460,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();
@@ -518,13 +518,13 @@ namespace EVDEFEN.RadioModem
                         // address bytes already written.
                         array[0] = (byte)serialPort.ReadByte();
                         array[1] = (byte)serialPort.ReadByte();
-                        byte[] array2 = new byte[(int)array[0] << 8 | (int)array[1]];
-                        for (int i = 0; i < array2.Length; i++)
+                        byte[] reply = new byte[array[0] << 8 | array[1]];
+                        for (int i = 0; i < reply.Length; i++)
                         {
-                            array2[i] = (byte)serialPort.ReadByte();
+                            reply[i] = (byte)serialPort.ReadByte();
                         }
                         serialPort.Close();
-                        return array2;
+                        return reply;
                     }
                     catch (Exception ex)
                     {
@@ -580,13 +580,13 @@ namespace EVDEFEN.RadioModem
                         // third byte is left as sent and is not part of the length.
                         array[0] = (byte)serialPort.ReadByte();
                         array[1] = (byte)serialPort.ReadByte();
-                        byte[] array2 = new byte[(int)array[0] << 8 | (int)array[1]];
-                        for (int i = 0; i < array2.Length; i++)
+                        byte[] reply = new byte[array[0] << 8 | array[1]];
+                        for (int i = 0; i < reply.Length; i++)
                         {
-                            array2[i] = (byte)serialPort.ReadByte();
+                            reply[i] = (byte)serialPort.ReadByte();
                         }
                         serialPort.Close();
-                        return array2;
+                        return reply;
                     }
                     catch (Exception ex)
                     {
@@ -638,13 +638,13 @@ namespace EVDEFEN.RadioModem
                         serialPort.Write(array, 0, 3);
                         array[0] = (byte)serialPort.ReadByte();
                         array[1] = (byte)serialPort.ReadByte();
-                        byte[] array2 = new byte[(int)array[0] << 8 | (int)array[1]];
-                        for (int i = 0; i < array2.Length; i++)
+                        byte[] reply = new byte[array[0] << 8 | array[1]];
+                        for (int i = 0; i < reply.Length; i++)
                         {
-                            array2[i] = (byte)serialPort.ReadByte();
+                            reply[i] = (byte)serialPort.ReadByte();
                         }
                         serialPort.Close();
-                        return array2;
+                        return reply;
                     }
                     catch (Exception ex)
                     {
@@ -696,13 +696,13 @@ namespace EVDEFEN.RadioModem
                         serialPort.Write(array, 0, 3);
                         array[0] = (byte)serialPort.ReadByte();
                         array[1] = (byte)serialPort.ReadByte();
-                        byte[] array2 = new byte[(int)array[0] << 8 | (int)array[1]];
-                        for (int i = 0; i < array2.Length; i++)
+                        byte[] reply = new byte[array[0] << 8 | array[1]];
+                        for (int i = 0; i < reply.Length; i++)
                         {
-                            array2[i] = (byte)serialPort.ReadByte();
+                            reply[i] = (byte)serialPort.ReadByte();
                         }
                         serialPort.Close();
-                        return array2;
+                        return reply;
                     }
                     catch (Exception ex)
                     {
@@ -748,7 +748,7 @@ namespace EVDEFEN.RadioModem
                         byte[] buffer = new byte[2];
                         buffer[0] = (byte)serialPort.ReadByte();
                         buffer[1] = (byte)serialPort.ReadByte();
-                        byte[] array = new byte[(int)buffer[0] << 8 | (int)buffer[1]];
+                        byte[] array = new byte[buffer[0] << 8 | buffer[1]];
                         for (int i = 0; i < array.Length; i++)
                         {
                             array[i] = (byte)serialPort.ReadByte();

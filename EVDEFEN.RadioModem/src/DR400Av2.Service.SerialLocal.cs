@@ -394,8 +394,8 @@ namespace EVDEFEN.RadioModem
                         try
                         {
                             stream = File.OpenRead(fileName); // создаём поток, открываем файл прошивки для чтения
-                            int _fileSize = (int)stream.Length - 8; // вычисляем размер файла прошивки без заголовка
-                            byte[] bytes = new byte[516]; // создаём массив байт для обработки данных
+                            int remaining = (int)stream.Length - 8; // вычисляем размер файла прошивки без заголовка
+                            byte[] bytes = new byte[ONE_BLOCK_SIZE + 4]; // создаём массив байт для обработки данных
                             stream.Read(bytes, 0, 8); // считываем заголовок из файла прошивки
                             serialPort = InitSerialFirmware(portName); // открываем порт
                             serialPort.Write(new byte[] { 54 }, 0, 1); //  send start command to DR400A
@@ -410,7 +410,7 @@ namespace EVDEFEN.RadioModem
                                 return;
                             }
                             serialPort.Write(Service.FirmwareConstant, 0, Service.FirmwareConstant.Length); // write service constant
-                            serialPort.Write(new byte[] { bytes[1], (byte)((_fileSize >> 24) & 0xFF), (byte)((_fileSize >> 16) & 0xFF), (byte)((_fileSize >> 8) & 0xFF), (byte)(_fileSize & 0xFF) }, 0, 5);
+                            serialPort.Write(new byte[] { bytes[1], (byte)((remaining >> 24) & 0xFF), (byte)((remaining >> 16) & 0xFF), (byte)((remaining >> 8) & 0xFF), (byte)(remaining & 0xFF) }, 0, 5);
                             // send to DR400A area of used program from file header, total size of firmware
                             if (serialPort.ReadByte() != 0xC9)
                             {
@@ -422,26 +422,26 @@ namespace EVDEFEN.RadioModem
                                 }
                                 return;
                             }
-                            while (_fileSize > 0) // пока не передадим всю прошивку
+                            while (remaining > 0) // пока не передадим всю прошивку
                             {
                                 if (UploadTick != null)
                                 {
-                                    context.Send(delegate { UploadTick((this.fileSize - _fileSize), EventArgs.Empty); }, null); 
+                                    context.Send(delegate { UploadTick((this.fileSize - remaining), EventArgs.Empty); }, null); 
                                 }
                                 stream.Read(bytes, 0, ONE_BLOCK_SIZE); // считываем очередной блок размером 512 байт
-                                if (_fileSize > ONE_BLOCK_SIZE) // проверяем на окончание передачи прошивки, если размер оставшейся части прошивки больше блока размером 512 байт, то передаём 512 байт
+                                if (remaining > ONE_BLOCK_SIZE) // проверяем на окончание передачи прошивки, если размер оставшейся части прошивки больше блока размером 512 байт, то передаём 512 байт
                                 {
                                     // вычисляем контрольную сумму очередного превдочанка
                                     uint checksum = 0;
-                                    for (uint i = 0; i < 512; i++)
+                                    for (uint i = 0; i < ONE_BLOCK_SIZE; i++)
                                     {
                                         checksum += bytes[i];
                                     }
-                                    bytes[512] = (byte)((checksum >> 24) & 0xFF);
-                                    bytes[513] = (byte)((checksum >> 16) & 0xFF);
-                                    bytes[514] = (byte)((checksum >> 8) & 0xFF);
-                                    bytes[515] = (byte)(checksum & 0xFF);
-                                    serialPort.Write(bytes, 0, 516);
+                                    bytes[ONE_BLOCK_SIZE] = (byte)((checksum >> 24) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 1] = (byte)((checksum >> 16) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 2] = (byte)((checksum >> 8) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 3] = (byte)(checksum & 0xFF);
+                                    serialPort.Write(bytes, 0, ONE_BLOCK_SIZE + 4);
                                     if (serialPort.ReadByte() != 0xC9)
                                     {
                                         stream.Close();
@@ -457,19 +457,19 @@ namespace EVDEFEN.RadioModem
                                 {
                                     // 終パケットのCRCを計算する
                                     uint checksum = 0;
-                                    for (int i = 0; i < _fileSize; i++)
+                                    for (int i = 0; i < remaining; i++)
                                     {
                                         checksum += bytes[i];
                                     }
 
                                     // 終パケットを準備する
-                                    bytes[_fileSize + 0] = (byte)((checksum >> 24) & 0xff);
-                                    bytes[_fileSize + 1] = (byte)((checksum >> 16) & 0xff);
-                                    bytes[_fileSize + 2] = (byte)((checksum >> 8) & 0xff);
-                                    bytes[_fileSize + 3] = (byte)((checksum >> 0) & 0xff);
+                                    bytes[remaining + 0] = (byte)((checksum >> 24) & 0xff);
+                                    bytes[remaining + 1] = (byte)((checksum >> 16) & 0xff);
+                                    bytes[remaining + 2] = (byte)((checksum >> 8) & 0xff);
+                                    bytes[remaining + 3] = (byte)((checksum >> 0) & 0xff);
 
 
-                                    serialPort.Write(bytes, 0, _fileSize + 4);
+                                    serialPort.Write(bytes, 0, remaining + 4);
                                     if (serialPort.ReadByte() != 0xC9)
                                     {
                                         stream.Close();
@@ -481,7 +481,7 @@ namespace EVDEFEN.RadioModem
                                         return;
                                     }
                                 }
-                                _fileSize -= ONE_BLOCK_SIZE; // смещаем указатель на размер пакета - 512 байт
+                                remaining -= ONE_BLOCK_SIZE; // смещаем указатель на размер пакета - 512 байт
                             }
                             stream.Close();
                             serialPort.Close();
@@ -656,8 +656,8 @@ namespace EVDEFEN.RadioModem
                         try
                         {
                             stream = File.OpenRead(fileName); // создаём поток, открываем файл прошивки для чтения
-                            int _fileSize = (int)stream.Length - 8; // вычисляем размер файла прошивки без заголовка
-                            byte[] bytes = new byte[516]; // создаём массив байт для обработки данных
+                            int remaining = (int)stream.Length - 8; // вычисляем размер файла прошивки без заголовка
+                            byte[] bytes = new byte[ONE_BLOCK_SIZE + 4]; // создаём массив байт для обработки данных
                             stream.Read(bytes, 0, 8); // считываем заголовок из файла прошивки
                             serialPort = InitSerialFirmware(portName); // открываем порт
                             serialPort.Write(new byte[] { 54 }, 0, 1); //  send start command to DR400A
@@ -672,7 +672,7 @@ namespace EVDEFEN.RadioModem
                                 return;
                             }
                             serialPort.Write(Service.FirmwareConstant, 0, Service.FirmwareConstant.Length); // write service constant
-                            serialPort.Write(new byte[] { 0xFF, (byte)((_fileSize >> 24) & 0xFF), (byte)((_fileSize >> 16) & 0xFF), (byte)((_fileSize >> 8) & 0xFF), (byte)(_fileSize & 0xFF) }, 0, 5);
+                            serialPort.Write(new byte[] { 0xFF, (byte)((remaining >> 24) & 0xFF), (byte)((remaining >> 16) & 0xFF), (byte)((remaining >> 8) & 0xFF), (byte)(remaining & 0xFF) }, 0, 5);
                             // send to DR400A area of used program "0xFF", total size of firmware
                             if (serialPort.ReadByte() != 0xC9)
                             {
@@ -684,26 +684,26 @@ namespace EVDEFEN.RadioModem
                                 }
                                 return;
                             }
-                            while (_fileSize > 0) // пока не передадим всю прошивку
+                            while (remaining > 0) // пока не передадим всю прошивку
                             {
                                 if (UploadTick != null)
                                 {
-                                    context.Send(delegate { UploadTick((this.fileSize - _fileSize), EventArgs.Empty); }, null); 
+                                    context.Send(delegate { UploadTick((this.fileSize - remaining), EventArgs.Empty); }, null); 
                                 }
                                 stream.Read(bytes, 0, ONE_BLOCK_SIZE); // считываем очередной блок размером 512 байт
-                                if (_fileSize > ONE_BLOCK_SIZE) // проверяем на окончание передачи прошивки, если размер оставшейся части прошивки больше блока размером 512 байт, то передаём 512 байт
+                                if (remaining > ONE_BLOCK_SIZE) // проверяем на окончание передачи прошивки, если размер оставшейся части прошивки больше блока размером 512 байт, то передаём 512 байт
                                 {
                                     // вычисляем контрольную сумму очередного превдочанка
                                     uint checksum = 0;
-                                    for (uint i = 0; i < 512; i++)
+                                    for (uint i = 0; i < ONE_BLOCK_SIZE; i++)
                                     {
                                         checksum += bytes[i];
                                     }
-                                    bytes[512] = (byte)((checksum >> 24) & 0xFF);
-                                    bytes[513] = (byte)((checksum >> 16) & 0xFF);
-                                    bytes[514] = (byte)((checksum >> 8) & 0xFF);
-                                    bytes[515] = (byte)(checksum & 0xFF);
-                                    serialPort.Write(bytes, 0, 516);
+                                    bytes[ONE_BLOCK_SIZE] = (byte)((checksum >> 24) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 1] = (byte)((checksum >> 16) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 2] = (byte)((checksum >> 8) & 0xFF);
+                                    bytes[ONE_BLOCK_SIZE + 3] = (byte)(checksum & 0xFF);
+                                    serialPort.Write(bytes, 0, ONE_BLOCK_SIZE + 4);
                                     if (serialPort.ReadByte() != 0xC9)
                                     {
                                         stream.Close();
@@ -719,19 +719,19 @@ namespace EVDEFEN.RadioModem
                                 {
                                     // 終パケットのCRCを計算する
                                     uint checksum = 0;
-                                    for (int i = 0; i < _fileSize; i++)
+                                    for (int i = 0; i < remaining; i++)
                                     {
                                         checksum += bytes[i];
                                     }
 
                                     // 終パケットを準備する
-                                    bytes[_fileSize + 0] = (byte)((checksum >> 24) & 0xff);
-                                    bytes[_fileSize + 1] = (byte)((checksum >> 16) & 0xff);
-                                    bytes[_fileSize + 2] = (byte)((checksum >> 8) & 0xff);
-                                    bytes[_fileSize + 3] = (byte)((checksum >> 0) & 0xff);
+                                    bytes[remaining + 0] = (byte)((checksum >> 24) & 0xff);
+                                    bytes[remaining + 1] = (byte)((checksum >> 16) & 0xff);
+                                    bytes[remaining + 2] = (byte)((checksum >> 8) & 0xff);
+                                    bytes[remaining + 3] = (byte)((checksum >> 0) & 0xff);
 
 
-                                    serialPort.Write(bytes, 0, _fileSize + 4);
+                                    serialPort.Write(bytes, 0, remaining + 4);
                                     if (serialPort.ReadByte() != 0xC9)
                                     {
                                         stream.Close();
@@ -743,7 +743,7 @@ namespace EVDEFEN.RadioModem
                                         return;
                                     }
                                 }
-                                _fileSize -= ONE_BLOCK_SIZE; // смещаем указатель на размер пакета - 512 байт
+                                remaining -= ONE_BLOCK_SIZE; // смещаем указатель на размер пакета - 512 байт
                             }
                             stream.Close();
                             serialPort.Close();
@@ -849,7 +849,7 @@ namespace EVDEFEN.RadioModem
                     private bool fileVerify; // флаг контроля корректности файла прошивки
                     private int fileSize; // общий размер файла прошивки
 
-                    private EventHandler cf, cg; public event EventHandler UploadTick { add { cf += value; } remove { cf -= value; } } // событие на предоставление информации о ходе передачи прошивки
+                    public event EventHandler UploadTick; // событие на предоставление информации о ходе передачи прошивки
                 }
             }
         }

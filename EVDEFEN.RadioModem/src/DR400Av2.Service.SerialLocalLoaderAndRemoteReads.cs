@@ -122,8 +122,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
                             // After ServiceConstant the modem acknowledges with 0xC3, not an echo.
@@ -132,8 +132,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
                             serialPort.Write(new byte[]{0x32}, 0, 1);
@@ -141,8 +141,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
                             serialPort.Write(new byte[]{0xA8}, 0, 1);
@@ -150,8 +150,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
                             // Header byte 1 goes out on its own and must be answered with 0xC9,
@@ -161,8 +161,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
                             // Sends header bytes 2 and 3, then the payload size as 32 bits, most
@@ -179,8 +179,8 @@ namespace EVDEFEN.RadioModem
                             {
                                 file.Close();
                                 serialPort.Close();
-                                if (cg != null)
-                                    context.Send(o => cg(false, EventArgs.Empty), null);
+                                if (EndUpload != null)
+                                    context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                 return;
                             }
 
@@ -191,9 +191,9 @@ namespace EVDEFEN.RadioModem
                                 // Progress is the count of payload bytes already acknowledged,
                                 // reported before each block is sent. For example, with 1000 bytes
                                 // and 512-byte blocks it reports 0, then 512.
-                                if (cf != null)
+                                if (UploadTick != null)
                                     context.Send(new SendOrPostCallback(State =>
-                                        { cf((int)this.fileSize - fileSize, EventArgs.Empty); }), (object)null);
+                                        { UploadTick(this.fileSize - fileSize, EventArgs.Empty); }), null);
 
 
                                 // The return value is ignored, so the code relies on the file
@@ -221,8 +221,8 @@ namespace EVDEFEN.RadioModem
                                     {
                                         file.Close();
                                         serialPort.Close();
-                                        if (cg != null)
-                                            context.Send(o => cg(false, EventArgs.Empty), null);
+                                        if (EndUpload != null)
+                                            context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                         return;
                                     }
                                 }
@@ -247,8 +247,8 @@ namespace EVDEFEN.RadioModem
                                     {
                                         file.Close();
                                         serialPort.Close();
-                                        if (cg != null)
-                                            context.Send(o => cg(false, EventArgs.Empty), null);
+                                        if (EndUpload != null)
+                                            context.Send(o => EndUpload(false, EventArgs.Empty), null);
                                         return;
                                     }
                                 }
@@ -258,18 +258,18 @@ namespace EVDEFEN.RadioModem
                             serialPort.Close();
                             // Reports the full payload size so the display reaches 100% before
                             // EndUpload(true).
-                            if (cf != null)               //به روزرسانی 
-                                context.Send(o => cf(this.fileSize, EventArgs.Empty), null);
-                            if (cg != null)                //درستی فایل فرمور
-                                context.Send(o => cg(true, EventArgs.Empty), null);
+                            if (UploadTick != null)               //به روزرسانی 
+                                context.Send(o => UploadTick(this.fileSize, EventArgs.Empty), null);
+                            if (EndUpload != null)                //درستی فایل فرمور
+                                context.Send(o => EndUpload(true, EventArgs.Empty), null);
                         }
                         catch (Exception)
                         {
                             if (file != null)
                                 file.Close();
                             serialPort.Close();
-                            if (cg != null)
-                                context.Send(o => cg(false, EventArgs.Empty), null);
+                            if (EndUpload != null)
+                                context.Send(o => EndUpload(false, EventArgs.Empty), null);
                         }
                     }
                     /// <summary>
@@ -282,7 +282,7 @@ namespace EVDEFEN.RadioModem
                     {
                         if (fileVerify == false)                                //فایل فرمور سالم 
                             return false;
-                        if (cg == null)
+                        if (EndUpload == null)
                             return false;
                         // A finished thread cannot be restarted, so a new one is made each time.
                         // This also replaces the unstarted thread made in the constructor.
@@ -298,11 +298,7 @@ namespace EVDEFEN.RadioModem
                     /// Reaches the caller as (bool success, EventArgs), raised through the
                     /// constructor's context.
                     /// </summary>
-                    public event EventHandler EndUpload        //ایجاد رخداد پایان ارسال فایل فرمور
-                    {
-                        add { cg += value; }
-                        remove { cg -= value; }
-                    }
+                    public event EventHandler EndUpload;        //ایجاد رخداد پایان ارسال فایل فرمور
                 }
             }
 
@@ -401,7 +397,7 @@ namespace EVDEFEN.RadioModem
                         size[1] = (byte)serialPort.ReadByte();
                         // The length is big-endian. For example, 0x01 and 0x2C give 300 bytes. A
                         // length of zero returns an empty array, not null.
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -475,7 +471,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -543,7 +539,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -611,7 +607,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -679,7 +675,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -747,7 +743,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -815,7 +811,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -884,7 +880,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();
@@ -952,7 +948,7 @@ namespace EVDEFEN.RadioModem
                         byte[] size = new byte[2];
                         size[0] = (byte)serialPort.ReadByte();
                         size[1] = (byte)serialPort.ReadByte();
-                        byte[] ret = new byte[(int)size[0] << 8 | size[1]];
+                        byte[] ret = new byte[size[0] << 8 | size[1]];
                         for (int i = 0; i < ret.Length; i++)
                             ret[i] = (byte)serialPort.ReadByte();
                         serialPort.Close();

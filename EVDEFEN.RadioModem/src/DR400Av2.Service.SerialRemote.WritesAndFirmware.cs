@@ -792,7 +792,7 @@ namespace EVDEFEN.RadioModem
                             if (fileHead[0] == 0x5A && fileHead[4] == 0x4B && fileHead[5] == 0x54 && fileHead[6] == 0x49 && fileHead[7] == 0x72)
                             {
                                 // The version is stored big-endian in header bytes 2 and 3.
-                                int fVersion = (((int)fileHead[2]) << 8) | ((int)fileHead[3]);
+                                int fVersion = (fileHead[2] << 8) | fileHead[3];
                                 // The 8-byte header is not counted in the size that is sent.
                                 fileSize = (int)fStream.Length - 8;
                                 // The decimal version is split into digits for display. For
@@ -866,7 +866,7 @@ namespace EVDEFEN.RadioModem
                             // sent. The field keeps the total for progress reports.
                             int fileSize = ((int)fileStream.Length) - 8;
                             // The buffer holds 512 data bytes plus the 4-byte checksum.
-                            byte[] fileBytes = new byte[516];
+                            byte[] fileBytes = new byte[ONE_BLOCK_SIZE + 4];
                             // Reading the header first leaves the stream at the start of the body.
                             // Header byte 1 is used again below.
                             fileStream.Read(fileBytes, 0, 8);
@@ -915,15 +915,15 @@ namespace EVDEFEN.RadioModem
                                     // The checksum is the plain sum of the 512 data bytes. It is
                                     // unsigned 32-bit and wraps on overflow, and it is appended
                                     // big-endian.
-                                    for (UInt32 i = 0; i < (UInt32)512; i++)
+                                    for (UInt32 i = 0; i < ONE_BLOCK_SIZE; i++)
                                         cs += fileBytes[i];
 
-                                    fileBytes[512] = (byte)((cs >> 24) & 0xFF);
-                                    fileBytes[513] = (byte)((cs >> 16) & 0xFF);
-                                    fileBytes[514] = (byte)((cs >> 8) & 0xFF);
-                                    fileBytes[515] = (byte)((cs) & 0xFF);
+                                    fileBytes[ONE_BLOCK_SIZE] = (byte)((cs >> 24) & 0xFF);
+                                    fileBytes[ONE_BLOCK_SIZE + 1] = (byte)((cs >> 16) & 0xFF);
+                                    fileBytes[ONE_BLOCK_SIZE + 2] = (byte)((cs >> 8) & 0xFF);
+                                    fileBytes[ONE_BLOCK_SIZE + 3] = (byte)((cs) & 0xFF);
 
-                                    firmwareSerial.Write(fileBytes, 0, 516);
+                                    firmwareSerial.Write(fileBytes, 0, ONE_BLOCK_SIZE + 4);
                                     if (firmwareSerial.ReadByte() != 201)
                                     {
                                         fileStream.Close();
@@ -1035,7 +1035,7 @@ namespace EVDEFEN.RadioModem
 
                                 // Both bytes are read high first, by the same left-to-right order
                                 // as above.
-                                tickPosition = (((int)firmwareSerial.ReadByte()) << 8) | ((int)firmwareSerial.ReadByte());
+                                tickPosition = (firmwareSerial.ReadByte() << 8) | firmwareSerial.ReadByte();
                             }
 
                             firmwareSerial.Close();

@@ -380,9 +380,9 @@ namespace EVDEFEN.RadioModem
                 {
                     this.address[i] = (UInt16)((array[index++] << 8) | (array[index++]));
                     this.s_n[i] = (UInt16)((array[index++] << 8) | (array[index++]));
-                    this.dq[i] = (byte)(array[index++]);
+                    this.dq[i] = array[index++];
                 }
-                this.second = (byte)(array[index++]);
+                this.second = array[index++];
                 this.milisecond = (UInt16)((array[index++] << 8) | (array[index++]));
             }
 

@@ -59,7 +59,7 @@ namespace EVDEFEN.RadioModem
 
                                 client.Close();
 
-                                if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                 return;
                             }
@@ -76,7 +76,7 @@ namespace EVDEFEN.RadioModem
 
                                 client.Close();
 
-                                if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                 return;
                             }
@@ -89,7 +89,7 @@ namespace EVDEFEN.RadioModem
                                 // Progress is the number of bytes already sent, counted from the
                                 // field fileSize, which holds the total, minus the local fileSize,
                                 // which holds what remains.
-                                if (this.aw != null) this.context.Send(delegate { this.aw.Invoke(this.fileSize - fileSize, EventArgs.Empty); }, null);
+                                if (this.UploadTick != null) this.context.Send(delegate { this.UploadTick.Invoke(this.fileSize - fileSize, EventArgs.Empty); }, null);
 
                                 // The return value is not checked, so a short read sends whatever
                                 // is left in the buffer from the previous block.
@@ -118,7 +118,7 @@ namespace EVDEFEN.RadioModem
 
                                         client.Close();
 
-                                        if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                        if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                         return;
                                     }
@@ -148,7 +148,7 @@ namespace EVDEFEN.RadioModem
 
                                     client.Close();
 
-                                    if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                    if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                     return;
                                 }
@@ -164,9 +164,9 @@ namespace EVDEFEN.RadioModem
 
                             // Reports the full size, so the progress display reaches 100% before
                             // completion is signalled.
-                            if (this.aw != null) this.context.Send(delegate { this.aw.Invoke(this.fileSize, EventArgs.Empty); }, null);
+                            if (this.UploadTick != null) this.context.Send(delegate { this.UploadTick.Invoke(this.fileSize, EventArgs.Empty); }, null);
 
-                            if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(true, EventArgs.Empty); }, null);
+                            if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(true, EventArgs.Empty); }, null);
                         }
                         catch (Exception)
                         {
@@ -174,7 +174,7 @@ namespace EVDEFEN.RadioModem
 
                             client.Close();
 
-                            if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                            if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
                         }
                     }
 
@@ -198,7 +198,7 @@ namespace EVDEFEN.RadioModem
                             {
                                 client.Close();
 
-                                if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                 return;
                             }
@@ -212,7 +212,7 @@ namespace EVDEFEN.RadioModem
                             {
                                 client.Close();
 
-                                if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
                             }
                             else
                             {
@@ -220,13 +220,13 @@ namespace EVDEFEN.RadioModem
                                 {
                                     // Reports the last block index the device sent; the first
                                     // report is always 0.
-                                    if (this.aw != null) this.context.Send(delegate { this.aw.Invoke(tickPosition * ONE_BLOCK_SIZE, EventArgs.Empty); }, null);
+                                    if (this.UploadTick != null) this.context.Send(delegate { this.UploadTick.Invoke(tickPosition * ONE_BLOCK_SIZE, EventArgs.Empty); }, null);
 
                                     if (netstream.ReadByte() != 201)
                                     {
                                         client.Close();
 
-                                        if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                                        if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
 
                                         return;
                                     }
@@ -240,16 +240,16 @@ namespace EVDEFEN.RadioModem
 
                                 client.Close();
 
-                                if (this.aw != null) this.context.Send(delegate { this.aw.Invoke(this.fileSize, EventArgs.Empty); }, null);
+                                if (this.UploadTick != null) this.context.Send(delegate { this.UploadTick.Invoke(this.fileSize, EventArgs.Empty); }, null);
 
-                                if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(true, EventArgs.Empty); }, null);
+                                if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(true, EventArgs.Empty); }, null);
                             }
                         }
                         catch (Exception)
                         {
                             client.Close();
 
-                            if (this.ax != null) this.context.Send(delegate { this.ax.Invoke(false, EventArgs.Empty); }, null);
+                            if (this.EndUpload != null) this.context.Send(delegate { this.EndUpload.Invoke(false, EventArgs.Empty); }, null);
                         }
                     }
 
@@ -356,7 +356,7 @@ namespace EVDEFEN.RadioModem
                     {
                         // Returns true even when an upload thread is already running; in that case
                         // no new thread is started.
-                        if (this.fileVerify && this.ax != null)
+                        if (this.fileVerify && this.EndUpload != null)
                         {
                             if (!this.thread.IsAlive)
                             {
@@ -373,8 +373,8 @@ namespace EVDEFEN.RadioModem
                     public bool StartClone(ushort address)
                     {
                         // Unlike the other steps in this method, the network errors here are
-                        // rethrown to the caller instead of being reported through ax.
-                        if (this.fileInternal && this.ax != null)
+                        // rethrown to the caller instead of being reported through EndUpload.
+                        if (this.fileInternal && this.EndUpload != null)
                         {
                             TcpClient client = new TcpClient();
 

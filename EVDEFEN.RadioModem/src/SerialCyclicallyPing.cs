@@ -37,18 +37,18 @@ namespace EVDEFEN.RadioModem
                     // Captured on the constructing thread, so events are raised through that
                     // thread's context; without one, they are raised on the ping thread.
                     this.context = SynchronizationContext.Current ?? new SynchronizationContext();
-                    this.SPort = new SerialPort();
+                    this.serialPort = new SerialPort();
                 }
 
                 //Thread
 
-                private SerialPort SPort;
+                private SerialPort serialPort;
 
                 private bool running;
 
                 private void ThreadPing()
                 {
-                    byte[] temp = new byte[2];
+                    byte[] lengthBytes = new byte[2];
 
                     byte[] receive = null;
 
@@ -58,13 +58,13 @@ namespace EVDEFEN.RadioModem
                         {
                             // Each message is a big-endian 16-bit length followed by that many
                             // bytes; a length of 0 gives an empty array.
-                            temp[0] = (byte)this.SPort.ReadByte();
+                            lengthBytes[0] = (byte)this.serialPort.ReadByte();
 
-                            temp[1] = (byte)this.SPort.ReadByte();
+                            lengthBytes[1] = (byte)this.serialPort.ReadByte();
 
-                            receive = new byte[(temp[0] << 8) | temp[1]];
+                            receive = new byte[(lengthBytes[0] << 8) | lengthBytes[1]];
 
-                            for (int index = 0; index < receive.Length; index++) receive[index] = (byte)this.SPort.ReadByte();
+                            for (int index = 0; index < receive.Length; index++) receive[index] = (byte)this.serialPort.ReadByte();
                         }
                         catch (Exception)
                         {
@@ -76,17 +76,17 @@ namespace EVDEFEN.RadioModem
                         {
                             Thread.Sleep(ETHERNET_WAIT);
 
-                            if (this.SPort.IsOpen)
+                            if (this.serialPort.IsOpen)
                             {
                                 try
                                 {
                                     // Bytes left from a message that failed are dropped, so they are
                                     // not read as the next length prefix.
-                                    if (receive == null) this.SPort.DiscardInBuffer();
+                                    if (receive == null) this.serialPort.DiscardInBuffer();
 
                                     // The 92 is sent again only while the ping is still running; this
                                     // requests the next message.
-                                    if (this.running) this.SPort.Write(new byte[] { 92 }, 0, 1);
+                                    if (this.running) this.serialPort.Write(new byte[] { 92 }, 0, 1);
                                 }
                                 catch (Exception)
                                 {
@@ -99,7 +99,7 @@ namespace EVDEFEN.RadioModem
                     }
                     // The port is closed only here, after StopPing has cleared running and the
                     // current cycle has finished.
-                    this.SPort.Close();
+                    this.serialPort.Close();
                 }
 
                 //------------------------------------------------------------------------------
@@ -112,72 +112,72 @@ namespace EVDEFEN.RadioModem
                         // ReceivedPingMessage without a null check.
                         if (this.ReceivedPingMessage != null)
                         {
-                            this.SPort = InitSerialCyclicallyPingRemote(this.portName, this.metrics, messageSize);
+                            this.serialPort = InitSerialCyclicallyPingRemote(this.portName, this.metrics, messageSize);
 
-                            this.SPort.DiscardInBuffer();
+                            this.serialPort.DiscardInBuffer();
 
-                            this.SPort.Write(new byte[] { 49 }, 0, 1);
+                            this.serialPort.Write(new byte[] { 49 }, 0, 1);
 
-                            if (this.SPort.ReadByte() != 49)
+                            if (this.serialPort.ReadByte() != 49)
                             {
-                                this.SPort.Close();
+                                this.serialPort.Close();
 
                                 return false;
                             }
 
-                            this.SPort.Write(ServiceConstant, 0, ServiceConstant.Length);
+                            this.serialPort.Write(ServiceConstant, 0, ServiceConstant.Length);
 
-                            if (this.SPort.ReadByte() != 195)
+                            if (this.serialPort.ReadByte() != 195)
                             {
-                                this.SPort.Close();
+                                this.serialPort.Close();
 
                                 return false;
                             }
 
-                            this.SPort.Write(new byte[] { 51 }, 0, 1);
+                            this.serialPort.Write(new byte[] { 51 }, 0, 1);
 
-                            if (this.SPort.ReadByte() != 51)
+                            if (this.serialPort.ReadByte() != 51)
                             {
-                                this.SPort.Close();
+                                this.serialPort.Close();
 
                                 return false;
                             }
 
-                            this.SPort.Write(this.remoteInfo, 0, this.remoteInfo.Length);
+                            this.serialPort.Write(this.remoteInfo, 0, this.remoteInfo.Length);
 
-                            if (this.SPort.ReadByte() != 195)
+                            if (this.serialPort.ReadByte() != 195)
                             {
-                                this.SPort.Close();
+                                this.serialPort.Close();
 
                                 return false;
                             }
 
                             if (this.serviceDataStructureVersion != EServiceDataStructureVersion.None)
                             {
-                                this.SPort.Write(new byte[] { 55 }, 0, 1);
+                                this.serialPort.Write(new byte[] { 55 }, 0, 1);
 
-                                if (this.SPort.ReadByte() != 55)
+                                if (this.serialPort.ReadByte() != 55)
                                 {
-                                    this.SPort.Close();
+                                    this.serialPort.Close();
 
                                     return false;
                                 }
 
-                                this.SPort.Write(new byte[] { (byte)this.serviceDataStructureVersion }, 0, 1);
+                                this.serialPort.Write(new byte[] { (byte)this.serviceDataStructureVersion }, 0, 1);
 
-                                if (this.SPort.ReadByte() != (int)this.serviceDataStructureVersion)
+                                if (this.serialPort.ReadByte() != (int)this.serviceDataStructureVersion)
                                 {
-                                    this.SPort.Close();
+                                    this.serialPort.Close();
 
                                     return false;
                                 }
                             }
 
-                            this.SPort.Write(new byte[] { 92 }, 0, 1);
+                            this.serialPort.Write(new byte[] { 92 }, 0, 1);
 
-                            if (this.SPort.ReadByte() != 92)
+                            if (this.serialPort.ReadByte() != 92)
                             {
-                                this.SPort.Close();
+                                this.serialPort.Close();
 
                                 return false;
                             }
@@ -190,7 +190,7 @@ namespace EVDEFEN.RadioModem
 
                             // The requested message size is sent big-endian, and the device does
                             // not acknowledge it.
-                            this.SPort.Write(buffer, 0, 2);
+                            this.serialPort.Write(buffer, 0, 2);
 
                             // Must be set before the thread starts, or ThreadPing exits at once.
                             this.running = true;
@@ -206,7 +206,7 @@ namespace EVDEFEN.RadioModem
                     }
                     catch (Exception e)
                     {
-                        this.SPort.Close();
+                        this.serialPort.Close();
                         throw e;
                     }
                 }

@@ -76,20 +76,20 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
                         // The reply length is big-endian; for example, 01 00 gives 256 bytes, and
                         // 0 gives an empty array rather than null.
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -151,18 +151,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -221,18 +221,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -291,18 +291,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -362,18 +362,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -431,18 +431,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -501,18 +501,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
@@ -571,18 +571,18 @@ namespace EVDEFEN.RadioModem
 
                         //Data
 
-                        byte[] temp2 = new byte[2];
+                        byte[] length = new byte[2];
 
-                        temp2[0] = (byte)port.ReadByte();
-                        temp2[1] = (byte)port.ReadByte();
+                        length[0] = (byte)port.ReadByte();
+                        length[1] = (byte)port.ReadByte();
 
-                        byte[] temp3 = new byte[(temp2[0] << 8) | temp2[1]];
+                        byte[] reply = new byte[(length[0] << 8) | length[1]];
 
-                        for (int index = 0; index < temp3.Length; index++) temp3[index] = (byte)port.ReadByte();
+                        for (int index = 0; index < reply.Length; index++) reply[index] = (byte)port.ReadByte();
 
                         port.Close();
 
-                        return temp3;
+                        return reply;
                     }
                     catch (Exception er)
                     {
