@@ -32,7 +32,7 @@ namespace EVDEFEN.PrivaVio
       DR400Av1.SetChannels setChannels = service.ServiceDR400Av1.LocalRead_Channels ();
       if (setChannels != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ChannelsWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ChannelsWR");
         toolStripProgressBar1.Visible = false;
         DR400Av1_ChannelsView channelsView = new DR400Av1_ChannelsView (setChannels);
         if (channelsView.ShowDialog () == DialogResult.OK)
@@ -47,12 +47,12 @@ namespace EVDEFEN.PrivaVio
             channelsView.SetChannels.ActiveChannel];
           if (service.ServiceDR400Av1.LocalWrite_Channels (channelsView.SetChannels))
           {
-            toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ChannelsWW");
+            toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ChannelsWW");
             toolStripProgressBar1.Visible = false;
           }
           else
           {
-            toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ChannelsWNW");
+            toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ChannelsWNW");
             toolStripProgressBar1.Visible = false;
             ControlMessages.Message = toolStripStatusLabel1.Text;
             ControlMessages.MessageError ();
@@ -61,7 +61,7 @@ namespace EVDEFEN.PrivaVio
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ChannelsWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ChannelsWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -79,14 +79,14 @@ namespace EVDEFEN.PrivaVio
       DR400Av1.GetDiagnostic getDiagnostic = service.ServiceDR400Av1.LocalRead_Diagnostic ();
       if (getDiagnostic != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_DiagnosticWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_DiagnosticWR");
         toolStripProgressBar1.Visible = false;
         DR400Av1_DiagnosticView diagnostic = new DR400Av1_DiagnosticView (getDiagnostic);
         diagnostic.ShowDialog ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_DiagnosticWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_DiagnosticWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -99,14 +99,14 @@ namespace EVDEFEN.PrivaVio
       DR400Av1.GetDiagnostic getDiagnostic = service.ServiceDR400Av1.RemoteRead_Diagnostic ();
       if (getDiagnostic != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_DiagnosticWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_DiagnosticWR");
         toolStripProgressBar1.Visible = false;
         DR400Av1_DiagnosticView diagnostic = new DR400Av1_DiagnosticView (getDiagnostic);
         diagnostic.ShowDialog ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_DiagnosticWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_DiagnosticWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -119,14 +119,14 @@ namespace EVDEFEN.PrivaVio
       DR400Av1.GetScan getScan = service.ServiceDR400Av1.LocalRead_Scan ();
       if (getScan != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ScanWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ScanWR");
         toolStripProgressBar1.Visible = false;
         DR400Av1_ScanView scan = new DR400Av1_ScanView (getScan);
         scan.ShowDialog ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ScanWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ScanWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -142,14 +142,14 @@ namespace EVDEFEN.PrivaVio
       DR400Av1.GetPing getPing = service.ServiceDR400Av1.RemoteRead_Ping ();
       if (getPing != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_PingWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_PingWR");
         toolStripProgressBar1.Visible = false;
         DR400Av1_PingView ping = new DR400Av1_PingView (getPing);
         ping.ShowDialog ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_PingWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_PingWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -332,7 +332,7 @@ namespace EVDEFEN.PrivaVio
         RMC = service.ServiceDR400.LocalRead_Modem ();
       if (RMC != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ModemWR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ModemWR");
         toolStripProgressBar1.Visible = false;
         foreach (RadioModemControl rmc in RadioModemContainer.RMC.Controls)
         {
@@ -359,7 +359,7 @@ namespace EVDEFEN.PrivaVio
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ModemWNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ModemWNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -376,7 +376,7 @@ namespace EVDEFEN.PrivaVio
       Byte [] value10 = service.ServiceDR400.LocalRead_Radiov1 ();
       if (value10 != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV1WR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV1WR");
         toolStripProgressBar1.Visible = false;
         if (RadioModemContainer.RMC.Active != null)
         {
@@ -402,7 +402,7 @@ namespace EVDEFEN.PrivaVio
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV1WNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV1WNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -415,7 +415,7 @@ namespace EVDEFEN.PrivaVio
       Byte [] value12 = service.ServiceDR400.LocalRead_Radiov2 ();
       if (value12 != null)
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV2WR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV2WR");
         toolStripProgressBar1.Visible = false;
         if (RadioModemContainer.RMC.Active != null)
         {
@@ -439,7 +439,7 @@ namespace EVDEFEN.PrivaVio
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV2WNR");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV2WNR");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -468,14 +468,14 @@ namespace EVDEFEN.PrivaVio
     {
       if (service.ServiceDR400.LocalWrite_Modem ())
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ModemWW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ModemWW");
         toolStripProgressBar1.Visible = false;
         RadioModemContainer.RMC.Active.Changed = false;
         RadioModemContainer.RMC.Refresh ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_ModemWNW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_ModemWNW");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -487,14 +487,14 @@ namespace EVDEFEN.PrivaVio
     {
       if (service.ServiceDR400.LocalWrite_Radiov1 ())
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV1WW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV1WW");
         toolStripProgressBar1.Visible = false;
         RadioModemContainer.RMC.Active.Changed = false;
         RadioModemContainer.RMC.Refresh ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV1WNW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV1WNW");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();
@@ -506,14 +506,14 @@ namespace EVDEFEN.PrivaVio
     {      
       if (service.ServiceDR400.LocalWrite_Radiov2 ())
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV2WW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV2WW");
         toolStripProgressBar1.Visible = false;
         RadioModemContainer.RMC.Active.Changed = false;
         RadioModemContainer.RMC.Refresh ();
       }
       else
       {
-        toolStripStatusLabel1.Text = rema.GetString ("TSSL_Text_RadioV2WNW");
+        toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV2WNW");
         toolStripProgressBar1.Visible = false;
         ControlMessages.Message = toolStripStatusLabel1.Text;
         ControlMessages.MessageError ();

@@ -167,7 +167,7 @@ namespace EVDEFEN.PrivaVio {
 			RadioModemControl IsConnected = service.ServiceDR400Av1.LocalRead();
 
 			if (IsConnected != null) {
-				toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+				toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
 				toolStripProgressBar1.Visible = false;
 
 				// w is the number of grid cells (4 grid units each) that fit across panel1. One
@@ -225,16 +225,16 @@ namespace EVDEFEN.PrivaVio {
 							RadioModemContainer.RMC.Active = IsConnected;
 							IsConnected = service.ServiceDR400Av1.RemoteRead();
 							if (IsConnected != null) {
-								toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+								toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
 								toolStripProgressBar1.Visible = false;
 							} else {
-								toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+								toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
 								toolStripProgressBar1.Visible = false;
 								// A failed read still places a named placeholder, so the layout
 								// keeps every address in the list.
 								IsConnected = new RadioModemControl(new dr400.DR400Av1());
 								IsConnected.RadioModem.RM_ID = ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address;
-								IsConnected.RadioModem.RM_Name = rema.GetString("Name_ErrorRead");
+								IsConnected.RadioModem.RM_Name = resources.GetString("Name_ErrorRead");
 							}
 							IsConnected.Position = new System.Drawing.Point(x, y);
 							IsConnected.Coordinate = projectProperties.GetCoordinate(IsConnected.Position, IsConnected.Coordinate.Altitude);
@@ -257,7 +257,7 @@ namespace EVDEFEN.PrivaVio {
 				// restored here.
 				RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected;
 			} else {
-				toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+				toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
 				toolStripProgressBar1.Visible = false;
 				ControlMessages.Message = toolStripStatusLabel1.Text;
 				ControlMessages.MessageError();
@@ -280,14 +280,14 @@ namespace EVDEFEN.PrivaVio {
                         if (dr != null && dr.RadioModem.GetTypeDR() == dr400.TypeDR.DR400Av1) {
                             RadioModemContainer.RMC.Active = dr;
                             if (service.ServiceDR400Av1.RemoteWrite()) {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                                 toolStripProgressBar1.Visible = false;
                                 ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                                 RadioModemContainer.RMC.Active.Changed = false;
                                 // для забывчивых 
                                 RadioModemContainer.RMC.Refresh();
                             } else {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                                 toolStripProgressBar1.Visible = false;
                             }
                             parametersPanel1.Refresh();
@@ -297,14 +297,14 @@ namespace EVDEFEN.PrivaVio {
             }
             RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected;
             if (service.ServiceDR400Av1.LocalWrite()) {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();
             } else {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
             }
             parametersPanel1.Refresh();
@@ -399,7 +399,7 @@ namespace EVDEFEN.PrivaVio {
         private void DR400Av1_Local_Read() {
             RadioModemControl IsConnected = service.ServiceDR400Av1.LocalRead();
             if (IsConnected != null) {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 foreach (RadioModemControl rmc in RadioModemContainer.RMC.Controls) {
                     if (rmc.RadioModem.RM_ID == IsConnected.RadioModem.RM_ID) {
@@ -418,7 +418,7 @@ namespace EVDEFEN.PrivaVio {
                 newAddingConected = true;
                 InsertRadioModemControl(IsConnected);
             } else {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -433,14 +433,14 @@ namespace EVDEFEN.PrivaVio {
             RadioModemControl IsConnected = service.ServiceDR400Av1.RemoteRead();
 
             if (IsConnected != null) {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 RadioModemContainer.RMC.Active.Changed = false;
                 RadioModemContainer.RMC.Active.RadioModem = IsConnected.RadioModem;
                 RadioModemContainer.RMC.IdentityChange();
                 RadioModemContainer.RMC.Refresh();
             } else {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -450,14 +450,14 @@ namespace EVDEFEN.PrivaVio {
 
         private void DR400Av1_Local_Write() {
             if (service.ServiceDR400Av1.LocalWrite()) {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();
             } else {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -467,14 +467,14 @@ namespace EVDEFEN.PrivaVio {
 
         private void DR400Av1_Remote_Write() {
             if (service.ServiceDR400Av1.RemoteWrite()) {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();
             } else {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();

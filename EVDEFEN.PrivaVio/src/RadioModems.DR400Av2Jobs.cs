@@ -29,14 +29,14 @@ namespace EVDEFEN.PrivaVio
             DR400Av2.GetDiagnostic getDiagnostic = service.ServiceDR400Av2.LocalRead_DiagnosticLite();
             if (getDiagnostic != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWR");
                 toolStripProgressBar1.Visible = false;
                 var DR400Av2_DiagnosticView = new DR400Av2_DiagnosticView(getDiagnostic);
                 DR400Av2_DiagnosticView.ShowDialog();
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -49,7 +49,7 @@ namespace EVDEFEN.PrivaVio
             byte[] buffer = service.ServiceDR400Av2.RemoteRead_DiagnosticLite();
             if (buffer != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWR");
                 toolStripProgressBar1.Visible = false;
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
@@ -63,7 +63,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -177,7 +177,7 @@ namespace EVDEFEN.PrivaVio
             RadioModemControl radioModemControl = service.ServiceDR400Av2.LocalRead();
             if (radioModemControl != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
 
                 int width; //ширина матрицы в единицах формы
@@ -268,12 +268,12 @@ namespace EVDEFEN.PrivaVio
                             }
                             if (radioModemControl != null)
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                                 toolStripProgressBar1.Visible = false;
                             }
                             else
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                                 toolStripProgressBar1.Visible = false;
                                 // If a remote read fails, a placeholder with the same address and
                                 // an error name is still placed, so the grid keeps a slot for
@@ -281,7 +281,7 @@ namespace EVDEFEN.PrivaVio
                                 radioModemControl = new RadioModemControl(new DR400Av2());
                                 radioModemControl.RadioModem.RM_ID =
                                     ((DR400Av2) RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[k].Address;
-                                radioModemControl.RadioModem.RM_Name = rema.GetString("Name_ErrorRead");
+                                radioModemControl.RadioModem.RM_Name = resources.GetString("Name_ErrorRead");
                             }
                             radioModemControl.Position = new Point(x, y);
                             radioModemControl.Coordinate = projectProperties.GetCoordinate(radioModemControl.Position,
@@ -314,7 +314,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -354,7 +354,7 @@ namespace EVDEFEN.PrivaVio
                                 RadioModemContainer.RMC.Active = radioModemControl;
                                 if (service.ServiceDR400Av2.RemoteWrite())
                                 {
-                                    toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                                    toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                                     toolStripProgressBar1.Visible = false;
                                     // The cast type depends on the service structure version. v1
                                     // modems hold a DR400Av1 object, and v2 and v3 hold a
@@ -386,7 +386,7 @@ namespace EVDEFEN.PrivaVio
                                 }
                                 else
                                 {
-                                    toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                                    toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                                     toolStripProgressBar1.Visible = false;
                                 }
                                 parametersPanel1.Refresh();
@@ -399,7 +399,7 @@ namespace EVDEFEN.PrivaVio
             RadioModemContainer.RMC.Active = RadioModemContainer.RMC.Connected;
             if (service.ServiceDR400Av2.LocalWrite())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 ((DR400Av2) RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av2) RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
@@ -407,7 +407,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
             }
             parametersPanel1.Refresh();
@@ -575,7 +575,7 @@ namespace EVDEFEN.PrivaVio
             RadioModemControl radioModemControl = service.ServiceDR400Av2.LocalRead();
             if (radioModemControl != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 // If a modem with the same RM_ID is already on the grid, its data is replaced in
                 // place, so its position stays the same and no duplicate is added.
@@ -600,7 +600,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -614,7 +614,7 @@ namespace EVDEFEN.PrivaVio
             RadioModemControl radioModemControl = service.ServiceDR400Av2.RemoteRead();
             if (radioModemControl != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 // The read result replaces the data of the currently active control, so the remote
                 // modem must already be selected.
@@ -625,7 +625,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -638,7 +638,7 @@ namespace EVDEFEN.PrivaVio
         {
             if (service.ServiceDR400Av2.LocalWrite())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 ((DR400Av2) RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av2) RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
@@ -646,7 +646,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -659,7 +659,7 @@ namespace EVDEFEN.PrivaVio
         {
             if (service.ServiceDR400Av2.RemoteWrite())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
@@ -684,7 +684,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNW");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -697,12 +697,12 @@ namespace EVDEFEN.PrivaVio
         {
             if (service.ServiceDR400Av2.LocalWrite_Restart())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWRst");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWRst");
                 toolStripProgressBar1.Visible = false;
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNRst");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNRst");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -714,12 +714,12 @@ namespace EVDEFEN.PrivaVio
         {
             if (service.ServiceDR400Av2.RemoteWrite_Restart())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWRst");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWRst");
                 toolStripProgressBar1.Visible = false;
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWNRst");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNRst");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -731,12 +731,12 @@ namespace EVDEFEN.PrivaVio
         {
             if (service.ServiceDR400Av2.LocalWrite_FactoryDefault())
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_FactoryDefaultWW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_FactoryDefaultWW");
                 toolStripProgressBar1.Visible = false;
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_FactoryDefaultWNW");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_FactoryDefaultWNW");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -755,19 +755,19 @@ namespace EVDEFEN.PrivaVio
             DR400Av2.SetDateTime setDateTime = service.ServiceDR400Av2.LocalRead_DateTime();
             if (setDateTime != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWR");
                 toolStripProgressBar1.Visible = false;
                 var DR400Av2_DateTimeView = new DR400Av2_DateTimeView(setDateTime);
                 if (DR400Av2_DateTimeView.ShowDialog() == DialogResult.OK)
                 {
                     if (service.ServiceDR400Av2.LocalWrite_DateTime(DR400Av2_DateTimeView.SetDateTime))
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWW");
                         toolStripProgressBar1.Visible = false;
                     }
                     else
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWNW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWNW");
                         toolStripProgressBar1.Visible = false;
                         ControlMessages.Message = toolStripStatusLabel1.Text;
                         ControlMessages.MessageError();
@@ -776,7 +776,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -792,7 +792,7 @@ namespace EVDEFEN.PrivaVio
             byte[] buffer = service.ServiceDR400Av2.RemoteRead_DateTime();
             if (buffer != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWR");
                 toolStripProgressBar1.Visible = false;
                 // Only v2 and v3 structures can be shown as a DR400Av2 date; other versions show
                 // nothing after a successful read.
@@ -809,12 +809,12 @@ namespace EVDEFEN.PrivaVio
                                 service.ServiceDR400Av2.RemoteWrite_DateTime(DR400Av2_DateTimeView.SetDateTime.
                                                                                  ToArray()))
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWW");
                                 toolStripProgressBar1.Visible = false;
                             }
                             else
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWNW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWNW");
                                 toolStripProgressBar1.Visible = false;
                                 ControlMessages.Message = toolStripStatusLabel1.Text;
                                 ControlMessages.MessageError();
@@ -825,7 +825,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DateTimeWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DateTimeWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();

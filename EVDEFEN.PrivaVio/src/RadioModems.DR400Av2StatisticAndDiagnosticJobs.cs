@@ -20,7 +20,7 @@ namespace EVDEFEN.PrivaVio
             SetStatisticParameters setStatisticParameters = service.ServiceDR400Av2.LocalRead_StatisticParameters();
             if (setStatisticParameters != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWR");
                 toolStripProgressBar1.Visible = false;
 
                 DR400Av2_StatisticParametersView v = new DR400Av2_StatisticParametersView(setStatisticParameters);
@@ -30,12 +30,12 @@ namespace EVDEFEN.PrivaVio
                     // box with the same text.
                     if (service.ServiceDR400Av2.LocalWrite_StatisticParameters(v.SetStatisticParameters) == true)
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWW");
                         toolStripProgressBar1.Visible = false;
                     }
                     else
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWNW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWNW");
                         toolStripProgressBar1.Visible = false;
                         // The error box repeats the status bar text, so the label must be set
                         // first.
@@ -46,7 +46,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -66,7 +66,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_StatisticParameters();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWR");
                 toolStripProgressBar1.Visible = false;
 
                 // Remote data arrives as raw bytes whose layout depends on the service data
@@ -83,12 +83,12 @@ namespace EVDEFEN.PrivaVio
                             // the reverse of the parse above.
                             if (service.ServiceDR400Av2.RemoteWrite_StatisticParameters(view.SetStatisticParameters.ToArray()) == true)
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWW");
                                 toolStripProgressBar1.Visible = false;
                             }
                             else
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWNW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWNW");
                                 toolStripProgressBar1.Visible = false;
                                 ControlMessages.Message = toolStripStatusLabel1.Text;
                                 ControlMessages.MessageError();
@@ -99,7 +99,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticParamWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticParamWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -117,7 +117,7 @@ namespace EVDEFEN.PrivaVio
             SetAirProtocol x = service.ServiceDR400Av2.LocalRead_AirProtocol();
             if (x != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWR");
                 toolStripProgressBar1.Visible = false;
 
                 //Формируем нужные объекты
@@ -132,12 +132,12 @@ namespace EVDEFEN.PrivaVio
                         //Правим все параметры
                         ((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllOtherParameters.AirProtocol = v.SetAirProtocol;
 
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWW");
                         toolStripProgressBar1.Visible = false;
                     }
                     else
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWNW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWNW");
                         toolStripProgressBar1.Visible = false;
                         ControlMessages.Message = toolStripStatusLabel1.Text;
                         ControlMessages.MessageError();
@@ -146,7 +146,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -165,7 +165,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_AirProtocol();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWR");
                 toolStripProgressBar1.Visible = false;
 
                 // Raw bytes are parsed only for the listed structure versions; other versions
@@ -187,12 +187,12 @@ namespace EVDEFEN.PrivaVio
                                 //Правим все параметры
                                 ((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllOtherParameters.AirProtocol = v.SetAirProtocol;
 
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWW");
                                 toolStripProgressBar1.Visible = false;
                             }
                             else
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWNW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWNW");
                                 toolStripProgressBar1.Visible = false;
                                 ControlMessages.Message = toolStripStatusLabel1.Text;
                                 ControlMessages.MessageError();
@@ -203,7 +203,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_AirProtocolWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_AirProtocolWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -222,7 +222,7 @@ namespace EVDEFEN.PrivaVio
             SetCompatibility x = service.ServiceDR400Av2.LocalRead_Compatibility();
             if (x != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWR");
                 toolStripProgressBar1.Visible = false;
 
                 //Формируем нужные объекты
@@ -237,12 +237,12 @@ namespace EVDEFEN.PrivaVio
                         //Правим все параметры
                         ((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllOtherParameters.Compatibility = v.SetCompatibility;
 
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWW");
                         toolStripProgressBar1.Visible = false;
                     }
                     else
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWNW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWNW");
                         toolStripProgressBar1.Visible = false;
                         ControlMessages.Message = toolStripStatusLabel1.Text;
                         ControlMessages.MessageError();
@@ -251,7 +251,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -270,7 +270,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_Compatibility();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWR");
                 toolStripProgressBar1.Visible = false;
 
                 // Only the listed structure versions are parsed; any other version ends here
@@ -292,12 +292,12 @@ namespace EVDEFEN.PrivaVio
                                 //Правим все параметры
                                 ((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllOtherParameters.Compatibility = v.SetCompatibility;
 
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWW");
                                 toolStripProgressBar1.Visible = false;
                             }
                             else
                             {
-                                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWNW");
+                                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWNW");
                                 toolStripProgressBar1.Visible = false;
                                 ControlMessages.Message = toolStripStatusLabel1.Text;
                                 ControlMessages.MessageError();
@@ -308,7 +308,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_CompatibilityWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_CompatibilityWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -326,7 +326,7 @@ namespace EVDEFEN.PrivaVio
             SetChannels x = service.ServiceDR400Av2.LocalRead_Chnnels();
             if (x != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_ChannelsWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_ChannelsWR");
                 toolStripProgressBar1.Visible = false;
                 DR400Av2_ChannelsView v = new DR400Av2_ChannelsView(x);
                 if (v.ShowDialog() == DialogResult.OK)
@@ -334,12 +334,12 @@ namespace EVDEFEN.PrivaVio
                     ((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Parameters.RadioModem.Frequency = v.SetChannels.Frequency[v.SetChannels.ActiveChannel];
                     if (service.ServiceDR400Av2.LocalWrite_Chnnels(v.SetChannels) == true)
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_ChannelsWW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_ChannelsWW");
                         toolStripProgressBar1.Visible = false;
                     }
                     else
                     {
-                        toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_ChannelsWNW");
+                        toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_ChannelsWNW");
                         toolStripProgressBar1.Visible = false;
                         ControlMessages.Message = toolStripStatusLabel1.Text;
                         ControlMessages.MessageError();
@@ -348,7 +348,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_ChannelsWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_ChannelsWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -366,14 +366,14 @@ namespace EVDEFEN.PrivaVio
             RadioModem.DR400Av2.GetDiagnostic x = service.ServiceDR400Av2.LocalRead_Diagnostic();
             if (x != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWR");
                 toolStripProgressBar1.Visible = false;
                 DR400Av2_DiagnosticView v = new DR400Av2_DiagnosticView(x);
                 v.ShowDialog();
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -392,7 +392,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_Diagnostic();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWR");
                 toolStripProgressBar1.Visible = false;
 
                 // Diagnostics are the one remote read that also handles the first structure
@@ -413,7 +413,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_DiagnosticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_DiagnosticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -438,7 +438,7 @@ namespace EVDEFEN.PrivaVio
                 {
                     // The required version text is appended to the localized message by hand, so
                     // it must be kept in step with the number compared above.
-                    ControlMessages.Message = rema.GetString("MB_Text_fisff") + "2.0.9";
+                    ControlMessages.Message = resources.GetString("MB_Text_fisff") + "2.0.9";
                     ControlMessages.MessageError();
                 }
                 else
@@ -453,7 +453,7 @@ namespace EVDEFEN.PrivaVio
             {
                 // A failed info read means the firmware could not be checked, so the scan is not
                 // offered at all.
-                ControlMessages.Message = rema.GetString("MB_Text_cf");
+                ControlMessages.Message = resources.GetString("MB_Text_cf");
                 ControlMessages.MessageError();
             }
 
@@ -485,7 +485,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_Ber();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_BerWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_BerWR");
                 toolStripProgressBar1.Visible = false;
 
                 // BER data is parsed only for the listed structure versions.
@@ -500,7 +500,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_BerWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_BerWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -528,14 +528,14 @@ namespace EVDEFEN.PrivaVio
             }
             if (getStatistic != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWR");
                 toolStripProgressBar1.Visible = false;
                 DR400Av2_StatisticView v = new DR400Av2_StatisticView(getStatistic);
                 v.ShowDialog();
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -564,7 +564,7 @@ namespace EVDEFEN.PrivaVio
 
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWR");
                 toolStripProgressBar1.Visible = false;
 
                 // Statistic bytes are parsed only for the listed structure versions.
@@ -579,7 +579,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -597,14 +597,14 @@ namespace EVDEFEN.PrivaVio
             GetStatisticOfListenedModem_List x = service.ServiceDR400Av2.LocalRead_StatisticOfListenedModem_List();
             if (x != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWR");
                 toolStripProgressBar1.Visible = false;
                 DR400Av2_StatisticOfListenedModemModemView v = new DR400Av2_StatisticOfListenedModemModemView(x);
                 v.ShowDialog();
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -623,7 +623,7 @@ namespace EVDEFEN.PrivaVio
             byte[] read = service.ServiceDR400Av2.RemoteRead_StatisticOfListenedModem_List();
             if (read != null)
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWR");
                 toolStripProgressBar1.Visible = false;
 
                 // The listened-modem list is parsed only for the listed structure versions.
@@ -638,7 +638,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_StaticticWNR");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_StaticticWNR");
                 toolStripProgressBar1.Visible = false;
                 ControlMessages.Message = toolStripStatusLabel1.Text;
                 ControlMessages.MessageError();
@@ -662,7 +662,7 @@ namespace EVDEFEN.PrivaVio
                 // firmware is refused before the period window opens.
                 if (temp.FirmwareVersion < 210)
                 {
-                    ControlMessages.Message = rema.GetString("MB_Text_fisff") + "2.1.0";
+                    ControlMessages.Message = resources.GetString("MB_Text_fisff") + "2.1.0";
                     ControlMessages.MessageError();
                 }
                 else
@@ -675,7 +675,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                ControlMessages.Message = rema.GetString("MB_Text_cf");
+                ControlMessages.Message = resources.GetString("MB_Text_cf");
                 ControlMessages.MessageError();
             }
 
@@ -696,7 +696,7 @@ namespace EVDEFEN.PrivaVio
                 // steps must stay in this order.
                 if (((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Info.FirmwareVersion < 210)
                 {
-                    ControlMessages.Message = rema.GetString("MB_Text_fisff") + "2.1.0";
+                    ControlMessages.Message = resources.GetString("MB_Text_fisff") + "2.1.0";
                     ControlMessages.MessageError();
                 }
                 else
@@ -709,7 +709,7 @@ namespace EVDEFEN.PrivaVio
             }
             else
             {
-                ControlMessages.Message = rema.GetString("MB_Text_cf");
+                ControlMessages.Message = resources.GetString("MB_Text_cf");
                 ControlMessages.MessageError();
             }
 

@@ -32,9 +32,9 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_Scan(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: DR400Av1_Local_Scan(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                case Services.ServiceState.Remote: { ControlMessages.Message = rema.GetString("MB_Text_ol"); ControlMessages.MessageError(); } break;
-                default: ControlMessages.Message = rema.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
+                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_Scan(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: DR400Av1_Local_Scan(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                case Services.ServiceState.Remote: { ControlMessages.Message = resources.GetString("MB_Text_ol"); ControlMessages.MessageError(); } break;
+                default: ControlMessages.Message = resources.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
             }
         }
 
@@ -43,9 +43,9 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_Statistic(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_Statistic(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                default: ControlMessages.Message = rema.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
+                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_Statistic(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_Statistic(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                default: ControlMessages.Message = resources.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
             }
         }
 
@@ -54,9 +54,9 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_StatisticOfListenedModemModem(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_StatisticOfListenedModemModem(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                default: { ControlMessages.Message = rema.GetString("MB_Text_armc"); ControlMessages.MessageError(); } break;
+                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_StatisticOfListenedModemModem(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_StatisticOfListenedModemModem(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                default: { ControlMessages.Message = resources.GetString("MB_Text_armc"); ControlMessages.MessageError(); } break;
             }
         }
 
@@ -65,10 +65,10 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_StatisticOfListenedModemPeriode(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                case Services.ServiceState.Local: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Local_StatisticOfListenedModemPeriode(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
 
-                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_StatisticOfListenedModemPeriode(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = rema.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
-                default: ControlMessages.Message = rema.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
+                case Services.ServiceState.Remote: switch (RadioModemContainer.RMC.Connected.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: switch (RadioModemContainer.RMC.Active.RadioModem.GetTypeDR()) { case EVDEFEN.RadioModem.TypeDR.DR400Av2: DR400Av2_Remote_StatisticOfListenedModemPeriode(); break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break; case EVDEFEN.RadioModem.TypeDR.DR400Av1: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; case EVDEFEN.RadioModem.TypeDR.None: ControlMessages.Message = resources.GetString("MB_Text_fiu"); ControlMessages.MessageError(); break; } break;
+                default: ControlMessages.Message = resources.GetString("MB_Text_armc"); ControlMessages.MessageError(); break;
             }
         }
 
@@ -103,9 +103,9 @@ namespace EVDEFEN.PrivaVio
                 response.Close();
                 if (webVersion == Application.ProductVersion)
                 {
-                    if (sender != null) MessageBox.Show(rema.GetString("MB_Text_ulv"), rema.GetString("MB_Caption_Latest"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (sender != null) MessageBox.Show(resources.GetString("MB_Text_ulv"), resources.GetString("MB_Caption_Latest"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (MessageBox.Show(rema.GetString("MB_Text_uov") + Environment.NewLine + Environment.NewLine + rema.GetString("MB_Text_avi") + webVersion + Environment.NewLine + rema.GetString("MB_Text_dn"), rema.GetString("MB_Caption_Older"), MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                else if (MessageBox.Show(resources.GetString("MB_Text_uov") + Environment.NewLine + Environment.NewLine + resources.GetString("MB_Text_avi") + webVersion + Environment.NewLine + resources.GetString("MB_Text_dn"), resources.GetString("MB_Caption_Older"), MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
                     Process.Start("http://www.vendor.example/src/RadioModems/RadioModems.zip");
                     this.exitToolsStripMenuItem_Click(null, EventArgs.Empty);
@@ -207,7 +207,7 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Remote: { ControlMessages.Message = rema.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
+                case Services.ServiceState.Remote: { ControlMessages.Message = resources.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
                 default: { DR400Av2_Loader(); break; }
             }
         }
@@ -217,7 +217,7 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Remote: { ControlMessages.Message = rema.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
+                case Services.ServiceState.Remote: { ControlMessages.Message = resources.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
                 default: { DR400Av2_FirstFirmware(); break; }
             }
         }
@@ -227,7 +227,7 @@ namespace EVDEFEN.PrivaVio
             this.Refresh();
             switch (Services.CheckState())
             {
-                case Services.ServiceState.Remote: { ControlMessages.Message = rema.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
+                case Services.ServiceState.Remote: { ControlMessages.Message = resources.GetString("MB_Text_ol"); ControlMessages.MessageError(); break; }
                 default: { DR400Av2_SerialNumber(); break; }
             }
         }
@@ -399,7 +399,7 @@ namespace EVDEFEN.PrivaVio
                 {
                     newToolStripMenuItem_Click(null, EventArgs.Empty);
                     this.Refresh();
-                    ControlMessages.Message = rema.GetString("MB_Text_eo");
+                    ControlMessages.Message = resources.GetString("MB_Text_eo");
                     ControlMessages.MessageError();
                 }
                 finally
@@ -442,7 +442,7 @@ namespace EVDEFEN.PrivaVio
                 newAdding = radioModemControl;
                 radioModemContainer1.Cursor = new Cursor(Resources.AddRadioModem.Handle);
                 radioModemContainer1.MouseClick += RadioModemContainer_MouseClick;
-                toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemE");
+                toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemE");
             }
         }
     }

@@ -402,7 +402,7 @@ namespace EVDEFEN.PrivaVio
             // whether there is anything to cancel.
             newAdding = null;
 
-            toolStripStatusLabel1.Text = rema.GetString("TSSL_Text_RadioModemWA");
+            toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWA");
         }
 
         #endregion

@@ -72,7 +72,7 @@ namespace EVDEFEN.PrivaVio
                                     DR400Av2_Remote_Read();
                                     break;
                                 case TypeDR.DR400:
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -92,14 +92,14 @@ namespace EVDEFEN.PrivaVio
                             switch (TypeActive)
                             {
                                 case TypeDR.DR400Av2:
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400Av1:
                                     DR400Av1_Remote_Read();
                                     break;
                                 case TypeDR.DR400:
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -111,7 +111,7 @@ namespace EVDEFEN.PrivaVio
                         // A plain DR400 connected unit supports no remote operations at all,
                         // whatever the active unit is.
                         case TypeDR.DR400:
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -221,7 +221,7 @@ namespace EVDEFEN.PrivaVio
 
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -239,7 +239,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 case TypeDR.DR400Av2:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400Av1:
@@ -247,7 +247,7 @@ namespace EVDEFEN.PrivaVio
                                     DR400Av1_Remote_Write();
                                     break;
                                 case TypeDR.DR400:
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -259,7 +259,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -269,7 +269,7 @@ namespace EVDEFEN.PrivaVio
                 // hand, so the user is told to connect first.
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
 
@@ -313,7 +313,7 @@ namespace EVDEFEN.PrivaVio
 
                     case TypeDR.DR400:
 
-                        ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                        ControlMessages.Message = resources.GetString("MB_Text_fiu");
                         ControlMessages.MessageError();
                         break;
                 }
@@ -359,7 +359,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -368,7 +368,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -402,7 +402,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -410,7 +410,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -421,13 +421,13 @@ namespace EVDEFEN.PrivaVio
                 // unit can never be reset from here.
                 case Services.ServiceState.Remote:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_ol");
+                    ControlMessages.Message = resources.GetString("MB_Text_ol");
                     ControlMessages.MessageError();
                     break;
 
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -459,7 +459,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -467,7 +467,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -493,12 +493,12 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -508,7 +508,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -516,7 +516,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -525,7 +525,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -555,7 +555,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -563,7 +563,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -587,12 +587,12 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -602,7 +602,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -610,7 +610,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -619,7 +619,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -649,7 +649,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -657,7 +657,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -681,12 +681,12 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -696,7 +696,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -704,7 +704,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -713,7 +713,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -743,7 +743,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -751,7 +751,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -775,12 +775,12 @@ namespace EVDEFEN.PrivaVio
 
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -790,7 +790,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -798,7 +798,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -807,7 +807,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -837,7 +837,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -845,7 +845,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -870,13 +870,13 @@ namespace EVDEFEN.PrivaVio
 
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -886,7 +886,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -894,7 +894,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -904,7 +904,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -944,7 +944,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -953,12 +953,12 @@ namespace EVDEFEN.PrivaVio
                     break;
                 case Services.ServiceState.Remote:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_ol");
+                    ControlMessages.Message = resources.GetString("MB_Text_ol");
                     ControlMessages.MessageError();
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -996,7 +996,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1021,13 +1021,13 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1040,7 +1040,7 @@ namespace EVDEFEN.PrivaVio
                         // when the unit is connected directly.
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_ol");
+                            ControlMessages.Message = resources.GetString("MB_Text_ol");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1048,7 +1048,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1056,7 +1056,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -1090,7 +1090,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1121,7 +1121,7 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1138,7 +1138,7 @@ namespace EVDEFEN.PrivaVio
                             {
                                 case TypeDR.DR400Av2:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
 
@@ -1149,7 +1149,7 @@ namespace EVDEFEN.PrivaVio
 
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1160,7 +1160,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1169,7 +1169,7 @@ namespace EVDEFEN.PrivaVio
 
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -1204,7 +1204,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1212,7 +1212,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1221,7 +1221,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -1240,7 +1240,7 @@ namespace EVDEFEN.PrivaVio
             {
                 case Services.ServiceState.Local:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_nl");
+                    ControlMessages.Message = resources.GetString("MB_Text_nl");
                     ControlMessages.MessageError();
                     break;
                 case Services.ServiceState.Remote:
@@ -1268,7 +1268,7 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1293,7 +1293,7 @@ namespace EVDEFEN.PrivaVio
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1302,7 +1302,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1311,7 +1311,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }
@@ -1330,7 +1330,7 @@ namespace EVDEFEN.PrivaVio
             {
                 case Services.ServiceState.Local:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_nl");
+                    ControlMessages.Message = resources.GetString("MB_Text_nl");
                     ControlMessages.MessageError();
                     break;
                 case Services.ServiceState.Remote:
@@ -1352,12 +1352,12 @@ namespace EVDEFEN.PrivaVio
 
                                 case TypeDR.DR400Av1:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                                 case TypeDR.DR400:
 
-                                    ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                                    ControlMessages.Message = resources.GetString("MB_Text_fiu");
                                     ControlMessages.MessageError();
                                     break;
                             }
@@ -1367,7 +1367,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400Av1
                         case TypeDR.DR400Av1:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
 
@@ -1376,7 +1376,7 @@ namespace EVDEFEN.PrivaVio
                         #region DR400
                         case TypeDR.DR400:
 
-                            ControlMessages.Message = rema.GetString("MB_Text_fiu");
+                            ControlMessages.Message = resources.GetString("MB_Text_fiu");
                             ControlMessages.MessageError();
                             break;
                         #endregion
@@ -1385,7 +1385,7 @@ namespace EVDEFEN.PrivaVio
                     break;
                 default:
 
-                    ControlMessages.Message = rema.GetString("MB_Text_armc");
+                    ControlMessages.Message = resources.GetString("MB_Text_armc");
                     ControlMessages.MessageError();
                     break;
             }

@@ -23,7 +23,7 @@ namespace EVDEFEN.PrivaVio
 {
     public partial class RadioModems : Form
     {
-        private ResourceManager rema = new ResourceManager("EVDEFEN.PrivaVio.Language", Assembly.GetExecutingAssembly());
+        private ResourceManager resources = new ResourceManager("EVDEFEN.PrivaVio.Language", Assembly.GetExecutingAssembly());
 
         private byte[] desKey = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
         private byte[] desIV  = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
@@ -86,7 +86,7 @@ namespace EVDEFEN.PrivaVio
                 }
                 else
                 {
-                    ControlMessages.Message = rema.GetString("MB_Text_afp");
+                    ControlMessages.Message = resources.GetString("MB_Text_afp");
                     ControlMessages.MessageError();
                 }
             }
@@ -220,7 +220,7 @@ namespace EVDEFEN.PrivaVio
                     {
                         this.newToolStripMenuItem_Click(null, EventArgs.Empty);
                         this.Refresh();
-                        ControlMessages.Message = rema.GetString("MB_Text_eo");
+                        ControlMessages.Message = resources.GetString("MB_Text_eo");
                         ControlMessages.MessageError();
                     }
                     finally
@@ -605,7 +605,7 @@ namespace EVDEFEN.PrivaVio
                     this.altitudeToolStripLabel.Text = "0";
                 }
 
-                this.toolStripStatusLabel1.Text = this.rema.GetString("TSSL_Text_RadioModemWD");
+                this.toolStripStatusLabel1.Text = this.resources.GetString("TSSL_Text_RadioModemWD");
                 this.MenuRefresh();
                 RadioModemContainer.RMC.RefreshRoutes();
                 RadioModemContainer.RMC.Refresh();
@@ -682,7 +682,7 @@ namespace EVDEFEN.PrivaVio
                     }
                     else
                     {
-                        ControlMessages.Message = rema.GetString("MB_Text_cormaoowa");
+                        ControlMessages.Message = resources.GetString("MB_Text_cormaoowa");
                         ControlMessages.MessageError();
                     }
                 }

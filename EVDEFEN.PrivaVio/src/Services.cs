@@ -14,7 +14,7 @@ namespace EVDEFEN.PrivaVio
 {
     class Services
     {
-        private ResourceManager rema = new ResourceManager("EVDEFEN.PrivaVio.Language",
+        private ResourceManager resources = new ResourceManager("EVDEFEN.PrivaVio.Language",
                                                    System.Reflection.Assembly.GetExecutingAssembly());
 
         public static string ServiceName;
@@ -71,11 +71,11 @@ namespace EVDEFEN.PrivaVio
                             case TypeDR.DR400Av1:
                                 // DR400Av1 and DR400 modems are refused for Ethernet work. The
                                 // early return keeps the previous ServiceName, address and port.
-                                ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                ControlMessages.Message = resources.GetString("MB_Text_ive");
                                 ControlMessages.MessageError();
                                 return;
                             case TypeDR.DR400:
-                                ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                ControlMessages.Message = resources.GetString("MB_Text_ive");
                                 ControlMessages.MessageError();
                                 return;
                             // For any other modem type the dialog is never shown, so the lines

@@ -14,7 +14,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
     class DR400Av0_Service
     {
         ToolStripProgressBar toolStripProgressBar;
-        ResourceManager rema = new ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", Assembly.GetExecutingAssembly());
+        ResourceManager resources = new ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", Assembly.GetExecutingAssembly());
 
         public DR400Av0_Service(ToolStripProgressBar ToolStripProgressBar)
         {
@@ -46,7 +46,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -107,7 +107,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return null;
                     }
@@ -164,7 +164,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return null;
                     }
@@ -219,7 +219,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return false;
                 }
@@ -270,7 +270,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -288,7 +288,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     else
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_irtf") + i.ToString() + ".";
+                        ControlMessages.Message = resources.GetString("MB_Text_irtf") + i.ToString() + ".";
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -328,7 +328,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }

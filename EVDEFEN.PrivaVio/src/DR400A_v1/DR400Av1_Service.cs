@@ -26,7 +26,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
         /// Holds the localized user messages. A missing key gives null from GetString rather than
         /// an exception.
         /// </summary>
-        private ResourceManager rema = new ResourceManager("EVDEFEN.PrivaVio.DR400A_v1.DR400Av1_Language", Assembly.GetExecutingAssembly());
+        private ResourceManager resources = new ResourceManager("EVDEFEN.PrivaVio.DR400A_v1.DR400Av1_Language", Assembly.GetExecutingAssembly());
 
         /// <summary>
         /// The caller owns the progress bar. This class only sets its Value, Maximum and Visible
@@ -68,7 +68,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString ("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString ("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -92,7 +92,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -114,7 +114,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -136,7 +136,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -158,7 +158,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -180,7 +180,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -231,7 +231,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -273,7 +273,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -315,7 +315,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -362,7 +362,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return false;
                 }
@@ -391,7 +391,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -414,7 +414,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -435,7 +435,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -458,7 +458,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                     if (Services.ServiceName == "ETH")
                     {
                         Trace.Write("Err");
-                        ControlMessages.Message = rema.GetString("MB_Text_ive");
+                        ControlMessages.Message = resources.GetString("MB_Text_ive");
                         ControlMessages.MessageError();
                         return false;
                     }
@@ -480,7 +480,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return false;
                 }
@@ -525,7 +525,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return false;
                 }
@@ -570,7 +570,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -595,7 +595,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -617,7 +617,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -639,7 +639,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -661,7 +661,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -683,7 +683,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -742,7 +742,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                         if (Services.ServiceName == "ETH")
                         {
                             Trace.Write("Err");
-                            ControlMessages.Message = rema.GetString("MB_Text_ive");
+                            ControlMessages.Message = resources.GetString("MB_Text_ive");
                             ControlMessages.MessageError();
                             return null;
                         }
@@ -803,7 +803,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                 if (Services.ServiceName == "ETH")
                 {
                     Trace.Write("Err");
-                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                     ControlMessages.MessageError();
                     return null;
                 }
@@ -869,7 +869,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                             if (Services.ServiceName == "ETH")
                             {
                                 Trace.Write("Err");
-                                ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                ControlMessages.Message = resources.GetString("MB_Text_ive");
                                 ControlMessages.MessageError();
                                 return false;
                             }
@@ -917,7 +917,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                                 if (Services.ServiceName == "ETH")
                                 {
                                     Trace.Write("Err");
-                                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                                     ControlMessages.MessageError();
                                     return false;
                                 }
@@ -958,7 +958,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                                 if (Services.ServiceName == "ETH")
                                 {
                                     Trace.Write("Err");
-                                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                                     ControlMessages.MessageError();
                                     return false;
                                 }
@@ -995,7 +995,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                                 if (Services.ServiceName == "ETH")
                                 {
                                     Trace.Write("Err");
-                                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                                     ControlMessages.MessageError();
                                     return false;
                                 }
@@ -1034,7 +1034,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                                 if (Services.ServiceName == "ETH")
                                 {
                                     Trace.Write("Err");
-                                    ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                    ControlMessages.Message = resources.GetString("MB_Text_ive");
                                     ControlMessages.MessageError();
                                     return false;
                                 }
@@ -1071,7 +1071,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v1
                             if (Services.ServiceName == "ETH")
                             {
                                 Trace.Write("Err");
-                                ControlMessages.Message = rema.GetString("MB_Text_ive");
+                                ControlMessages.Message = resources.GetString("MB_Text_ive");
                                 ControlMessages.MessageError();
                                 return false;
                             }

@@ -32,7 +32,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
         /// GetString returns null for a missing key. String concatenation treats that as empty, so
         /// a missing entry shortens the message instead of throwing.
         /// </summary>
-        System.Resources.ResourceManager rema = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v2.DR400Av2_Language", System.Reflection.Assembly.GetExecutingAssembly());
+        System.Resources.ResourceManager resources = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v2.DR400Av2_Language", System.Reflection.Assembly.GetExecutingAssembly());
 
 
         private ToolStripProgressBar toolStripProgressBar;
@@ -310,7 +310,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     {
                         // The message names the minimum version. The caller sees null, as for a
                         // failed read.
-                        ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.0";
+                        ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.0";
                         return null;
                     }
                 }
@@ -572,7 +572,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     {
                         // The message names the minimum version, and the caller gets null without
                         // a request.
-                        ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.3";
+                        ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.3";
                         return null;
                     }
                 }
@@ -684,7 +684,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     {
                         // The message names the minimum version, and the method returns null
                         // without reading.
-                        ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.0";
+                        ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.0";
                         return null;
                     }
                 }
@@ -806,7 +806,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                     {
                         // The first and second parts of the check result surround the MB_Text_isff
                         // resource in the message.
-                        ControlMessages.Message = errStr[0] + rema.GetString("MB_Text_isff") + errStr[1];
+                        ControlMessages.Message = errStr[0] + resources.GetString("MB_Text_isff") + errStr[1];
                         return false;
                     }
                 }
@@ -1799,7 +1799,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                 {
                     // The message names the minimum version. The caller gets null with no trace
                     // line for this case.
-                    ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.0";
+                    ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.0";
                     return null;
                 }
                 #endregion
@@ -2048,7 +2048,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                 {
                     // The message names the minimum version. The caller gets null without a
                     // request being sent.
-                    ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.3";
+                    ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.3";
                     return null;
                 }
                 #endregion
@@ -2224,7 +2224,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                 {
                     // The message names the minimum version. The caller gets null without a
                     // request being sent.
-                    ControlMessages.Message = rema.GetString("MB_Text_f") + rema.GetString("MB_Text_isff") + "2.1.0";
+                    ControlMessages.Message = resources.GetString("MB_Text_f") + resources.GetString("MB_Text_isff") + "2.1.0";
                     return null;
                 }
                 #endregion
@@ -2580,7 +2580,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                                 errStr = DR400Av2ParamPanel.CheckParameters();
                                 if (errStr != null)
                                 {
-                                    ControlMessages.Message = errStr[0] + rema.GetString("MB_Text_isff") + errStr[1];
+                                    ControlMessages.Message = errStr[0] + resources.GetString("MB_Text_isff") + errStr[1];
                                     return false;
                                 }
                                 #endregion

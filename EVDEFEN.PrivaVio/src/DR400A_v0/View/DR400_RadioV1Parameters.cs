@@ -12,7 +12,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
         // Declaraciones del sistema
         //**************************************************************************
 
-        System.Resources.ResourceManager rema = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", System.Reflection.Assembly.GetExecutingAssembly());
+        System.Resources.ResourceManager resources = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", System.Reflection.Assembly.GetExecutingAssembly());
 
         //**************************************************************************
         //construntor del formulario
@@ -54,7 +54,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 // soon as the link is a network connection.
                 if (Services.ServiceName == "ETH")
                 {
-                    ControlMessages.Message = (rema.GetString("MB_Text_ive"));
+                    ControlMessages.Message = (resources.GetString("MB_Text_ive"));
                     ControlMessages.MessageError();
                     // Every early exit turns the buttons back on but leaves the progress bar
                     // visible.
@@ -70,7 +70,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 }
                 else
                 {
-                    ControlMessages.Message = (rema.GetString("MB_Text_cf"));
+                    ControlMessages.Message = (resources.GetString("MB_Text_cf"));
                     ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;
@@ -108,7 +108,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 temp = srv1.Channels[i].ToArray();
                 if (Services.ServiceName == "ETH")
                 {
-                    ControlMessages.Message = (rema.GetString("MB_Text_ive"));
+                    ControlMessages.Message = (resources.GetString("MB_Text_ive"));
                     ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;
@@ -119,7 +119,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 {
                     if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV1Channel(i, temp))
                     {
-                        ControlMessages.Message = (rema.GetString("MB_Text_cf"));
+                        ControlMessages.Message = (resources.GetString("MB_Text_cf"));
                         ControlMessages.MessageError();
                         button1.Enabled = button2.Enabled = button3.Enabled = true;
                         return;
@@ -127,7 +127,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 }
                 else
                 {
-                    ControlMessages.Message = (rema.GetString("MB_Text_irtf"));
+                    ControlMessages.Message = (resources.GetString("MB_Text_irtf"));
                     ControlMessages.MessageError();
                     button1.Enabled = button2.Enabled = button3.Enabled = true;
                     return;

@@ -8,7 +8,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
 	public partial class DR400_RadioV2Parameters : System.Windows.Forms.Form
 	{
-		private System.Resources.ResourceManager rema = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", System.Reflection.Assembly.GetExecutingAssembly());
+		private System.Resources.ResourceManager resources = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v0.DR400_Language", System.Reflection.Assembly.GetExecutingAssembly());
         public DR400_RadioV2Parameters(byte[] array)
 		{
 			InitializeComponent();
@@ -43,7 +43,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 // channel is read.
                 if (Services.ServiceName == "ETH")
 				{
-          ControlMessages.Message=rema.GetString("MB_Text_ive");
+          ControlMessages.Message=resources.GetString("MB_Text_ive");
           ControlMessages.MessageError();
 					this.button1.Enabled=true;
 					this.button2.Enabled=true;
@@ -58,7 +58,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 				}
 				else
 				{
-          ControlMessages.Message=rema.GetString("MB_Text_cf");
+          ControlMessages.Message=resources.GetString("MB_Text_cf");
           ControlMessages.MessageError();
 					this.button1.Enabled=true;
 					this.button2.Enabled=true;
@@ -98,7 +98,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 
                 if (Services.ServiceName == "ETH")
 				{
-          ControlMessages.Message=rema.GetString("MB_Text_ive");
+          ControlMessages.Message=resources.GetString("MB_Text_ive");
           ControlMessages.MessageError();
 					this.button1.Enabled=true;
 					this.button2.Enabled=true;
@@ -107,7 +107,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 				}
 				if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV2Channel(i,m))
 				{
-          ControlMessages.Message=rema.GetString("MB_Text_cf");
+          ControlMessages.Message=resources.GetString("MB_Text_cf");
           ControlMessages.MessageError();
 					this.button1.Enabled=true;
 					this.button2.Enabled=true;

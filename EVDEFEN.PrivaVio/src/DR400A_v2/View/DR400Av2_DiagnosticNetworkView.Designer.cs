@@ -177,6 +177,6 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
         private System.Windows.Forms.ToolStripMenuItem restartSelectedToolStripMenuItem;
         private EVDEFEN.RadioModem.DR400Av2.GetPing[] pings;
         private byte[][] diagnostics;
-        private System.Resources.ResourceManager rema = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v2.DR400Av2_Language", System.Reflection.Assembly.GetExecutingAssembly());
+        private System.Resources.ResourceManager resources = new System.Resources.ResourceManager("EVDEFEN.PrivaVio.DR400A_v2.DR400Av2_Language", System.Reflection.Assembly.GetExecutingAssembly());
     }
 }

@@ -94,13 +94,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                 {
                     this.pings[this.listView1.SelectedItems[0].Index] = new GetPing(REMOTE_ping);
                     this.diagnostics[this.listView1.SelectedItems[0].Index] = REMOTE_diagnostic;
-                    this.listView1.SelectedItems[0].SubItems[1].Text = rema.GetString("DiagnosticNetwork.Text1");
+                    this.listView1.SelectedItems[0].SubItems[1].Text = resources.GetString("DiagnosticNetwork.Text1");
                 }
                 else
                 {
                     this.pings[this.listView1.SelectedItems[0].Index] = null;
                     this.diagnostics[this.listView1.SelectedItems[0].Index] = null;
-                    this.listView1.SelectedItems[0].SubItems[1].Text = rema.GetString("DiagnosticNetwork.Text2");
+                    this.listView1.SelectedItems[0].SubItems[1].Text = resources.GetString("DiagnosticNetwork.Text2");
                 }
                 this.listView1.Refresh();
                 this.toolStripDropDownButton1.Enabled = true;
@@ -153,13 +153,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                 {
                     this.pings[i] = new GetPing(REMOTE_ping);
                     this.diagnostics[i] = REMOTE_diagnostic;
-                    this.listView1.Items[i].SubItems[1].Text = rema.GetString("DiagnosticNetwork.Text1");
+                    this.listView1.Items[i].SubItems[1].Text = resources.GetString("DiagnosticNetwork.Text1");
                 }
                 else
                 {
                     this.pings[i] = null;
                     this.diagnostics[i] = null;
-                    this.listView1.Items[i].SubItems[1].Text = rema.GetString("DiagnosticNetwork.Text2");
+                    this.listView1.Items[i].SubItems[1].Text = resources.GetString("DiagnosticNetwork.Text2");
                 }
             }
             // All rows are polled in order on the UI thread. The buttons come back only after the
@@ -243,7 +243,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                             {
                                 // A station with no result shows its row text and the failure
                                 // text.
-                                writer.WriteLine(this.listView1.Items[i].Text.PadRight(25, ' ') + "   " + rema.GetString("DiagnosticNetwork.Text2"));
+                                writer.WriteLine(this.listView1.Items[i].Text.PadRight(25, ' ') + "   " + resources.GetString("DiagnosticNetwork.Text2"));
                             }
                             writer.WriteLine("---------------------------------------------------------------------------------");
                             writer.WriteLine();
