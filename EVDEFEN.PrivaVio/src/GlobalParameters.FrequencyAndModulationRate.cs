@@ -67,7 +67,7 @@ namespace EVDEFEN.PrivaVio
                                         // example ActiveChannel 3 writes slot 12. ActiveChannel
                                         // must keep that index inside Channels, or the access
                                         // throws.
-                                        if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].ChannelsPolarity == 0)
+                                        if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].ChannelsPolarity == EChannelsPolarity.Normal)
                                         {
                                             if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].RxFrequency != ((DR400Av2)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.RadioModem.Frequency)
                                             {
@@ -140,7 +140,7 @@ namespace EVDEFEN.PrivaVio
                                 {
                                     if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1 != null)
                                     {
-                                        if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].ChannelsPolarity == 0)
+                                        if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].ChannelsPolarity == EChannelsPolarity.Normal)
                                         {
                                             if (((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.RadioV1.Channels[((DR400)RadioModemContainer.RMC.Controls[i].RadioModem).AllParameters.Modem.ActiveChannel].RxFrequency != ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).AllParameters.Parameters.Radio.ReceiveFrequency)
                                             {

@@ -1,5 +1,5 @@
 using System;
-using _RM = EVDEFEN.RadioModem;
+using EVDEFEN.RadioModem;
 using EVDEFEN.PrivaVio.Tools;
 
 namespace EVDEFEN.PrivaVio
@@ -20,39 +20,39 @@ namespace EVDEFEN.PrivaVio
             // too.
             switch( RadioModemContainer.RMC.Active.RadioModem.GetTypeDR() )
             {
-                case _RM.TypeDR.DR400Av2:
+                case TypeDR.DR400Av2:
                     for( int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++ )
                     {
                         switch( RadioModemContainer.RMC.Controls[ i ].RadioModem.GetTypeDR() )
                         {
-                            case _RM.TypeDR.DR400Av2:
+                            case TypeDR.DR400Av2:
                                 // A modem already at the source level is skipped by continue and
                                 // is not marked Changed. The same holds for the active modem
                                 // itself if it is in Controls. Each as-cast relies on GetTypeDR
                                 // agreeing with the concrete class. If they disagree, the cast
                                 // yields null and the member access throws.
-                                if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
+                                if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
                                     continue;
-                                ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
+                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                 // This marks the entry for saving. In this case it is reached only
                                 // after a value was actually written.
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400Av1:
+                            case TypeDR.DR400Av1:
                                 // DR400AV1 targets are updated only when all is true. The DR400AV2
                                 // level is copied as it stands, with no conversion between the
                                 // two.
-                                if( !all || ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
+                                if( !all || ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
                                     continue;
-                                ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
+                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400:
+                            case TypeDR.DR400:
                                 // DR400 targets are updated only when all is true. Without it this
                                 // case falls straight to break.
                                 if( all )
                                 {
-                                    if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1 != null )
+                                    if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1 != null )
                                     {
                                         // The channel table entry depends on polarity. With 0x00
                                         // it is Channels[ActiveChannel], and with any other value
@@ -60,11 +60,10 @@ namespace EVDEFEN.PrivaVio
                                         // example, ActiveChannel 3 selects entry 3 here and entry
                                         // 12 in the else branch. Only the entry of the active
                                         // channel is touched.
-                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == 0x00 )
+                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == EChannelsPolarity.Normal )
                                         {
-                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
-                                                Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                                 // Source levels are converted to the older DR400
                                                 // RadioV1 scale. 0x00 becomes 0x06 and 0x01 becomes
                                                 // 0x08. 0x02 to 0x08 each step up by seven, giving
@@ -72,18 +71,18 @@ namespace EVDEFEN.PrivaVio
                                                 // example, a source of 0x03 is written as 0x0A. A
                                                 // source outside 0x00..0x0E matches no case and
                                                 // leaves the channel value as it was.
-                                                switch( Temp )
+                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
                                                 {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
+                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
+                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
+                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
+                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
+                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
+                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
+                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
+                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
+                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
+                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
                                                 }
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
@@ -93,35 +92,34 @@ namespace EVDEFEN.PrivaVio
                                             // This is the mirrored index, so channel 0 uses entry
                                             // 15 and channel 15 uses entry 0. An ActiveChannel
                                             // above 15 gives a negative index and throws.
-                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
-                                                Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
-                                                switch( Temp )
+                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
                                                 {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
+                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
+                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
+                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
+                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
+                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
+                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
+                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
+                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
+                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
+                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
                                                 }
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
                                     }
-                                    else if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2 != null )
+                                    else if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2 != null )
                                     {
                                         // RadioV2 receives the source level unconverted, without
                                         // the table used for RadioV1. RadioV1 is tested first, so
                                         // when both are present only RadioV1 is written. When both
                                         // are null the modem is left alone.
-                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
+                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
                                         {
-                                            ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
+                                            ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel;
                                             RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                         }
                                     }
@@ -135,91 +133,90 @@ namespace EVDEFEN.PrivaVio
                 // The DR400AV1 source reads Parameters.Radio.SquelchLevel rather than
                 // Parameters.RadioModem.SquelchLevel. The rules match the DR400AV2 branch:
                 // same-type modems always, other generations only with all.
-                case _RM.TypeDR.DR400Av1:
+                case TypeDR.DR400Av1:
                     for( int i = 0; i < RadioModemContainer.RMC.Controls.Count; i++ )
                     {
                         switch( RadioModemContainer.RMC.Controls[ i ].RadioModem.GetTypeDR() )
                         {
-                            case _RM.TypeDR.DR400Av2:
+                            case TypeDR.DR400Av2:
                                 // DR400AV2 targets are included only with all. The DR400AV1 level
                                 // is copied without conversion.
-                                if( !all || ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                if( !all || ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
                                     continue;
-                                ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
+                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400Av1:
+                            case TypeDR.DR400Av1:
                                 // Same-type copies run whether or not all is set. Equal levels are
                                 // skipped and not marked.
-                                if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel == ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
                                     continue;
-                                ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
+                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                 break;
-                            case _RM.TypeDR.DR400:
+                            case TypeDR.DR400:
                                 if( all )
                                 {
-                                    if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1 != null )
+                                    if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1 != null )
                                     {
                                         // The polarity rule is the same as above: 0x00 uses
                                         // ActiveChannel directly, any other value uses 15 -
                                         // ActiveChannel.
-                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == 0x00 )
+                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].ChannelsPolarity == EChannelsPolarity.Normal )
                                         {
-                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
                                             {
-                                                Byte Temp = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                                 // The conversion table is the same as in the
                                                 // DR400AV2 branch. For example, 0x05 is written as
                                                 // 0x0C, and 0x0A is written as 0x10. Values above
                                                 // 0x0E leave the channel unchanged.
-                                                switch( Temp )
+                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
                                                 {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
+                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
+                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
+                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
+                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
+                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
+                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
+                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
+                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
+                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
+                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
                                                 }
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
                                         else
                                         {
-                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
+                                            if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel ) )
                                             {
                                                 // This applies the same table, switching directly on
                                                 // the source field. For example, 0x00 becomes 0x06
                                                 // in the mirrored entry.
-                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
                                                 {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV1.Channels[ 15 - ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
+                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
+                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
+                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
+                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
+                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
+                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
+                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
+                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
+                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
+                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
                                                 }
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
                                     }
-                                    else if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2 != null )
+                                    else if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2 != null )
                                     {
                                         // As with a DR400AV2 source, RadioV2 takes the level
                                         // unconverted, and only when RadioV1 is null.
-                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
+                                        if( ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
                                         {
-                                            ( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.RadioV2.Channels[ ( byte )( RadioModemContainer.RMC.Controls[i].RadioModem as _RM.DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as _RM.DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
+                                            ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV2.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel;
                                             RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                         }
                                     }

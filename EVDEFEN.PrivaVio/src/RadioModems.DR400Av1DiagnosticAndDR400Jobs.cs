@@ -373,8 +373,8 @@ namespace EVDEFEN.PrivaVio
     /// </summary>
     void DR400_Local_ReadRadio_v1 ()
     {
-      Byte [] value10 = service.ServiceDR400.LocalRead_Radiov1 ();
-      if (value10 != null)
+      Byte [] radioV1Bytes = service.ServiceDR400.LocalRead_Radiov1 ();
+      if (radioV1Bytes != null)
       {
         toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV1WR");
         toolStripProgressBar1.Visible = false;
@@ -382,12 +382,12 @@ namespace EVDEFEN.PrivaVio
         {
           if (RadioModemContainer.RMC.Active.RadioModem is DR400)
           {
-            ((DR400)RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1 = new DR400.SParameters.SetRadioV1 (value10);
+            ((DR400)RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1 = new DR400.SParameters.SetRadioV1 (radioV1Bytes);
           }
           else
           {
-            DR400_RadioV1Parameters radioModem = new DR400_RadioV1Parameters (value10);
-            radioModem.ShowDialog ();
+            DR400_RadioV1Parameters parametersView = new DR400_RadioV1Parameters (radioV1Bytes);
+            parametersView.ShowDialog ();
           }
           // Any successful read marks the active control as the connected one, even if its model
           // is not a DR400.
@@ -396,8 +396,8 @@ namespace EVDEFEN.PrivaVio
         }
         else
         {
-          DR400_RadioV1Parameters radioModem = new DR400_RadioV1Parameters (value10);
-          radioModem.ShowDialog ();
+          DR400_RadioV1Parameters parametersView = new DR400_RadioV1Parameters (radioV1Bytes);
+          parametersView.ShowDialog ();
         }
       }
       else
@@ -412,8 +412,8 @@ namespace EVDEFEN.PrivaVio
     }
     void DR400_Local_ReadRadio_v2 ()
     {
-      Byte [] value12 = service.ServiceDR400.LocalRead_Radiov2 ();
-      if (value12 != null)
+      Byte [] radioV2Bytes = service.ServiceDR400.LocalRead_Radiov2 ();
+      if (radioV2Bytes != null)
       {
         toolStripStatusLabel1.Text = resources.GetString ("TSSL_Text_RadioV2WR");
         toolStripProgressBar1.Visible = false;
@@ -421,20 +421,20 @@ namespace EVDEFEN.PrivaVio
         {
           if (RadioModemContainer.RMC.Active.RadioModem is DR400)
           {
-            ((DR400)RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2 = new DR400.SParameters.SetRadioV2 (value12);
+            ((DR400)RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2 = new DR400.SParameters.SetRadioV2 (radioV2Bytes);
           }
           else
           {
-            DR400_RadioV2Parameters radioModem = new DR400_RadioV2Parameters (value12);
-            radioModem.ShowDialog ();
+            DR400_RadioV2Parameters parametersView = new DR400_RadioV2Parameters (radioV2Bytes);
+            parametersView.ShowDialog ();
           }
           RadioModemContainer.RMC.Connected = RadioModemContainer.RMC.Active;
           RadioModemContainer.RMC.Refresh ();
         }
         else
         {
-          DR400_RadioV2Parameters radioModem = new DR400_RadioV2Parameters (value12);
-          radioModem.ShowDialog ();
+          DR400_RadioV2Parameters parametersView = new DR400_RadioV2Parameters (radioV2Bytes);
+          parametersView.ShowDialog ();
         }
       }
       else

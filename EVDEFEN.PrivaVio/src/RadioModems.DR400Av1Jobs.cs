@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 using EVDEFEN.PrivaVio.Tools;
 using EVDEFEN.PrivaVio.View;
-using dr400 = EVDEFEN.RadioModem;
+using EVDEFEN.RadioModem;
 
 namespace EVDEFEN.PrivaVio {
 	public partial class RadioModems : Form {
@@ -16,8 +16,8 @@ namespace EVDEFEN.PrivaVio {
 		/// if the active modem is not a DR400Av1.
 		/// </summary>
 		private void DR400Av1_Convert() {
-			dr400.DR400Av1 dr400v1 = (dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem;
-			dr400.DR400Av2 dr400v2 = new dr400.DR400Av2();
+			DR400Av1 dr400v1 = (DR400Av1)RadioModemContainer.RMC.Active.RadioModem;
+			DR400Av2 dr400v2 = new DR400Av2();
 
 			dr400v2.NewPassword = dr400v1.NewPassword;
 
@@ -164,9 +164,9 @@ namespace EVDEFEN.PrivaVio {
 		/// metric 1.
 		/// </summary>
 		private void DR400Av1_ReadNetwork() {
-			RadioModemControl IsConnected = service.ServiceDR400Av1.LocalRead();
+			RadioModemControl localControl = service.ServiceDR400Av1.LocalRead();
 
-			if (IsConnected != null) {
+			if (localControl != null) {
 				toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
 				toolStripProgressBar1.Visible = false;
 
@@ -174,20 +174,20 @@ namespace EVDEFEN.PrivaVio {
 				// cell is dropped when the remainder is narrower than a cell, and one more is
 				// always dropped as a margin. Example: width 1000 with a cell of 80 gives 12, then
 				// 11, then 10.
-				int w = panel1.Size.Width / (IsConnected.GridSize.Width * 4);
+				int w = panel1.Size.Width / (localControl.GridSize.Width * 4);
 
-				if (panel1.Size.Width - (w * (IsConnected.GridSize.Width * 4)) < IsConnected.GridSize.Width * 4)
+				if (panel1.Size.Width - (w * (localControl.GridSize.Width * 4)) < localControl.GridSize.Width * 4)
 					w -= 1;
 				w -= 1;
 				int h = 2;
 				// This first pass only counts rows to size the project. Each metric gets its own
 				// rows, wrapped every w nodes. h starts at 2 for the top node and spacing, and 3
 				// more rows are added afterwards.
-				for (int i = 1; i <= ((dr400.DR400Av1)IsConnected.RadioModem).AllParameters.Connections.GetMaxMetric(); i++) {
+				for (int i = 1; i <= ((DR400Av1)localControl.RadioModem).AllParameters.Connections.GetMaxMetric(); i++) {
 					int k = 1;
 
-					for (int j = 0; j < ((dr400.DR400Av1)IsConnected.RadioModem).AllParameters.Connections.Length; j++) {
-						if (((dr400.DR400Av1)IsConnected.RadioModem).AllParameters.Connections[j].Metrics == i) {
+					for (int j = 0; j < ((DR400Av1)localControl.RadioModem).AllParameters.Connections.Length; j++) {
+						if (((DR400Av1)localControl.RadioModem).AllParameters.Connections[j].Metrics == i) {
 							k += 1;
 							if (k > w) {
 								k = 1;
@@ -200,31 +200,31 @@ namespace EVDEFEN.PrivaVio {
 				}
 				h += 3;
 				// Устанавливаем размер и координаты начального узла
-				projectProperties.Reset(new Size(panel1.Size.Width, System.Math.Max(panel1.Size.Height, h * (IsConnected.GridSize.Width * 4))));
+				projectProperties.Reset(new Size(panel1.Size.Width, System.Math.Max(panel1.Size.Height, h * (localControl.GridSize.Width * 4))));
 				RadioModemContainerReset();
 				Refresh();
 				// The local modem is centred horizontally on the top row.
-				IsConnected.Position = new System.Drawing.Point(IsConnected.GridSize.Width * 4 * ((w / 2) + 1), IsConnected.GridSize.Height * 4);
-				IsConnected.Coordinate = projectProperties.GetCoordinate(IsConnected.Position, IsConnected.Coordinate.Altitude);
+				localControl.Position = new System.Drawing.Point(localControl.GridSize.Width * 4 * ((w / 2) + 1), localControl.GridSize.Height * 4);
+				localControl.Coordinate = projectProperties.GetCoordinate(localControl.Position, localControl.Coordinate.Altitude);
 
-				AddRadioModemControl(IsConnected);
+				AddRadioModemControl(localControl);
 
 				// В цикле определяем управляющие и сетевые параметры остальных устройств
-				RadioModemContainer.RMC.Connected = IsConnected;
-				int y = IsConnected.GridSize.Height * 4 * 2;
-				for (int i = 1; i <= ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.GetMaxMetric(); i++) {
-					int x = IsConnected.GridSize.Width * 4;
+				RadioModemContainer.RMC.Connected = localControl;
+				int y = localControl.GridSize.Height * 4 * 2;
+				for (int i = 1; i <= ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.GetMaxMetric(); i++) {
+					int x = localControl.GridSize.Width * 4;
 
-					for (int j = 0; j < ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.Length; j++) {
-						if (((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Metrics == i) {
+					for (int j = 0; j < ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.Length; j++) {
+						if (((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Metrics == i) {
 							// The placeholder sets RM_ID so RemoteRead addresses the right modem.
 							// Active has to be set before the call because RemoteRead works on
 							// Active.
-							IsConnected = new RadioModemControl(new dr400.DR400Av1());
-							IsConnected.RadioModem.RM_ID = ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address;
-							RadioModemContainer.RMC.Active = IsConnected;
-							IsConnected = service.ServiceDR400Av1.RemoteRead();
-							if (IsConnected != null) {
+							localControl = new RadioModemControl(new DR400Av1());
+							localControl.RadioModem.RM_ID = ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address;
+							RadioModemContainer.RMC.Active = localControl;
+							localControl = service.ServiceDR400Av1.RemoteRead();
+							if (localControl != null) {
 								toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
 								toolStripProgressBar1.Visible = false;
 							} else {
@@ -232,26 +232,26 @@ namespace EVDEFEN.PrivaVio {
 								toolStripProgressBar1.Visible = false;
 								// A failed read still places a named placeholder, so the layout
 								// keeps every address in the list.
-								IsConnected = new RadioModemControl(new dr400.DR400Av1());
-								IsConnected.RadioModem.RM_ID = ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address;
-								IsConnected.RadioModem.RM_Name = resources.GetString("Name_ErrorRead");
+								localControl = new RadioModemControl(new DR400Av1());
+								localControl.RadioModem.RM_ID = ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address;
+								localControl.RadioModem.RM_Name = resources.GetString("Name_ErrorRead");
 							}
-							IsConnected.Position = new System.Drawing.Point(x, y);
-							IsConnected.Coordinate = projectProperties.GetCoordinate(IsConnected.Position, IsConnected.Coordinate.Altitude);
-							AddRadioModemControl(IsConnected);
+							localControl.Position = new System.Drawing.Point(x, y);
+							localControl.Coordinate = projectProperties.GetCoordinate(localControl.Position, localControl.Coordinate.Altitude);
+							AddRadioModemControl(localControl);
 							statusStrip1.Refresh();
 
-							x += IsConnected.GridSize.Width * 4;
+							x += localControl.GridSize.Width * 4;
 							// This matches the wrap in the counting pass, so the nodes stay inside
 							// the height already reserved.
-							if (x > w * (IsConnected.GridSize.Width * 4)) {
-								x = IsConnected.GridSize.Width * 4;
-								y += IsConnected.GridSize.Height * 4;
+							if (x > w * (localControl.GridSize.Width * 4)) {
+								x = localControl.GridSize.Width * 4;
+								y += localControl.GridSize.Height * 4;
 							}
 						}
 					}
-					if (x != IsConnected.GridSize.Width * 4)
-						y += IsConnected.GridSize.Height * 4;
+					if (x != localControl.GridSize.Width * 4)
+						y += localControl.GridSize.Height * 4;
 				}
 				// Active is left pointing at the last remote node during the loop, so it is
 				// restored here.
@@ -271,18 +271,18 @@ namespace EVDEFEN.PrivaVio {
         /// written through them.
         /// </summary>
         private void DR400Av1_WriteNetwork() {
-            for (int i = ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.GetMaxMetric(); i >= 1; i--) {
-                for (int j = 0; j < ((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.Length; j++) {
-                    if (((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Metrics == i) {
-                        RadioModemControl dr = RadioModemContainer.RMC.GetRadioModemControl(((dr400.DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address);
+            for (int i = ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.GetMaxMetric(); i >= 1; i--) {
+                for (int j = 0; j < ((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections.Length; j++) {
+                    if (((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Metrics == i) {
+                        RadioModemControl dr = RadioModemContainer.RMC.GetRadioModemControl(((DR400Av1)RadioModemContainer.RMC.Connected.RadioModem).AllParameters.Connections[j].Address);
                         // Entries that have no control, or whose control is not a v1 modem, are
                         // skipped.
-                        if (dr != null && dr.RadioModem.GetTypeDR() == dr400.TypeDR.DR400Av1) {
+                        if (dr != null && dr.RadioModem.GetTypeDR() == TypeDR.DR400Av1) {
                             RadioModemContainer.RMC.Active = dr;
                             if (service.ServiceDR400Av1.RemoteWrite()) {
                                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                                 toolStripProgressBar1.Visible = false;
-                                ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
+                                ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                                 RadioModemContainer.RMC.Active.Changed = false;
                                 // для забывчивых 
                                 RadioModemContainer.RMC.Refresh();
@@ -299,7 +299,7 @@ namespace EVDEFEN.PrivaVio {
             if (service.ServiceDR400Av1.LocalWrite()) {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
-                ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
+                ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();
@@ -318,7 +318,7 @@ namespace EVDEFEN.PrivaVio {
 			DR400A_v1.View.DR400Av1_GenerateNetworkView gn = new DR400A_v1.View.DR400Av1_GenerateNetworkView();
 
 			if (gn.ShowDialog() == DialogResult.OK) {
-				RadioModemControl rmc = new RadioModemControl(new dr400.DR400Av1());
+				RadioModemControl rmc = new RadioModemControl(new DR400Av1());
 
 				int w = panel1.Size.Width / (rmc.GridSize.Width * 4);
 				if (panel1.Size.Width - (w * (rmc.GridSize.Width * 4)) < rmc.GridSize.Width * 4)
@@ -337,20 +337,20 @@ namespace EVDEFEN.PrivaVio {
 				RadioModemContainerReset();
 				Refresh();
 				if (gn.Type == 0) {
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0x0001;
+					((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
+					((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0x0001;
 				} else {
 					if (gn.Protocol == 0) {
-						((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.BroadcastAddress = 0xFFFF;
-						((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
-						((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0xFFFF;
+						((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.BroadcastAddress = 0xFFFF;
+						((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
+						((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0xFFFF;
 					} else {
-						((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 2;
+						((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 2;
 					}
 				}
 				// The UInt16 counter would wrap and never end if Count were 65535.
 				for (UInt16 i = 1; i <= gn.Count; i++) {
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Connections.Add(i, 1);
+					((DR400Av1)rmc.RadioModem).AllParameters.Connections.Add(i, 1);
 				}
 				// BeginUpdate/EndUpdate keep the container from repainting after every node is
 				// added.
@@ -363,11 +363,11 @@ namespace EVDEFEN.PrivaVio {
 				for (UInt16 i = 1; i <= gn.Count; i++) {
 					// Each generated node uses a transparent link to address 0 and lists address 0
 					// as its only metric-1 connection.
-					rmc = new RadioModemControl(new dr400.DR400Av1());
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.MyAddress = i;
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0x0000;
-					((dr400.DR400Av1)rmc.RadioModem).AllParameters.Connections.Add(0, 1);
+					rmc = new RadioModemControl(new DR400Av1());
+					((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.MyAddress = i;
+					((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.Type = 1;
+					((DR400Av1)rmc.RadioModem).AllParameters.Parameters.Protocol.ToAddress = 0x0000;
+					((DR400Av1)rmc.RadioModem).AllParameters.Connections.Add(0, 1);
 
 					rmc.Position = new System.Drawing.Point(x, y);
 					rmc.Coordinate = projectProperties.GetCoordinate(rmc.Position, rmc.Coordinate.Altitude);
@@ -397,14 +397,14 @@ namespace EVDEFEN.PrivaVio {
         /// control is added. Otherwise the modem is inserted as a new connected control.
         /// </summary>
         private void DR400Av1_Local_Read() {
-            RadioModemControl IsConnected = service.ServiceDR400Av1.LocalRead();
-            if (IsConnected != null) {
+            RadioModemControl localControl = service.ServiceDR400Av1.LocalRead();
+            if (localControl != null) {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 foreach (RadioModemControl rmc in RadioModemContainer.RMC.Controls) {
-                    if (rmc.RadioModem.RM_ID == IsConnected.RadioModem.RM_ID) {
+                    if (rmc.RadioModem.RM_ID == localControl.RadioModem.RM_ID) {
                         rmc.Changed = false;
-                        rmc.RadioModem = IsConnected.RadioModem;
+                        rmc.RadioModem = localControl.RadioModem;
                         RadioModemContainer.RMC.Active = rmc;
                         RadioModemContainer.RMC.Connected = rmc;
                         RadioModemContainer.RMC.IdentityChange();
@@ -416,7 +416,7 @@ namespace EVDEFEN.PrivaVio {
                     }
                 }
                 newAddingConected = true;
-                InsertRadioModemControl(IsConnected);
+                InsertRadioModemControl(localControl);
             } else {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWNR");
                 toolStripProgressBar1.Visible = false;
@@ -430,13 +430,13 @@ namespace EVDEFEN.PrivaVio {
         /// A remote read overwrites the settings of the active control and clears its changed flag.
         /// </summary>
         private void DR400Av1_Remote_Read() {
-            RadioModemControl IsConnected = service.ServiceDR400Av1.RemoteRead();
+            RadioModemControl remoteControl = service.ServiceDR400Av1.RemoteRead();
 
-            if (IsConnected != null) {
+            if (remoteControl != null) {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWR");
                 toolStripProgressBar1.Visible = false;
                 RadioModemContainer.RMC.Active.Changed = false;
-                RadioModemContainer.RMC.Active.RadioModem = IsConnected.RadioModem;
+                RadioModemContainer.RMC.Active.RadioModem = remoteControl.RadioModem;
                 RadioModemContainer.RMC.IdentityChange();
                 RadioModemContainer.RMC.Refresh();
             } else {
@@ -452,7 +452,7 @@ namespace EVDEFEN.PrivaVio {
             if (service.ServiceDR400Av1.LocalWrite()) {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
-                ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
+                ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();
@@ -469,7 +469,7 @@ namespace EVDEFEN.PrivaVio {
             if (service.ServiceDR400Av1.RemoteWrite()) {
                 toolStripStatusLabel1.Text = resources.GetString("TSSL_Text_RadioModemWW");
                 toolStripProgressBar1.Visible = false;
-                ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((dr400.DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
+                ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).OldPassword = ((DR400Av1)RadioModemContainer.RMC.Active.RadioModem).NewPassword;
                 RadioModemContainer.RMC.Active.Changed = false;
                 // для забывчивых 
                 RadioModemContainer.RMC.Refresh();

@@ -181,14 +181,12 @@ namespace EVDEFEN.PrivaVio
                 toolStripProgressBar1.Visible = false;
 
                 int width; //ширина матрицы в единицах формы
-                Size f_size = panel1.Size;
                 // Matrix width is how many grid cells of GridSize.Width*4 fit across panel1. A
                 // panel 1000 wide with a 10-unit grid gives 1000/40 = 25 cells.
-                width = f_size.Width/(radioModemControl.GridSize.Width*4);
-                Size t_size = panel1.Size;
+                width = panel1.Size.Width/(radioModemControl.GridSize.Width*4);
                 // If the space left over after whole cells is less than one cell, one more column
                 // is dropped so the row keeps some margin. 1000 - 25*40 = 0 < 40 gives 24.
-                if (t_size.Width - width*(radioModemControl.GridSize.Width*4) < radioModemControl.GridSize.Width*4)
+                if (panel1.Size.Width - width*(radioModemControl.GridSize.Width*4) < radioModemControl.GridSize.Width*4)
                 {
                     width--; //уменьшаем ширину матрицы, если в форме между контроллерами разместиться один контроллер
                 }
@@ -428,10 +426,8 @@ namespace EVDEFEN.PrivaVio
             {
                 var radioModemControl = new RadioModemControl(new DR400Av2());
                 int width; //ширина матрицы в единицах формы
-                Size f_size = panel1.Size;
-                width = f_size.Width/(radioModemControl.GridSize.Width*4);
-                Size t_size = panel1.Size;
-                if (t_size.Width - width*(radioModemControl.GridSize.Width*4) < radioModemControl.GridSize.Width*4)
+                width = panel1.Size.Width/(radioModemControl.GridSize.Width*4);
+                if (panel1.Size.Width - width*(radioModemControl.GridSize.Width*4) < radioModemControl.GridSize.Width*4)
                 {
                     width--; //уменьшаем ширину матрицы, если в форме между контроллерами разместиться один контроллер
                 }

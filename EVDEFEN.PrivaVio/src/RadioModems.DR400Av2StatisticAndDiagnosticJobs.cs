@@ -400,14 +400,14 @@ namespace EVDEFEN.PrivaVio
                 switch (RadioModemContainer.RMC.Active.RadioModem.RM_ServiceDataStructureVersion)
                 {
                     case EServiceDataStructureVersion.v1:
-                        DR400Av1_DiagnosticView bv1 = new DR400Av1_DiagnosticView(new RadioModem.DR400Av1.GetDiagnostic(read));
-                        bv1.ShowDialog();
+                        DR400Av1_DiagnosticView diagnosticV1View = new DR400Av1_DiagnosticView(new RadioModem.DR400Av1.GetDiagnostic(read));
+                        diagnosticV1View.ShowDialog();
                         break;
 
                     case EServiceDataStructureVersion.v2:
                     case EServiceDataStructureVersion.v3:
-                        DR400Av2_DiagnosticView bv2 = new DR400Av2_DiagnosticView(new RadioModem.DR400Av2.GetDiagnostic(read));
-                        bv2.ShowDialog();
+                        DR400Av2_DiagnosticView diagnosticV2View = new DR400Av2_DiagnosticView(new RadioModem.DR400Av2.GetDiagnostic(read));
+                        diagnosticV2View.ShowDialog();
                         break;
                 }
             }
@@ -444,9 +444,9 @@ namespace EVDEFEN.PrivaVio
                 else
                 {
                     //Формируем нужные объекты
-                    DR400Av2_Scan1MhzView bv2 = new DR400Av2_Scan1MhzView(((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Parameters.RadioModem.Frequency);
+                    DR400Av2_Scan1MhzView scanView = new DR400Av2_Scan1MhzView(((RadioModem.DR400Av2)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Parameters.RadioModem.Frequency);
                     //Отображем доп окно
-                    bv2.ShowDialog();
+                    scanView.ShowDialog();
                 }
             }
             else
@@ -493,8 +493,8 @@ namespace EVDEFEN.PrivaVio
                 {
                     case EServiceDataStructureVersion.v2:
                     case EServiceDataStructureVersion.v3:
-                        DR400Av2_BerView bv2 = new DR400Av2_BerView(new GetBer(read));
-                        bv2.ShowDialog();
+                        DR400Av2_BerView berView = new DR400Av2_BerView(new GetBer(read));
+                        berView.ShowDialog();
                         break;
                 }
             }
@@ -668,9 +668,9 @@ namespace EVDEFEN.PrivaVio
                 else
                 {
                     //Формируем нужные объекты
-                    DR400Av2_StatisticOfListenedModemPeriodeView bv2 = new DR400Av2_StatisticOfListenedModemPeriodeView();
+                    DR400Av2_StatisticOfListenedModemPeriodeView periodeView = new DR400Av2_StatisticOfListenedModemPeriodeView();
                     //Отображем доп окно
-                    bv2.ShowDialog();
+                    periodeView.ShowDialog();
                 }
             }
             else
@@ -702,9 +702,9 @@ namespace EVDEFEN.PrivaVio
                 else
                 {
                     //Формируем нужные объекты
-                    DR400Av2_StatisticOfListenedModemPeriodeView bv2 = new DR400Av2_StatisticOfListenedModemPeriodeView();
+                    DR400Av2_StatisticOfListenedModemPeriodeView periodeView = new DR400Av2_StatisticOfListenedModemPeriodeView();
                     //Отображем доп окно
-                    bv2.ShowDialog();
+                    periodeView.ShowDialog();
                 }
             }
             else

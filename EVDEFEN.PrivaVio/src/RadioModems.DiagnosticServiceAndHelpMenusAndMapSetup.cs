@@ -98,8 +98,8 @@ namespace EVDEFEN.PrivaVio
             {
                 WebRequest request = HttpWebRequest.Create("http://www.vendor.example/src/RadioModems/Version.txt"); ;
                 WebResponse response = request.GetResponse();
-                StreamReader responser = new StreamReader(response.GetResponseStream());
-                String webVersion = responser.ReadToEnd();
+                StreamReader reader = new StreamReader(response.GetResponseStream());
+                String webVersion = reader.ReadToEnd();
                 response.Close();
                 if (webVersion == Application.ProductVersion)
                 {

@@ -60,13 +60,13 @@ namespace EVDEFEN.PrivaVio
 
             try
             {
-                string[] pn = SerialPort.GetPortNames();
-                ComboBox c = new ComboBox();
-                c.Sorted = true;
-                for (int i = 0; i < pn.Length; i++)
-                    c.Items.Add((object)pn[i]);
-                for (int i = 0; i < c.Items.Count; i++)
-                   portsToolStripMenuItem.DropDownItems.Add(c.Items[i].ToString());
+                string[] portNames = SerialPort.GetPortNames();
+                ComboBox sortedNames = new ComboBox();
+                sortedNames.Sorted = true;
+                for (int i = 0; i < portNames.Length; i++)
+                    sortedNames.Items.Add(portNames[i]);
+                for (int i = 0; i < sortedNames.Items.Count; i++)
+                   portsToolStripMenuItem.DropDownItems.Add(sortedNames.Items[i].ToString());
 
                 foreach (NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
                 {

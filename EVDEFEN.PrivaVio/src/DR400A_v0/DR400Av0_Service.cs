@@ -23,12 +23,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
         public EVDEFEN.PrivaVio.Tools.RadioModemControl LocalRead_Modem()
         {
-            Byte[] retja;
+            Byte[] reply;
             RadioModem.DR400 rm;
 
             try
             {
-                retja = null;
+                reply = null;
                 rm = new RadioModem.DR400();
 
                 toolStripProgressBar.Value = 0;
@@ -51,13 +51,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     return null;
                 }
 
-                retja = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadModemParameters();
-                if (retja != null)
+                reply = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadModemParameters();
+                if (reply != null)
                 {
                     Trace.Write("OK");
                     // The reply bytes become the modem section of a fresh DR400. Its other
                     // sections keep their defaults.
-                    rm.AllParameters.Modem = new RadioModem.DR400.SParameters.SetModem(retja);
+                    rm.AllParameters.Modem = new RadioModem.DR400.SParameters.SetModem(reply);
                     toolStripProgressBar.PerformStep();
                     return new EVDEFEN.PrivaVio.Tools.RadioModemControl(rm);
                 }
@@ -76,12 +76,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
         }
         public Byte[] LocalRead_Radiov1()
         {
-            Byte[] retja;
+            Byte[] reply;
             Byte[] radiov1;
 
             try
             {
-                retja = null;
+                reply = null;
                 // Holds all 16 channels at 14 bytes each (224 bytes), with channel i starting at
                 // offset i * 14. For example, channel 3 fills bytes 42 to 55. A reply shorter than
                 // 14 bytes leaves zero padding in its slot. A longer reply spills into the next
@@ -114,12 +114,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
                     // A new serial service is created for each channel. Any null reply aborts the
                     // whole table, so a partial table is never returned.
-                    retja = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV1Channel(i);
+                    reply = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV1Channel(i);
 
-                    if (retja != null)
+                    if (reply != null)
                     {
                         Trace.Write("| ");
-                        retja.CopyTo(radiov1, i * 14);
+                        reply.CopyTo(radiov1, i * 14);
                     }
                     else
                     {
@@ -142,12 +142,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
         }
         public Byte[] LocalRead_Radiov2()
         {
-            Byte[] retja;
+            Byte[] reply;
             Byte[] radiov2;
 
             try
             {
-                retja = null;
+                reply = null;
                 radiov2 = new Byte[16 * 14];
 
                 toolStripProgressBar.Value = 0;
@@ -169,12 +169,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                         return null;
                     }
 
-                    retja = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV2Channel(i);
+                    reply = new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV2Channel(i);
 
-                    if (retja != null)
+                    if (reply != null)
                     {
                         Trace.Write("| ");
-                        retja.CopyTo(radiov2, i * 14);
+                        reply.CopyTo(radiov2, i * 14);
                     }
                     else
                     {
@@ -198,11 +198,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
         public bool LocalWrite_Modem()
         {
-            Byte[] retja;
+            Byte[] request;
 
             try
             {
-                retja = null;
+                request = null;
 
                 toolStripProgressBar.Value = 0;
                 toolStripProgressBar.Maximum = 20;
@@ -214,7 +214,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
                 // The settings are snapshotted before the link check. If the active modem is not a
                 // DR400, the cast throws, and the catch turns that into a false return.
-                retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Modem.ToArray();
+                request = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.Modem.ToArray();
 
                 if (Services.ServiceName == "ETH")
                 {
@@ -224,7 +224,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     return false;
                 }
 
-                if (new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteModemParameters(retja))
+                if (new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteModemParameters(request))
                 {
                     Trace.Write("OK");
                     toolStripProgressBar.PerformStep();
@@ -245,11 +245,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
         }
         public bool LocalWrite_Radiov1()
         {
-            Byte[] retja;
+            Byte[] request;
 
             try
             {
-                retja = null;
+                request = null;
 
                 toolStripProgressBar.Value = 0;
                 toolStripProgressBar.Maximum = 170;
@@ -263,7 +263,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                     toolStripProgressBar.PerformStep();
                     // The channel is serialized again on every pass from the active modem, so
                     // edits made during the loop can reach later channels.
-                    retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1.Channels[i].ToArray();
+                    request = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV1.Channels[i].ToArray();
 
                     // Channels before i have already been sent by this point. Returning false here
                     // or below leaves the modem with a mix of new and old channels.
@@ -277,9 +277,9 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
                     // Only this table reports a missing channel to the user, with the channel
                     // index appended to the localized text. A failed serial write is only traced.
-                    if (retja != null)
+                    if (request != null)
                     {
-                        if (!new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV1Channel(i, retja))
+                        if (!new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV1Channel(i, request))
                         {
                             Trace.Write("Err");
                             return false;
@@ -307,11 +307,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
         }
         public bool LocalWrite_Radiov2()
         {
-            Byte[] retja;
+            Byte[] request;
 
             try
             {
-                retja = null;
+                request = null;
 
                 toolStripProgressBar.Value = 0;
                 toolStripProgressBar.Maximum = 170;
@@ -323,7 +323,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
                 for (int i = 0; i < 16; i++)
                 {
                     toolStripProgressBar.PerformStep();
-                    retja = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2.Channels[i].ToArray();
+                    request = ((RadioModem.DR400)EVDEFEN.PrivaVio.Tools.RadioModemContainer.RMC.Active.RadioModem).AllParameters.RadioV2.Channels[i].ToArray();
 
                     if (Services.ServiceName == "ETH")
                     {
@@ -335,7 +335,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0
 
                     // Unlike the table 1 write, a null channel array goes straight to the serial
                     // write with no localized message.
-                    if (!new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV2Channel(i, retja))
+                    if (!new RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV2Channel(i, request))
                     {
                         Trace.Write("Err");
                         return false;

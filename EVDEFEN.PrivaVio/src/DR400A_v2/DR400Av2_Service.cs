@@ -1414,7 +1414,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
         public RadioModemControl RemoteRead()
         {
             byte[] ARRAY_PARAM;
-            EVDEFEN.RadioModem.DR400Av1 DR400_V1;
+            EVDEFEN.RadioModem.DR400Av1 dr400Av1;
             EVDEFEN.RadioModem.DR400Av2 DR400;
             try
             {
@@ -1441,11 +1441,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
 
                             // The version1 layout gets its own object type, parsed with the
                             // version1 parameter classes below.
-                            DR400_V1 = new EVDEFEN.RadioModem.DR400Av1();
+                            dr400Av1 = new EVDEFEN.RadioModem.DR400Av1();
                             // The Info is copied from the active modem, where RemoteRead_Info has
                             // just stored the target's reply. The new object starts with the
                             // target's Info before any other block.
-                            DR400_V1.AllParameters.Info = ((EVDEFEN.RadioModem.DR400Av1)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Info;
+                            dr400Av1.AllParameters.Info = ((EVDEFEN.RadioModem.DR400Av1)(RadioModemContainer.RMC.Active.RadioModem)).AllParameters.Info;
 
                             toolStripProgressBar.PerformStep();
                             Trace.Write(Environment.NewLine + DateTime.Now.ToLongTimeString() + "." + DateTime.Now.Millisecond.ToString().PadLeft(3, '0') + ": ");
@@ -1463,7 +1463,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                                 Trace.Write("OK");
                                 // Version1 parameters are parsed without a structure version
                                 // argument, unlike version2/3.
-                                DR400_V1.AllParameters.Parameters = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetParameters(ARRAY_PARAM);
+                                dr400Av1.AllParameters.Parameters = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetParameters(ARRAY_PARAM);
                             }
                             else
                             {
@@ -1484,7 +1484,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             if (ARRAY_PARAM != null)
                             {
                                 Trace.Write("OK");
-                                DR400_V1.AllParameters.Connections = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetConnections(ARRAY_PARAM);
+                                dr400Av1.AllParameters.Connections = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetConnections(ARRAY_PARAM);
                             }
                             else
                             {
@@ -1505,7 +1505,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             if (ARRAY_PARAM != null)
                             {
                                 Trace.Write("OK");
-                                DR400_V1.AllParameters.Retranslations = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetRetranslations(ARRAY_PARAM);
+                                dr400Av1.AllParameters.Retranslations = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetRetranslations(ARRAY_PARAM);
                             }
                             else
                             {
@@ -1526,7 +1526,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             if (ARRAY_PARAM != null)
                             {
                                 Trace.Write("OK");
-                                DR400_V1.AllParameters.SerialNats = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetSerialNats(ARRAY_PARAM);
+                                dr400Av1.AllParameters.SerialNats = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetSerialNats(ARRAY_PARAM);
                             }
                             else
                             {
@@ -1547,7 +1547,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             if (ARRAY_PARAM != null)
                             {
                                 Trace.Write("OK");
-                                DR400_V1.AllParameters.EthernetNats = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetEthernetNats(ARRAY_PARAM);
+                                dr400Av1.AllParameters.EthernetNats = new EVDEFEN.RadioModem.DR400Av1.SParameters.SetEthernetNats(ARRAY_PARAM);
                             }
                             else
                             {
@@ -1557,7 +1557,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2
                             toolStripProgressBar.PerformStep();
                             // The result wraps the new version1 object. The active modem keeps its
                             // own parameters.
-                            return new RadioModemControl(DR400_V1);
+                            return new RadioModemControl(dr400Av1);
                         }
                     case EVDEFEN.RadioModem.EServiceDataStructureVersion.v2:
                     case EVDEFEN.RadioModem.EServiceDataStructureVersion.v3:

@@ -85,7 +85,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
             // value. For example, 0x01 0x2C gives 256 + 44 = 300 ms. The date part is fixed at
             // 1/1/0001, so only the time of day is meaningful. Out-of-range hour, minute, second
             // or milliseconds (1000 or more) make the DateTime constructor throw.
-            DateTime time = new DateTime(1, 1, 1, data[1], data[2], data[3], (((int)data[4]) << 8) + data[5]);
+            DateTime time = new DateTime(1, 1, 1, data[1], data[2], data[3], (data[4] << 8) + data[5]);
             // The milliseconds are padded to three digits, so 7 ms shows as ":007" after the long
             // time.
             ListViewItem item = new ListViewItem(String.Format("{0:T}:{1}", time, time.Millisecond.ToString().PadLeft(3, '0')));
@@ -97,13 +97,13 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add("Received message via RS232");
                     // Serial payload length is bytes 6..7, big-endian. For example, 0x01 0x00
                     // gives 256 bytes.
-                    item.SubItems.Add(String.Format("{0} Bytes", ((int)data[6] << 8) + (int)data[7]));
+                    item.SubItems.Add(String.Format("{0} Bytes", (data[6] << 8) + data[7]));
                     break;
                 case 2:
                     item.BackColor = Color.LightSalmon;
                     item.SubItems.Add("01");
                     item.SubItems.Add("Send message via RS232");
-                    item.SubItems.Add(String.Format("{0} Bytes", ((int)data[6] << 8) + (int)data[7]));
+                    item.SubItems.Add(String.Format("{0} Bytes", (data[6] << 8) + data[7]));
                     break;
                 case 3:
                     item.BackColor = Color.Gold;
@@ -113,7 +113,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     // 10..13, and the length in bytes 14..15, big-endian.
                     item.SubItems.Add(String.Format("from: {0}.{1}.{2}.{3}  ", data[6], data[7], data[8], data[9]) +
                                             String.Format("to: {0}.{1}.{2}.{3}  ", data[10], data[11], data[12], data[13]) +
-                                            String.Format("{0} Bytes", ((int)data[14] << 8) + (int)data[15]));
+                                            String.Format("{0} Bytes", (data[14] << 8) + data[15]));
                     break;
                 case 4:
                     item.BackColor = Color.Gold;
@@ -121,19 +121,19 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add("Send message via ETH");
                     item.SubItems.Add(String.Format("from: {0}.{1}.{2}.{3}  ", data[6], data[7], data[8], data[9]) +
                                             String.Format("to: {0}.{1}.{2}.{3}  ", data[10], data[11], data[12], data[13]) +
-                                            String.Format("{0} Bytes", ((int)data[14] << 8) + (int)data[15]));
+                                            String.Format("{0} Bytes", (data[14] << 8) + data[15]));
                     break;
                 case 5:
                     item.BackColor = Color.Tan;
                     item.SubItems.Add("02");
                     item.SubItems.Add("Received message via RS485");
-                    item.SubItems.Add(String.Format("{0} Bytes", ((int)data[6] << 8) + (int)data[7]));
+                    item.SubItems.Add(String.Format("{0} Bytes", (data[6] << 8) + data[7]));
                     break;
                 case 6:
                     item.BackColor = Color.Tan;
                     item.SubItems.Add("02");
                     item.SubItems.Add("Send message via RS485");
-                    item.SubItems.Add(String.Format("{0} Bytes", ((int)data[6] << 8) + (int)data[7]));
+                    item.SubItems.Add(String.Format("{0} Bytes", (data[6] << 8) + data[7]));
                     break;
                 case 7:
                     string type1;
@@ -149,7 +149,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                                       String.Format("type: {0}  ", type1) +
                                       String.Format("S/N: {0}dB  ", data[9]) +
                                       String.Format("DQ: {0}  ", data[10]) +
-                                      String.Format("{0} Bytes", ((int)data[11] << 8) + (int)data[12]));
+                                      String.Format("{0} Bytes", (data[11] << 8) + data[12]));
                     break;
                 case 8:
                     string conn2, type2;
@@ -168,7 +168,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add(String.Format("to: {0} {1}  ", data[6], data[7]) +
                                       String.Format("type: {0}  ", type2) +
                                       String.Format("connection: {0}  ", conn2) +
-                                      String.Format("{0} Bytes", ((int)data[10] << 8) + (int)data[11]));
+                                      String.Format("{0} Bytes", (data[10] << 8) + data[11]));
                     break;
                 // Codes 9 and 10 carry both an address pair and a destination pair, so the type,
                 // signal and length fields sit two bytes later than in codes 7 and 8.
@@ -186,7 +186,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                                       String.Format("type: {0}  ", type9) +
                                       String.Format("S/N: {0}dB  ", data[11]) +
                                       String.Format("DQ: {0}  ", data[12]) +
-                                      String.Format("{0} Bytes", ((int)data[13] << 8) + (int)data[14]));
+                                      String.Format("{0} Bytes", (data[13] << 8) + data[14]));
                     break;
                 case 10:
                     string type10;
@@ -200,7 +200,7 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add(String.Format("from: {0} {1}  ", data[6], data[7]) +
                                       String.Format("to: {0} {1}  ", data[8], data[9]) +
                                       String.Format("type: {0}  ", type10) +
-                                      String.Format("{0} Bytes", ((int)data[12] << 8) + (int)data[13]));
+                                      String.Format("{0} Bytes", (data[12] << 8) + data[13]));
                     break;
                 case 11:
                     item.BackColor = Color.LightGray;
@@ -233,10 +233,10 @@ namespace EVDEFEN.PrivaVio.Monitoring
                     item.SubItems.Add("User text");
                     // The user text is always exactly 15 bytes from offset 6, each byte widened to
                     // a char, so unused bytes still appear as characters.
-                    char[] str15 = new char[15];
-                    for (int i = 0; i < str15.Length; i++)
-                        str15[i] = (char)data[i + 6];
-                    item.SubItems.Add(new String(str15, 0, str15.Length));
+                    char[] userText = new char[15];
+                    for (int i = 0; i < userText.Length; i++)
+                        userText[i] = (char)data[i + 6];
+                    item.SubItems.Add(new String(userText, 0, userText.Length));
                     break;
                 case 16:
                     item.BackColor = Color.LightGray;

@@ -40,16 +40,16 @@ namespace EVDEFEN.PrivaVio.View
       if (File.Exists (Application.StartupPath + "\\" + Application.ProductName + ".opt"))
       {
         XmlSerializer serializer = new XmlSerializer (typeof (OptionsParameters));
-        Stream StreamReader = new FileStream (Application.StartupPath + "\\" + Application.ProductName + ".opt", FileMode.Open);
+        Stream stream = new FileStream (Application.StartupPath + "\\" + Application.ProductName + ".opt", FileMode.Open);
         try
         {
-          OptionsParameters options = (OptionsParameters) serializer.Deserialize (StreamReader);
+          OptionsParameters options = (OptionsParameters) serializer.Deserialize (stream);
           checkForUpdate = options.CheckForUpdate;
           language = options.Language;
           parametersPanelDock = options.ParametersPanelDock;
         }
         catch { }
-        StreamReader.Close ();
+        stream.Close ();
       }
     }
     /// <summary>
@@ -58,9 +58,9 @@ namespace EVDEFEN.PrivaVio.View
     public void Save ()
     {
       XmlSerializer serializer = new XmlSerializer (typeof (OptionsParameters));
-      Stream StreamWriter = new FileStream (Application.StartupPath + "\\" + Application.ProductName + ".opt", FileMode.Create);
-      serializer.Serialize (StreamWriter, this);
-      StreamWriter.Close ();
+      Stream stream = new FileStream (Application.StartupPath + "\\" + Application.ProductName + ".opt", FileMode.Create);
+      serializer.Serialize (stream, this);
+      stream.Close ();
     }
     
   }

@@ -38,7 +38,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.Tools
                         ModemParametersChanged();
                         // TabIndex is read from RM_ID after ModemParametersChanged, so the unit is
                         // indexed by whatever ID it holds once the change is applied.
-                        RadioModemContainer.RMC.Active.TabIndex = (Int32)RadioModemContainer.RMC.Active.RadioModem.RM_ID;
+                        RadioModemContainer.RMC.Active.TabIndex = RadioModemContainer.RMC.Active.RadioModem.RM_ID;
                         RadioModemContainer.RMC.IdentityChange();
                     }
                 }

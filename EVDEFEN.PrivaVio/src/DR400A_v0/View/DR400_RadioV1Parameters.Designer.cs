@@ -6,7 +6,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
     partial class DR400_RadioV1Parameters
     {
-        private SetRadioV1 srv1;
+        private SetRadioV1 radioV1;
         private Button button1, button2, button3;
         private ProgressBar progressBar1;
         private ComboBox comboBoxChannelsPolarity, comboBoxTransmit;

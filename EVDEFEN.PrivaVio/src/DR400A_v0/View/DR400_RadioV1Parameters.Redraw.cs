@@ -13,7 +13,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
         {
             #region Параметры первой форамы
             // Полярность
-            switch (srv1.Channels[0].ChannelsPolarity)
+            switch (radioV1.Channels[0].ChannelsPolarity)
             {
                 // Polarity and transmit mode are read from the first channel only, so no other
                 // channel's value reaches these two boxes. Only codes 0 and 1 are mapped. Any
@@ -23,7 +23,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x01: comboBoxChannelsPolarity.SelectedIndex = 1; break;
             }
             // Режим передачи
-            switch (srv1.Channels[0].Transmit)
+            switch (radioV1.Channels[0].Transmit)
             {
                 // This follows the same two-code rule as polarity. Index 0 and index 1 must both
                 // exist in the list, and a code above 1 keeps whatever was selected before.
@@ -34,11 +34,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x01: comboBoxTransmit.SelectedIndex = 1; break;
             }
             // Частота приема
-            numericUpDownRxFrequency0.Value = srv1.Channels[0].RxFrequency;
+            numericUpDownRxFrequency0.Value = radioV1.Channels[0].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency0.Value = srv1.Channels[0].TxFrequency;
+            numericUpDownTxFrequency0.Value = radioV1.Channels[0].TxFrequency;
             // Мощность
-            switch (srv1.Channels[0].Power)
+            switch (radioV1.Channels[0].Power)
             {
                 // Power codes 0 through 8 map one to one onto list positions, so this list needs
                 // at least nine items in code order. Setting an index past the item count throws
@@ -55,7 +55,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower0.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[0].SquelchLevel)
+            switch (radioV1.Channels[0].SquelchLevel)
             {
                 // Squelch codes 0x00 through 0x10 are 0 through 16, so this list needs seventeen
                 // items, with item n meaning code n. A code above 0x10 matches no case and keeps
@@ -81,19 +81,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch0.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch0.Value = (decimal)srv1.Channels[0].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch0.Value = (decimal)radioV1.Channels[0].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch0.Value = (decimal)srv1.Channels[0].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch0.Value = (decimal)radioV1.Channels[0].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры второй формы
 
             // Частота приема
-            numericUpDownRxFrequency1.Value = srv1.Channels[1].RxFrequency;
+            numericUpDownRxFrequency1.Value = radioV1.Channels[1].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency1.Value = srv1.Channels[1].TxFrequency;
+            numericUpDownTxFrequency1.Value = radioV1.Channels[1].TxFrequency;
             // Мощность
-            switch (srv1.Channels[1].Power)
+            switch (radioV1.Channels[1].Power)
             {
                 // Channel 1 power uses the same mapping as channel 0: code n selects item n for n
                 // from 0 to 8. Anything else leaves comboBoxPower1 unchanged.
@@ -108,7 +108,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower1.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[1].SquelchLevel)
+            switch (radioV1.Channels[1].SquelchLevel)
             {
                 // Channel 1 squelch uses the same mapping: code n selects item n for n from 0 to
                 // 16. This list must hold seventeen items.
@@ -131,19 +131,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch1.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch1.Value = (decimal)srv1.Channels[1].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch1.Value = (decimal)radioV1.Channels[1].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch1.Value = (decimal)srv1.Channels[1].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch1.Value = (decimal)radioV1.Channels[1].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры третьей формы
 
             // Частота приема
-            numericUpDownRxFrequency2.Value = srv1.Channels[2].RxFrequency;
+            numericUpDownRxFrequency2.Value = radioV1.Channels[2].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency2.Value = srv1.Channels[2].TxFrequency;
+            numericUpDownTxFrequency2.Value = radioV1.Channels[2].TxFrequency;
             // Мощность
-            switch (srv1.Channels[2].Power)
+            switch (radioV1.Channels[2].Power)
             {
                 // Channel 2 power maps code n to item n for n from 0 to 8. The control suffix
                 // matches the array index, not the ordinal in the region name.
@@ -158,7 +158,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower2.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[2].SquelchLevel)
+            switch (radioV1.Channels[2].SquelchLevel)
             {
                 // Channel 2 squelch maps code n to item n for n from 0 to 16. An unmatched code
                 // keeps the previous selection.
@@ -181,19 +181,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch2.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch2.Value = (decimal)srv1.Channels[2].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch2.Value = (decimal)radioV1.Channels[2].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch2.Value = (decimal)srv1.Channels[2].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch2.Value = (decimal)radioV1.Channels[2].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры четвертой формы
 
             // Частота приема
-            numericUpDownRxFrequency3.Value = srv1.Channels[3].RxFrequency;
+            numericUpDownRxFrequency3.Value = radioV1.Channels[3].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency3.Value = srv1.Channels[3].TxFrequency;
+            numericUpDownTxFrequency3.Value = radioV1.Channels[3].TxFrequency;
             // Мощность
-            switch (srv1.Channels[3].Power)
+            switch (radioV1.Channels[3].Power)
             {
                 // Channel 3 power maps codes 0 to 8 directly to list positions. At least nine
                 // items are needed here.
@@ -208,7 +208,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower3.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[3].SquelchLevel)
+            switch (radioV1.Channels[3].SquelchLevel)
             {
                 // Channel 3 squelch maps codes 0 to 16 directly to list positions. For example,
                 // 0x0C selects item 12.
@@ -231,19 +231,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch3.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch3.Value = (decimal)srv1.Channels[3].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch3.Value = (decimal)radioV1.Channels[3].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch3.Value = (decimal)srv1.Channels[3].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch3.Value = (decimal)radioV1.Channels[3].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры пятой формы
 
             // Частота приема
-            numericUpDownRxFrequency4.Value = srv1.Channels[4].RxFrequency;
+            numericUpDownRxFrequency4.Value = radioV1.Channels[4].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency4.Value = srv1.Channels[4].TxFrequency;
+            numericUpDownTxFrequency4.Value = radioV1.Channels[4].TxFrequency;
             // Мощность
-            switch (srv1.Channels[4].Power)
+            switch (radioV1.Channels[4].Power)
             {
                 // Channel 4 power maps code n to item n for n from 0 to 8. An unmatched code
                 // leaves the box as it was.
@@ -258,7 +258,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower4.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[4].SquelchLevel)
+            switch (radioV1.Channels[4].SquelchLevel)
             {
                 // Channel 4 squelch maps code n to item n for n from 0 to 16. A code past 16
                 // selects nothing new.
@@ -281,19 +281,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch4.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch4.Value = (decimal)srv1.Channels[4].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch4.Value = (decimal)radioV1.Channels[4].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch4.Value = (decimal)srv1.Channels[4].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch4.Value = (decimal)radioV1.Channels[4].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры шестой формы
 
             // Частота приема
-            numericUpDownRxFrequency5.Value = srv1.Channels[5].RxFrequency;
+            numericUpDownRxFrequency5.Value = radioV1.Channels[5].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency5.Value = srv1.Channels[5].TxFrequency;
+            numericUpDownTxFrequency5.Value = radioV1.Channels[5].TxFrequency;
             // Мощность
-            switch (srv1.Channels[5].Power)
+            switch (radioV1.Channels[5].Power)
             {
                 // Channel 5 power maps codes 0 to 8 one to one. An index past the item count
                 // throws and ends the redraw here.
@@ -308,7 +308,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower5.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[5].SquelchLevel)
+            switch (radioV1.Channels[5].SquelchLevel)
             {
                 // Channel 5 squelch maps codes 0 to 16 one to one. For example, 0x0A selects item
                 // 10.
@@ -331,19 +331,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch5.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch5.Value = (decimal)srv1.Channels[5].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch5.Value = (decimal)radioV1.Channels[5].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch5.Value = (decimal)srv1.Channels[5].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch5.Value = (decimal)radioV1.Channels[5].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры седьмой формы
 
             // Частота приема
-            numericUpDownRxFrequency6.Value = srv1.Channels[6].RxFrequency;
+            numericUpDownRxFrequency6.Value = radioV1.Channels[6].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency6.Value = srv1.Channels[6].TxFrequency;
+            numericUpDownTxFrequency6.Value = radioV1.Channels[6].TxFrequency;
             // Мощность
-            switch (srv1.Channels[6].Power)
+            switch (radioV1.Channels[6].Power)
             {
                 // Channel 6 power maps code n to item n for n from 0 to 8. Item order in the list
                 // must follow the device codes.
@@ -358,7 +358,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower6.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[6].SquelchLevel)
+            switch (radioV1.Channels[6].SquelchLevel)
             {
                 // Channel 6 squelch maps code n to item n for n from 0 to 16. This list must hold
                 // seventeen items.
@@ -381,19 +381,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch6.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch6.Value = (decimal)srv1.Channels[6].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch6.Value = (decimal)radioV1.Channels[6].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch6.Value = (decimal)srv1.Channels[6].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch6.Value = (decimal)radioV1.Channels[6].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры восьмой формы
 
             // Частота приема
-            numericUpDownRxFrequency7.Value = srv1.Channels[7].RxFrequency;
+            numericUpDownRxFrequency7.Value = radioV1.Channels[7].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency7.Value = srv1.Channels[7].TxFrequency;
+            numericUpDownTxFrequency7.Value = radioV1.Channels[7].TxFrequency;
             // Мощность
-            switch (srv1.Channels[7].Power)
+            switch (radioV1.Channels[7].Power)
             {
                 // Channel 7 power maps codes 0 to 8 directly to list positions. An unmatched code
                 // keeps the old selection.
@@ -408,7 +408,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower7.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[7].SquelchLevel)
+            switch (radioV1.Channels[7].SquelchLevel)
             {
                 // Channel 7 squelch maps codes 0 to 16 directly to list positions. For example,
                 // 0x0F selects item 15.
@@ -431,19 +431,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch7.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch7.Value = (decimal)srv1.Channels[7].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch7.Value = (decimal)radioV1.Channels[7].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch7.Value = (decimal)srv1.Channels[7].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch7.Value = (decimal)radioV1.Channels[7].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры девятой формы
 
             // Частота приема
-            numericUpDownRxFrequency8.Value = srv1.Channels[8].RxFrequency;
+            numericUpDownRxFrequency8.Value = radioV1.Channels[8].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency8.Value = srv1.Channels[8].TxFrequency;
+            numericUpDownTxFrequency8.Value = radioV1.Channels[8].TxFrequency;
             // Мощность
-            switch (srv1.Channels[8].Power)
+            switch (radioV1.Channels[8].Power)
             {
                 // Channel 8 power maps code n to item n for n from 0 to 8. At least nine items are
                 // needed here.
@@ -458,7 +458,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower8.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[8].SquelchLevel)
+            switch (radioV1.Channels[8].SquelchLevel)
             {
                 // Channel 8 squelch maps code n to item n for n from 0 to 16. A code past 16
                 // leaves the selection unchanged.
@@ -481,19 +481,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch8.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch8.Value = (decimal)srv1.Channels[8].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch8.Value = (decimal)radioV1.Channels[8].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch8.Value = (decimal)srv1.Channels[8].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch8.Value = (decimal)radioV1.Channels[8].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры десятой формы
 
             // Частота приема
-            numericUpDownRxFrequency9.Value = srv1.Channels[9].RxFrequency;
+            numericUpDownRxFrequency9.Value = radioV1.Channels[9].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency9.Value = srv1.Channels[9].TxFrequency;
+            numericUpDownTxFrequency9.Value = radioV1.Channels[9].TxFrequency;
             // Мощность
-            switch (srv1.Channels[9].Power)
+            switch (radioV1.Channels[9].Power)
             {
                 // Channel 9 power maps codes 0 to 8 one to one. The list order must follow the
                 // device codes.
@@ -508,7 +508,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower9.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[9].SquelchLevel)
+            switch (radioV1.Channels[9].SquelchLevel)
             {
                 // Channel 9 squelch maps codes 0 to 16 one to one. For example, 0x0B selects item
                 // 11.
@@ -531,19 +531,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch9.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch9.Value = (decimal)srv1.Channels[9].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch9.Value = (decimal)radioV1.Channels[9].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch9.Value = (decimal)srv1.Channels[9].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch9.Value = (decimal)radioV1.Channels[9].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры 11
 
             // Частота приема
-            numericUpDownRxFrequency10.Value = srv1.Channels[10].RxFrequency;
+            numericUpDownRxFrequency10.Value = radioV1.Channels[10].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency10.Value = srv1.Channels[10].TxFrequency;
+            numericUpDownTxFrequency10.Value = radioV1.Channels[10].TxFrequency;
             // Мощность
-            switch (srv1.Channels[10].Power)
+            switch (radioV1.Channels[10].Power)
             {
                 // Array index 10 is shown in the eleventh block, and its controls carry the suffix
                 // 10. Power code n selects item n for n from 0 to 8.
@@ -558,7 +558,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower10.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[10].SquelchLevel)
+            switch (radioV1.Channels[10].SquelchLevel)
             {
                 // Channel 10 squelch maps code n to item n for n from 0 to 16. This list must hold
                 // seventeen items.
@@ -581,19 +581,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch10.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch10.Value = (decimal)srv1.Channels[10].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch10.Value = (decimal)radioV1.Channels[10].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch10.Value = (decimal)srv1.Channels[10].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch10.Value = (decimal)radioV1.Channels[10].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры 12
 
             // Частота приема
-            numericUpDownRxFrequency11.Value = srv1.Channels[11].RxFrequency;
+            numericUpDownRxFrequency11.Value = radioV1.Channels[11].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency11.Value = srv1.Channels[11].TxFrequency;
+            numericUpDownTxFrequency11.Value = radioV1.Channels[11].TxFrequency;
             // Мощность
-            switch (srv1.Channels[11].Power)
+            switch (radioV1.Channels[11].Power)
             {
                 // Array index 11 is shown in the twelfth block. Power code n selects item n for n
                 // from 0 to 8, and an unmatched code keeps the old selection.
@@ -608,7 +608,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower11.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[11].SquelchLevel)
+            switch (radioV1.Channels[11].SquelchLevel)
             {
                 // Channel 11 squelch maps codes 0 to 16 directly to list positions. For example,
                 // 0x0D selects item 13.
@@ -631,19 +631,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch11.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch11.Value = (decimal)srv1.Channels[11].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch11.Value = (decimal)radioV1.Channels[11].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch11.Value = (decimal)srv1.Channels[11].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch11.Value = (decimal)radioV1.Channels[11].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры один цать три
 
             // Частота приема
-            numericUpDownRxFrequency12.Value = srv1.Channels[12].RxFrequency;
+            numericUpDownRxFrequency12.Value = radioV1.Channels[12].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency12.Value = srv1.Channels[12].TxFrequency;
+            numericUpDownTxFrequency12.Value = radioV1.Channels[12].TxFrequency;
             // Мощность
-            switch (srv1.Channels[12].Power)
+            switch (radioV1.Channels[12].Power)
             {
                 // Array index 12 is shown in the thirteenth block. Power code n selects item n for
                 // n from 0 to 8.
@@ -658,7 +658,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower12.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[12].SquelchLevel)
+            switch (radioV1.Channels[12].SquelchLevel)
             {
                 // Channel 12 squelch maps code n to item n for n from 0 to 16. A code past 16
                 // selects nothing new.
@@ -681,19 +681,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch12.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch12.Value = (decimal)srv1.Channels[12].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch12.Value = (decimal)radioV1.Channels[12].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch12.Value = (decimal)srv1.Channels[12].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch12.Value = (decimal)radioV1.Channels[12].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры 14
 
             // Частота приема
-            numericUpDownRxFrequency13.Value = srv1.Channels[13].RxFrequency;
+            numericUpDownRxFrequency13.Value = radioV1.Channels[13].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency13.Value = srv1.Channels[13].TxFrequency;
+            numericUpDownTxFrequency13.Value = radioV1.Channels[13].TxFrequency;
             // Мощность
-            switch (srv1.Channels[13].Power)
+            switch (radioV1.Channels[13].Power)
             {
                 // Array index 13 is shown in the fourteenth block. Power codes 0 to 8 map one to
                 // one onto list positions.
@@ -708,7 +708,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower13.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[13].SquelchLevel)
+            switch (radioV1.Channels[13].SquelchLevel)
             {
                 // Channel 13 squelch maps codes 0 to 16 one to one. For example, 0x0E selects item
                 // 14.
@@ -731,19 +731,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch13.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch13.Value = (decimal)srv1.Channels[13].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch13.Value = (decimal)radioV1.Channels[13].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch13.Value = (decimal)srv1.Channels[13].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch13.Value = (decimal)radioV1.Channels[13].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры 15
 
             // Частота приема
-            numericUpDownRxFrequency14.Value = srv1.Channels[14].RxFrequency;
+            numericUpDownRxFrequency14.Value = radioV1.Channels[14].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency14.Value = srv1.Channels[14].TxFrequency;
+            numericUpDownTxFrequency14.Value = radioV1.Channels[14].TxFrequency;
             // Мощность
-            switch (srv1.Channels[14].Power)
+            switch (radioV1.Channels[14].Power)
             {
                 // Array index 14 is shown in the fifteenth block. Power code n selects item n for
                 // n from 0 to 8.
@@ -758,7 +758,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower14.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[14].SquelchLevel)
+            switch (radioV1.Channels[14].SquelchLevel)
             {
                 // Channel 14 squelch maps code n to item n for n from 0 to 16. This list must hold
                 // seventeen items.
@@ -781,19 +781,19 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch14.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch14.Value = (decimal)srv1.Channels[14].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch14.Value = (decimal)radioV1.Channels[14].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch14.Value = (decimal)srv1.Channels[14].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch14.Value = (decimal)radioV1.Channels[14].RunDownSqulch / (decimal)10;
 
             #endregion
             #region Параметры 16
 
             // Частота приема
-            numericUpDownRxFrequency15.Value = srv1.Channels[15].RxFrequency;
+            numericUpDownRxFrequency15.Value = radioV1.Channels[15].RxFrequency;
             // Частота передачи
-            numericUpDownTxFrequency15.Value = srv1.Channels[15].TxFrequency;
+            numericUpDownTxFrequency15.Value = radioV1.Channels[15].TxFrequency;
             // Мощность
-            switch (srv1.Channels[15].Power)
+            switch (radioV1.Channels[15].Power)
             {
                 // Array index 15 is the last channel read, so Channels must hold at least sixteen
                 // entries. Otherwise indexing it throws before this block runs. Power code n
@@ -809,7 +809,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x08: comboBoxPower15.SelectedIndex = 8; break;
             }
             // Уровень АРУ
-            switch (srv1.Channels[15].SquelchLevel)
+            switch (radioV1.Channels[15].SquelchLevel)
             {
                 // Channel 15 squelch maps codes 0 to 16 directly to list positions. An unmatched
                 // code keeps the previous selection.
@@ -834,9 +834,9 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                 case 0x10: comboBoxSquelch15.SelectedIndex = 16; break;
             }
             // По фронту
-            numericUpDownRunUpSqulch15.Value = (decimal)srv1.Channels[15].RunUpSqulch / (decimal)10;
+            numericUpDownRunUpSqulch15.Value = (decimal)radioV1.Channels[15].RunUpSqulch / (decimal)10;
             // По срезу
-            numericUpDownRunDownSqulch15.Value = (decimal)srv1.Channels[15].RunDownSqulch / (decimal)10;
+            numericUpDownRunDownSqulch15.Value = (decimal)radioV1.Channels[15].RunDownSqulch / (decimal)10;
 
             #endregion        
         }

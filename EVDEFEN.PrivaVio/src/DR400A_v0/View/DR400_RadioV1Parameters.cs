@@ -23,7 +23,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             InitializeComponent();
             // The device image passed in is parsed into the sixteen channel settings before the
             // controls are filled from them.
-            srv1 = new EVDEFEN.RadioModem.DR400.SParameters.SetRadioV1(array);
+            radioV1 = new EVDEFEN.RadioModem.DR400.SParameters.SetRadioV1(array);
             Redraw();
         }
 
@@ -79,7 +79,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             progressBar1.PerformStep();
             // The settings are replaced only after all sixteen channels were read, so a failed
             // read leaves the shown settings unchanged.
-            srv1 = new EVDEFEN.RadioModem.DR400.SParameters.SetRadioV1(temp2);
+            radioV1 = new EVDEFEN.RadioModem.DR400.SParameters.SetRadioV1(temp2);
             Redraw();
             button1.Enabled = button2.Enabled = button3.Enabled = true;
             progressBar1.Visible = false;
@@ -105,7 +105,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             {
                 progressBar1.PerformStep();
 
-                temp = srv1.Channels[i].ToArray();
+                temp = radioV1.Channels[i].ToArray();
                 if (Services.ServiceName == "ETH")
                 {
                     ControlMessages.Message = (resources.GetString("MB_Text_ive"));

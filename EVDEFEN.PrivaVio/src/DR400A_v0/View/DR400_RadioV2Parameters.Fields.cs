@@ -2,7 +2,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 {
     partial class DR400_RadioV2Parameters
     {
-        private EVDEFEN.RadioModem.DR400.SParameters.SetRadioV2 srv2;
+        private EVDEFEN.RadioModem.DR400.SParameters.SetRadioV2 radioV2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button3;

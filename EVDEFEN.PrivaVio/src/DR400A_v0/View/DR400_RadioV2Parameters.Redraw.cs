@@ -8,9 +8,9 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
     public partial class DR400_RadioV2Parameters : Form
     {
 		/// <summary>
-		/// Copies srv2.Channels entries 0 to 15 into the controls whose names end in 16 to 31. The
+		/// Copies radioV2.Channels entries 0 to 15 into the controls whose names end in 16 to 31. The
 		/// control suffix is always the channel index plus 16, so Channels[3] goes to the controls
-		/// ending in 19. srv2 must not be null, and Channels must hold at least sixteen entries.
+		/// ending in 19. radioV2 must not be null, and Channels must hold at least sixteen entries.
 		/// Entries past index 15 are never shown. There is no try block, so an exception from any
 		/// control ends the pass at that point. Channels before it show fresh values, the failing
 		/// channel is partly filled, and the channels after it keep what they showed before. Every
@@ -25,20 +25,20 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // the whole redraw at this channel. Receive and transmit are copied separately and
             // never compared, so equal or different values are shown just as stored.
             numericUpDownRxFrequency16.Value = 
-                      (decimal)srv2.Channels[0].RxFrequency;
+                      (decimal)radioV2.Channels[0].RxFrequency;
             // Setting Value raises ValueChanged only when the new value differs from the one
             // shown. If a handler is attached to these controls, it runs in the middle of this
             // method, while the controls of later channels still hold their old values. Such a
             // handler must not assume the form is fully refreshed.
             numericUpDownTxFrequency16.Value = 
-                      (decimal)srv2.Channels[0].TxFrequency;
+                      (decimal)radioV2.Channels[0].TxFrequency;
             // The power code is the index, the level number minus one: code 0 (level 1) gives 0,
             // code 6 (level 7) gives 6, code 9 (level 10) gives 9. The power combo box must list its
             // items in that order and hold at least ten of them, since SelectedIndex throws
             // ArgumentOutOfRangeException for an index past the last item. There is no default
             // case, so a value outside these ten leaves the previous selection on screen, no
             // longer matching the channel.
-            switch (srv2.Channels[0].Power)
+            switch (radioV2.Channels[0].Power)
             {
                 // If the combo box starts with no selection (SelectedIndex -1) and the stored
                 // value matches none of these cases, it stays blank. After an earlier redraw it
@@ -82,7 +82,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // fifteen items in that order. Going by the microvolts, the levels rise by about a
             // factor of 1.6 per step (20 to 32, 500 to 790), and the last is 640 times the first.
             // An unlisted value leaves the old selection, as with power.
-            switch (srv2.Channels[0].SquelchLevel)
+            switch (radioV2.Channels[0].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch16.SelectedIndex = 0;
@@ -138,14 +138,14 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // stops the pass here, after this channel's power and squelch are already shown. The
             // two values are not checked against each other.
             numericUpDownRunUpSqulch16.Value = 
-                    (decimal)srv2.Channels[0].RunUpSqulch;
+                    (decimal)radioV2.Channels[0].RunUpSqulch;
             numericUpDownRunDownSqulch16.Value = 
-                    (decimal)srv2.Channels[0].RunDownSqulch;
+                    (decimal)radioV2.Channels[0].RunDownSqulch;
             // Only AF filter codes 0 (index 0) and 1 (index 1) are
             // mapped. Any other AfFilter value matches no case and keeps the previous item. A new
             // code therefore needs a case here in all sixteen channel blocks and a
             // matching item in each AF combo box.
-            switch (srv2.Channels[0].AfFilter)
+            switch (radioV2.Channels[0].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter16.SelectedIndex = 0;
@@ -158,7 +158,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // code 0 (25 kHz) at 0, 1 (20 kHz) at 1, 2 (12.5 kHz) at 2. That is the opposite direction to the
             // squelch list, which rises with the index. The item order in these combo boxes has to
             // follow this switch, not a sorted order.
-            switch (srv2.Channels[0].IfFilter)
+            switch (radioV2.Channels[0].IfFilter)
             {
                 // Setting SelectedIndex to the index it already has raises no
                 // SelectedIndexChanged. Redrawing unchanged data therefore fires no combo box
@@ -178,11 +178,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // change to any mapping has to be made in all sixteen blocks, or channels holding the
             // same stored value will show it differently.
             numericUpDownRxFrequency17.Value =
-                    (decimal)srv2.Channels[1].RxFrequency;
+                    (decimal)radioV2.Channels[1].RxFrequency;
             numericUpDownTxFrequency17.Value =
-                    (decimal)srv2.Channels[1].TxFrequency;
+                    (decimal)radioV2.Channels[1].TxFrequency;
             // Same power rule as above: power code 3 (level 4) gives index 3, the fourth item.
-            switch (srv2.Channels[1].Power)
+            switch (radioV2.Channels[1].Power)
             {
                 case 0:
                     comboBoxPower17.SelectedIndex = 0;
@@ -216,7 +216,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 5 (200 uV) gives index 5, the sixth item, as in every channel.
-            switch (srv2.Channels[1].SquelchLevel)
+            switch (radioV2.Channels[1].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch17.SelectedIndex = 0;
@@ -267,10 +267,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Same range rule as for channel 0; an out-of-range timing here leaves Channels[1]
             // with frequencies, power and squelch updated but filters stale.
             numericUpDownRunUpSqulch17.Value =
-                    (decimal)srv2.Channels[1].RunUpSqulch;
+                    (decimal)radioV2.Channels[1].RunUpSqulch;
             numericUpDownRunDownSqulch17.Value =
-                    (decimal)srv2.Channels[1].RunDownSqulch;
-            switch (srv2.Channels[1].AfFilter)
+                    (decimal)radioV2.Channels[1].RunDownSqulch;
+            switch (radioV2.Channels[1].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter17.SelectedIndex = 0;
@@ -279,7 +279,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter17.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[1].IfFilter)
+            switch (radioV2.Channels[1].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter17.SelectedIndex = 0;
@@ -295,11 +295,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // every field, so if the collection is replaced or changed while this runs, one block
             // can show fields from different entries.
             numericUpDownRxFrequency18.Value =
-                    (decimal)srv2.Channels[2].RxFrequency;
+                    (decimal)radioV2.Channels[2].RxFrequency;
             numericUpDownTxFrequency18.Value =
-                    (decimal)srv2.Channels[2].TxFrequency;
+                    (decimal)radioV2.Channels[2].TxFrequency;
             // Power code 1 (level 2) gives index 1, the level number minus one.
-            switch (srv2.Channels[2].Power)
+            switch (radioV2.Channels[2].Power)
             {
                 case 0:
                     comboBoxPower18.SelectedIndex = 0;
@@ -333,7 +333,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 9 (1250 uV) gives index 9, the tenth of fifteen items.
-            switch (srv2.Channels[2].SquelchLevel)
+            switch (radioV2.Channels[2].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch18.SelectedIndex = 0;
@@ -382,10 +382,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch18.Value =
-                    (decimal)srv2.Channels[2].RunUpSqulch;
+                    (decimal)radioV2.Channels[2].RunUpSqulch;
             numericUpDownRunDownSqulch18.Value =
-                    (decimal)srv2.Channels[2].RunDownSqulch;
-            switch (srv2.Channels[2].AfFilter)
+                    (decimal)radioV2.Channels[2].RunDownSqulch;
+            switch (radioV2.Channels[2].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter18.SelectedIndex = 0;
@@ -396,7 +396,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // IF filter code 2 (12.5 kHz) gives index 2, the last item, so each IF combo box needs at
             // least three items.
-            switch (srv2.Channels[2].IfFilter)
+            switch (radioV2.Channels[2].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter18.SelectedIndex = 0;
@@ -411,10 +411,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Channels[3] goes to the controls ending in 19. A frequency out of range here leaves
             // channels 0 to 2 updated and channels 3 to 15 partly or wholly stale.
             numericUpDownRxFrequency19.Value =
-                    (decimal)srv2.Channels[3].RxFrequency;
+                    (decimal)radioV2.Channels[3].RxFrequency;
             numericUpDownTxFrequency19.Value =
-                    (decimal)srv2.Channels[3].TxFrequency;
-            switch (srv2.Channels[3].Power)
+                    (decimal)radioV2.Channels[3].TxFrequency;
+            switch (radioV2.Channels[3].Power)
             {
                 case 0:
                     comboBoxPower19.SelectedIndex = 0;
@@ -449,7 +449,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Squelch code 3 (80 uV) gives index 3; the squelch indexes do not follow the microvolt
             // numbers, only their order.
-            switch (srv2.Channels[3].SquelchLevel)
+            switch (radioV2.Channels[3].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch19.SelectedIndex = 0;
@@ -498,12 +498,12 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch19.Value =
-                    (decimal)srv2.Channels[3].RunUpSqulch;
+                    (decimal)radioV2.Channels[3].RunUpSqulch;
             numericUpDownRunDownSqulch19.Value =
-                    (decimal)srv2.Channels[3].RunDownSqulch;
+                    (decimal)radioV2.Channels[3].RunDownSqulch;
             // As everywhere, only two AF values have a case; any other keeps the item this combo
             // box already showed.
-            switch (srv2.Channels[3].AfFilter)
+            switch (radioV2.Channels[3].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter19.SelectedIndex = 0;
@@ -512,7 +512,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter19.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[3].IfFilter)
+            switch (radioV2.Channels[3].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter19.SelectedIndex = 0;
@@ -524,13 +524,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxIfFilter19.SelectedIndex = 2;
                     break;
             }
-            // Channels[4] goes to the controls ending in 20. This method only reads from srv2;
+            // Channels[4] goes to the controls ending in 20. This method only reads from radioV2;
             // nothing in it writes back to Channels.
             numericUpDownRxFrequency20.Value =
-                    (decimal)srv2.Channels[4].RxFrequency;
+                    (decimal)radioV2.Channels[4].RxFrequency;
             numericUpDownTxFrequency20.Value =
-                    (decimal)srv2.Channels[4].TxFrequency;
-            switch (srv2.Channels[4].Power)
+                    (decimal)radioV2.Channels[4].TxFrequency;
+            switch (radioV2.Channels[4].Power)
             {
                 case 0:
                     comboBoxPower20.SelectedIndex = 0;
@@ -564,7 +564,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 12 (5000 uV) gives index 12, three steps below the last.
-            switch (srv2.Channels[4].SquelchLevel)
+            switch (radioV2.Channels[4].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch20.SelectedIndex = 0;
@@ -615,10 +615,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // The run-up and run-down controls ending in 20 need ranges wide enough for whatever
             // Channels[4] holds, or the pass stops here.
             numericUpDownRunUpSqulch20.Value =
-                    (decimal)srv2.Channels[4].RunUpSqulch;
+                    (decimal)radioV2.Channels[4].RunUpSqulch;
             numericUpDownRunDownSqulch20.Value =
-                    (decimal)srv2.Channels[4].RunDownSqulch;
-            switch (srv2.Channels[4].AfFilter)
+                    (decimal)radioV2.Channels[4].RunDownSqulch;
+            switch (radioV2.Channels[4].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter20.SelectedIndex = 0;
@@ -628,7 +628,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // IF filter code 1 (20 kHz) gives index 1, between the 25 and 12.5 kHz entries.
-            switch (srv2.Channels[4].IfFilter)
+            switch (radioV2.Channels[4].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter20.SelectedIndex = 0;
@@ -644,10 +644,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // matches no case keeps a selection that may come from an earlier redraw, so one
             // channel can show a mix of current and old fields.
             numericUpDownRxFrequency21.Value =
-                    (decimal)srv2.Channels[5].RxFrequency;
+                    (decimal)radioV2.Channels[5].RxFrequency;
             numericUpDownTxFrequency21.Value =
-                    (decimal)srv2.Channels[5].TxFrequency;
-            switch (srv2.Channels[5].Power)
+                    (decimal)radioV2.Channels[5].TxFrequency;
+            switch (radioV2.Channels[5].Power)
             {
                 case 0:
                     comboBoxPower21.SelectedIndex = 0;
@@ -681,7 +681,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 1 (32 uV) gives index 1, the second item.
-            switch (srv2.Channels[5].SquelchLevel)
+            switch (radioV2.Channels[5].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch21.SelectedIndex = 0;
@@ -730,10 +730,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch21.Value =
-                    (decimal)srv2.Channels[5].RunUpSqulch;
+                    (decimal)radioV2.Channels[5].RunUpSqulch;
             numericUpDownRunDownSqulch21.Value =
-                    (decimal)srv2.Channels[5].RunDownSqulch;
-            switch (srv2.Channels[5].AfFilter)
+                    (decimal)radioV2.Channels[5].RunDownSqulch;
+            switch (radioV2.Channels[5].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter21.SelectedIndex = 0;
@@ -742,7 +742,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter21.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[5].IfFilter)
+            switch (radioV2.Channels[5].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter21.SelectedIndex = 0;
@@ -758,11 +758,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // both frequencies, power, squelch, the two squelch timings, and the AF and IF
             // filters.
             numericUpDownRxFrequency22.Value =
-                    (decimal)srv2.Channels[6].RxFrequency;
+                    (decimal)radioV2.Channels[6].RxFrequency;
             numericUpDownTxFrequency22.Value =
-                    (decimal)srv2.Channels[6].TxFrequency;
+                    (decimal)radioV2.Channels[6].TxFrequency;
             // Power code 8 (level 9) gives index 8, one below the highest.
-            switch (srv2.Channels[6].Power)
+            switch (radioV2.Channels[6].Power)
             {
                 case 0:
                     comboBoxPower22.SelectedIndex = 0;
@@ -796,7 +796,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 6 (320 uV) gives index 6.
-            switch (srv2.Channels[6].SquelchLevel)
+            switch (radioV2.Channels[6].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch22.SelectedIndex = 0;
@@ -845,10 +845,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch22.Value =
-                    (decimal)srv2.Channels[6].RunUpSqulch;
+                    (decimal)radioV2.Channels[6].RunUpSqulch;
             numericUpDownRunDownSqulch22.Value =
-                    (decimal)srv2.Channels[6].RunDownSqulch;
-            switch (srv2.Channels[6].AfFilter)
+                    (decimal)radioV2.Channels[6].RunDownSqulch;
+            switch (radioV2.Channels[6].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter22.SelectedIndex = 0;
@@ -857,7 +857,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter22.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[6].IfFilter)
+            switch (radioV2.Channels[6].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter22.SelectedIndex = 0;
@@ -872,10 +872,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Channels[7] goes to the controls ending in 23 (7 plus 16), the last of the first
             // eight channels.
             numericUpDownRxFrequency23.Value =
-                    (decimal)srv2.Channels[7].RxFrequency;
+                    (decimal)radioV2.Channels[7].RxFrequency;
             numericUpDownTxFrequency23.Value =
-                    (decimal)srv2.Channels[7].TxFrequency;
-            switch (srv2.Channels[7].Power)
+                    (decimal)radioV2.Channels[7].TxFrequency;
+            switch (radioV2.Channels[7].Power)
             {
                 case 0:
                     comboBoxPower23.SelectedIndex = 0;
@@ -909,7 +909,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 13 (7900 uV) gives index 13, one below the last.
-            switch (srv2.Channels[7].SquelchLevel)
+            switch (radioV2.Channels[7].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch23.SelectedIndex = 0;
@@ -958,10 +958,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch23.Value =
-                    (decimal)srv2.Channels[7].RunUpSqulch;
+                    (decimal)radioV2.Channels[7].RunUpSqulch;
             numericUpDownRunDownSqulch23.Value =
-                    (decimal)srv2.Channels[7].RunDownSqulch;
-            switch (srv2.Channels[7].AfFilter)
+                    (decimal)radioV2.Channels[7].RunDownSqulch;
+            switch (radioV2.Channels[7].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter23.SelectedIndex = 0;
@@ -970,7 +970,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter23.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[7].IfFilter)
+            switch (radioV2.Channels[7].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter23.SelectedIndex = 0;
@@ -986,10 +986,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // an exception always comes from the lowest-numbered channel with a bad value; later
             // channels are not examined in that pass.
             numericUpDownRxFrequency24.Value =
-                    (decimal)srv2.Channels[8].RxFrequency;
+                    (decimal)radioV2.Channels[8].RxFrequency;
             numericUpDownTxFrequency24.Value =
-                    (decimal)srv2.Channels[8].TxFrequency;
-            switch (srv2.Channels[8].Power)
+                    (decimal)radioV2.Channels[8].TxFrequency;
+            switch (radioV2.Channels[8].Power)
             {
                 case 0:
                     comboBoxPower24.SelectedIndex = 0;
@@ -1023,7 +1023,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 10 (2000 uV) gives index 10.
-            switch (srv2.Channels[8].SquelchLevel)
+            switch (radioV2.Channels[8].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch24.SelectedIndex = 0;
@@ -1073,10 +1073,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Same Minimum and Maximum rule for the timings of Channels[8].
             numericUpDownRunUpSqulch24.Value =
-                    (decimal)srv2.Channels[8].RunUpSqulch;
+                    (decimal)radioV2.Channels[8].RunUpSqulch;
             numericUpDownRunDownSqulch24.Value =
-                    (decimal)srv2.Channels[8].RunDownSqulch;
-            switch (srv2.Channels[8].AfFilter)
+                    (decimal)radioV2.Channels[8].RunDownSqulch;
+            switch (radioV2.Channels[8].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter24.SelectedIndex = 0;
@@ -1086,7 +1086,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // The IF mapping here is the same descending order as for channel 0: 25, 20, 12.
-            switch (srv2.Channels[8].IfFilter)
+            switch (radioV2.Channels[8].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter24.SelectedIndex = 0;
@@ -1100,10 +1100,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[9] goes to the controls ending in 25.
             numericUpDownRxFrequency25.Value =
-                    (decimal)srv2.Channels[9].RxFrequency;
+                    (decimal)radioV2.Channels[9].RxFrequency;
             numericUpDownTxFrequency25.Value =
-                    (decimal)srv2.Channels[9].TxFrequency;
-            switch (srv2.Channels[9].Power)
+                    (decimal)radioV2.Channels[9].TxFrequency;
+            switch (radioV2.Channels[9].Power)
             {
                 case 0:
                     comboBoxPower25.SelectedIndex = 0;
@@ -1137,7 +1137,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 4 (130 uV) gives index 4.
-            switch (srv2.Channels[9].SquelchLevel)
+            switch (radioV2.Channels[9].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch25.SelectedIndex = 0;
@@ -1186,10 +1186,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch25.Value =
-                    (decimal)srv2.Channels[9].RunUpSqulch;
+                    (decimal)radioV2.Channels[9].RunUpSqulch;
             numericUpDownRunDownSqulch25.Value =
-                    (decimal)srv2.Channels[9].RunDownSqulch;
-            switch (srv2.Channels[9].AfFilter)
+                    (decimal)radioV2.Channels[9].RunDownSqulch;
+            switch (radioV2.Channels[9].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter25.SelectedIndex = 0;
@@ -1198,7 +1198,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter25.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[9].IfFilter)
+            switch (radioV2.Channels[9].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter25.SelectedIndex = 0;
@@ -1212,10 +1212,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[10] goes to the controls ending in 26 (10 plus 16).
             numericUpDownRxFrequency26.Value =
-                    (decimal)srv2.Channels[10].RxFrequency;
+                    (decimal)radioV2.Channels[10].RxFrequency;
             numericUpDownTxFrequency26.Value =
-                    (decimal)srv2.Channels[10].TxFrequency;
-            switch (srv2.Channels[10].Power)
+                    (decimal)radioV2.Channels[10].TxFrequency;
+            switch (radioV2.Channels[10].Power)
             {
                 case 0:
                     comboBoxPower26.SelectedIndex = 0;
@@ -1249,7 +1249,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 7 (500 uV) gives index 7, the middle of the fifteen items.
-            switch (srv2.Channels[10].SquelchLevel)
+            switch (radioV2.Channels[10].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch26.SelectedIndex = 0;
@@ -1298,11 +1298,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch26.Value =
-                    (decimal)srv2.Channels[10].RunUpSqulch;
+                    (decimal)radioV2.Channels[10].RunUpSqulch;
             numericUpDownRunDownSqulch26.Value =
-                    (decimal)srv2.Channels[10].RunDownSqulch;
+                    (decimal)radioV2.Channels[10].RunDownSqulch;
             // AF filter code 1 gives index 1; each AF combo box needs at least two items.
-            switch (srv2.Channels[10].AfFilter)
+            switch (radioV2.Channels[10].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter26.SelectedIndex = 0;
@@ -1311,7 +1311,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter26.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[10].IfFilter)
+            switch (radioV2.Channels[10].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter26.SelectedIndex = 0;
@@ -1325,10 +1325,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[11] goes to the controls ending in 27.
             numericUpDownRxFrequency27.Value =
-                    (decimal)srv2.Channels[11].RxFrequency;
+                    (decimal)radioV2.Channels[11].RxFrequency;
             numericUpDownTxFrequency27.Value =
-                    (decimal)srv2.Channels[11].TxFrequency;
-            switch (srv2.Channels[11].Power)
+                    (decimal)radioV2.Channels[11].TxFrequency;
+            switch (radioV2.Channels[11].Power)
             {
                 case 0:
                     comboBoxPower27.SelectedIndex = 0;
@@ -1362,7 +1362,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 11 (3200 uV) gives index 11.
-            switch (srv2.Channels[11].SquelchLevel)
+            switch (radioV2.Channels[11].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch27.SelectedIndex = 0;
@@ -1411,10 +1411,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch27.Value =
-                    (decimal)srv2.Channels[11].RunUpSqulch;
+                    (decimal)radioV2.Channels[11].RunUpSqulch;
             numericUpDownRunDownSqulch27.Value =
-                    (decimal)srv2.Channels[11].RunDownSqulch;
-            switch (srv2.Channels[11].AfFilter)
+                    (decimal)radioV2.Channels[11].RunDownSqulch;
+            switch (radioV2.Channels[11].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter27.SelectedIndex = 0;
@@ -1423,7 +1423,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter27.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[11].IfFilter)
+            switch (radioV2.Channels[11].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter27.SelectedIndex = 0;
@@ -1437,10 +1437,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[12] goes to the controls ending in 28.
             numericUpDownRxFrequency28.Value =
-                    (decimal)srv2.Channels[12].RxFrequency;
+                    (decimal)radioV2.Channels[12].RxFrequency;
             numericUpDownTxFrequency28.Value =
-                    (decimal)srv2.Channels[12].TxFrequency;
-            switch (srv2.Channels[12].Power)
+                    (decimal)radioV2.Channels[12].TxFrequency;
+            switch (radioV2.Channels[12].Power)
             {
                 case 0:
                     comboBoxPower28.SelectedIndex = 0;
@@ -1474,7 +1474,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 2 (50 uV) gives index 2.
-            switch (srv2.Channels[12].SquelchLevel)
+            switch (radioV2.Channels[12].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch28.SelectedIndex = 0;
@@ -1523,10 +1523,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch28.Value =
-                    (decimal)srv2.Channels[12].RunUpSqulch;
+                    (decimal)radioV2.Channels[12].RunUpSqulch;
             numericUpDownRunDownSqulch28.Value =
-                    (decimal)srv2.Channels[12].RunDownSqulch;
-            switch (srv2.Channels[12].AfFilter)
+                    (decimal)radioV2.Channels[12].RunDownSqulch;
+            switch (radioV2.Channels[12].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter28.SelectedIndex = 0;
@@ -1536,7 +1536,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // IF filter code 0 (25 kHz) gives index 0, the first item.
-            switch (srv2.Channels[12].IfFilter)
+            switch (radioV2.Channels[12].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter28.SelectedIndex = 0;
@@ -1550,10 +1550,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[13] goes to the controls ending in 29.
             numericUpDownRxFrequency29.Value =
-                    (decimal)srv2.Channels[13].RxFrequency;
+                    (decimal)radioV2.Channels[13].RxFrequency;
             numericUpDownTxFrequency29.Value =
-                    (decimal)srv2.Channels[13].TxFrequency;
-            switch (srv2.Channels[13].Power)
+                    (decimal)radioV2.Channels[13].TxFrequency;
+            switch (radioV2.Channels[13].Power)
             {
                 case 0:
                     comboBoxPower29.SelectedIndex = 0;
@@ -1587,7 +1587,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 8 (790 uV) gives index 8.
-            switch (srv2.Channels[13].SquelchLevel)
+            switch (radioV2.Channels[13].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch29.SelectedIndex = 0;
@@ -1637,10 +1637,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Same range rule; by this block, channels 0 to 12 are already fully shown.
             numericUpDownRunUpSqulch29.Value =
-                    (decimal)srv2.Channels[13].RunUpSqulch;
+                    (decimal)radioV2.Channels[13].RunUpSqulch;
             numericUpDownRunDownSqulch29.Value =
-                    (decimal)srv2.Channels[13].RunDownSqulch;
-            switch (srv2.Channels[13].AfFilter)
+                    (decimal)radioV2.Channels[13].RunDownSqulch;
+            switch (radioV2.Channels[13].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter29.SelectedIndex = 0;
@@ -1649,7 +1649,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter29.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[13].IfFilter)
+            switch (radioV2.Channels[13].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter29.SelectedIndex = 0;
@@ -1663,10 +1663,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // Channels[14] goes to the controls ending in 30.
             numericUpDownRxFrequency30.Value =
-                    (decimal)srv2.Channels[14].RxFrequency;
+                    (decimal)radioV2.Channels[14].RxFrequency;
             numericUpDownTxFrequency30.Value =
-                    (decimal)srv2.Channels[14].TxFrequency;
-            switch (srv2.Channels[14].Power)
+                    (decimal)radioV2.Channels[14].TxFrequency;
+            switch (radioV2.Channels[14].Power)
             {
                 case 0:
                     comboBoxPower30.SelectedIndex = 0;
@@ -1700,7 +1700,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 0 (20 uV) gives index 0, the first item.
-            switch (srv2.Channels[14].SquelchLevel)
+            switch (radioV2.Channels[14].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch30.SelectedIndex = 0;
@@ -1749,11 +1749,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch30.Value =
-                    (decimal)srv2.Channels[14].RunUpSqulch;
+                    (decimal)radioV2.Channels[14].RunUpSqulch;
             numericUpDownRunDownSqulch30.Value =
-                    (decimal)srv2.Channels[14].RunDownSqulch;
+                    (decimal)radioV2.Channels[14].RunDownSqulch;
             // AF filter code 0 gives index 0.
-            switch (srv2.Channels[14].AfFilter)
+            switch (radioV2.Channels[14].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter30.SelectedIndex = 0;
@@ -1762,7 +1762,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     comboBoxAfFilter30.SelectedIndex = 1;
                     break;
             }
-            switch (srv2.Channels[14].IfFilter)
+            switch (radioV2.Channels[14].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter30.SelectedIndex = 0;
@@ -1777,10 +1777,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Channels[15], the last entry read, goes to the controls ending in 31. Channels must
             // hold at least sixteen entries for this index to exist.
             numericUpDownRxFrequency31.Value =
-                    (decimal)srv2.Channels[15].RxFrequency;
+                    (decimal)radioV2.Channels[15].RxFrequency;
             numericUpDownTxFrequency31.Value =
-                    (decimal)srv2.Channels[15].TxFrequency;
-            switch (srv2.Channels[15].Power)
+                    (decimal)radioV2.Channels[15].TxFrequency;
+            switch (radioV2.Channels[15].Power)
             {
                 case 0:
                     comboBoxPower31.SelectedIndex = 0;
@@ -1814,7 +1814,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             // Squelch code 14 (12800 uV) gives index 14, the last item.
-            switch (srv2.Channels[15].SquelchLevel)
+            switch (radioV2.Channels[15].SquelchLevel)
             {
                 case 0:
                     comboBoxSquelch31.SelectedIndex = 0;
@@ -1863,10 +1863,10 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     break;
             }
             numericUpDownRunUpSqulch31.Value =
-                    (decimal)srv2.Channels[15].RunUpSqulch;
+                    (decimal)radioV2.Channels[15].RunUpSqulch;
             numericUpDownRunDownSqulch31.Value =
-                    (decimal)srv2.Channels[15].RunDownSqulch;
-            switch (srv2.Channels[15].AfFilter)
+                    (decimal)radioV2.Channels[15].RunDownSqulch;
+            switch (radioV2.Channels[15].AfFilter)
             {
                 case 0:
                     comboBoxAfFilter31.SelectedIndex = 0;
@@ -1877,7 +1877,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             }
             // This is the last write of the pass. Only when it is reached have all sixteen
             // channels been copied to the screen.
-            switch (srv2.Channels[15].IfFilter)
+            switch (radioV2.Channels[15].IfFilter)
             {
                 case 0:
                     comboBoxIfFilter31.SelectedIndex = 0;

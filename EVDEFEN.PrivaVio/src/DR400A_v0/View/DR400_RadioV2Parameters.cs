@@ -12,7 +12,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
         public DR400_RadioV2Parameters(byte[] array)
 		{
 			InitializeComponent();
-			srv2=new SetRadioV2(array);
+			radioV2=new SetRadioV2(array);
             Redraw();
 		}
 
@@ -33,8 +33,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             // Forces a repaint so the disabled buttons and bar appear before the blocking serial
             // calls.
             this.Refresh();
-			byte[] g=new byte[224];
-			byte[] m=null;
+			byte[] allChannels=new byte[224];
+			byte[] channel=null;
 			for(int i=0;i<16;i++)
 			{
                 this.progressBar1.PerformStep();
@@ -50,11 +50,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     this.button3.Enabled = true;
 					return;
 				}
-				if ((m=new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV2Channel(i))!=null)
+				if ((channel=new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).ReadRadioV2Channel(i))!=null)
 				{
 					// Channel i occupies bytes i*14 to i*14+13; a reply longer than 14 bytes would
 					// overrun the next slot or the buffer end.
-					m.CopyTo(g,i*14);
+					channel.CopyTo(allChannels,i*14);
 				}
 				else
 				{
@@ -67,7 +67,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
 				}
 			}
             this.progressBar1.PerformStep();
-            this.srv2 = new SetRadioV2(g);
+            this.radioV2 = new SetRadioV2(allChannels);
             Redraw();
 			this.button1.Enabled=true;
 			this.button2.Enabled=true;
@@ -88,13 +88,13 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
             this.progressBar1.Maximum = 170;
             this.progressBar1.Visible = true;
             this.Refresh();
-			byte[] m=null;
-            // Takes the edited values from the form into srv2 before they are sent.
+			byte[] channel=null;
+            // Takes the edited values from the form into radioV2 before they are sent.
             CollectParameters();
 			for(int i=0;i<16;i++)
 			{
                 this.progressBar1.PerformStep();
-                m = this.srv2.Channels[i].ToArray();
+                channel = this.radioV2.Channels[i].ToArray();
 
                 if (Services.ServiceName == "ETH")
 				{
@@ -105,7 +105,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v0.View
                     this.button3.Enabled = true;
 					return;
 				}
-				if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV2Channel(i,m))
+				if (!new EVDEFEN.RadioModem.DR400.Service.SerialLocal(Services.ServiceName).WriteRadioV2Channel(i,channel))
 				{
           ControlMessages.Message=resources.GetString("MB_Text_cf");
           ControlMessages.MessageError();

@@ -73,7 +73,7 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
             // One data interface at a time, as GlobalParameters.SerialType/EthernetType keep it: a
             // data type on one port puts the other one on Service (1).
             g.Combo("Serial type", new[] { "Service", "RS-232", "RS-485 half duplex", "RS-485 full duplex" }, new long[] { 1, 2, 3, 4 }, () => P.SerialPort.Type,
-                v => { P.SerialPort.Type = (ushort)v; if (v != 1) P.Ethernet.Type = 1; }, GlobalParameters.SerialType);
+                v => { P.SerialPort.Type = (ushort)v; if (v != SP.SetParameters.SetSerialPort.Range.Type.Service) P.Ethernet.Type = SP.SetParameters.SetEthernet.Range.Type.Service; }, GlobalParameters.SerialType);
 
             g.Header("Ethernet");
             g.Ip("IP address", () => P.Ethernet.IpAddress, v => P.Ethernet.IpAddress = (uint)v, GlobalParameters.EthernetIpAddress);
@@ -82,8 +82,8 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.Tools
             g.Num("Service port", 0, 65535, () => P.Ethernet.ServicePort, v => P.Ethernet.ServicePort = (ushort)v, GlobalParameters.EthernetServicePort);
             g.Num("Local port", 0, 65535, () => P.Ethernet.LocalPort, v => P.Ethernet.LocalPort = (ushort)v, GlobalParameters.EthernetLocalPort);
             g.Combo("Ethernet type", new[] { "Service", "TCP", "UDP", "IP", "Virtual serial port" }, new long[] { 1, 2, 3, 4, 5 }, () => P.Ethernet.Type,
-                v => { P.Ethernet.Type = (ushort)v; if (v != 1) P.SerialPort.Type = 1; }, GlobalParameters.EthernetType);
-            Func<bool> vsp = () => P.Ethernet.Type == 5;
+                v => { P.Ethernet.Type = (ushort)v; if (v != SP.SetParameters.SetEthernet.Range.Type.Service) P.SerialPort.Type = SP.SetParameters.SetSerialPort.Range.Type.Service; }, GlobalParameters.EthernetType);
+            Func<bool> vsp = () => P.Ethernet.Type == SP.SetParameters.SetEthernet.Range.Type.VirtualSerialPort;
             g.Combo("VSP mode", new[] { "TCP", "UDP" }, ZeroOne, () => P.Ethernet.VSPMode, v => P.Ethernet.VSPMode = (ushort)v, GlobalParameters.EthernetVSPMode, null, vsp);
             g.Ip("VSP remote IP address", () => P.Ethernet.VSPRemoteIpAddress, v => P.Ethernet.VSPRemoteIpAddress = (uint)v, GlobalParameters.EthernetRemoteIpAddress, vsp);
             g.Num("VSP remote port", 0, 65535, () => P.Ethernet.VSPRemotePort, v => P.Ethernet.VSPRemotePort = (ushort)v, GlobalParameters.EthernetRemotePort, null, vsp);

@@ -206,11 +206,11 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.View
                                         writer.WriteLine(string.Format("          {0} {1:F2} W        {2} {3}           {4} {5:F2} C      {6} {7:F2} A",        "PWR", diag.PWR, "SWR", diag.SWR, "TEMP", diag.TEMP, "ModemIcc", diag.ModemIcc));
                                         break;
                                     case TypeDR.DR400Av1:
-                                        // The v4 type is parsed with the DR400Av1 diagnostic
+                                        // The DR400Av1 type is parsed with its own diagnostic
                                         // layout, which has no ModemIcc value.
-                                        EVDEFEN.RadioModem.DR400Av1.GetDiagnostic diag4 = new EVDEFEN.RadioModem.DR400Av1.GetDiagnostic(this.diagnostics[i]);
-                                        writer.WriteLine(string.Format("          {0} {1:F2} V     {2} {3:F2} A    {4} {5:F2} V     {6} {7:F2} A", "RxUcc", diag4.RxUcc, "RxIcc", diag4.RxIcc, "TxUcc", diag4.TxUcc, "TxIcc", diag4.TxIcc));
-                                        writer.WriteLine(string.Format("          {0} {1:F2} W        {2} {3}           {4} {5:F2} C",                                   "PWR", diag4.PWR, "SWR", diag4.SWR, "TEMP", diag4.TEMP));
+                                        EVDEFEN.RadioModem.DR400Av1.GetDiagnostic diagnosticV1 = new EVDEFEN.RadioModem.DR400Av1.GetDiagnostic(this.diagnostics[i]);
+                                        writer.WriteLine(string.Format("          {0} {1:F2} V     {2} {3:F2} A    {4} {5:F2} V     {6} {7:F2} A", "RxUcc", diagnosticV1.RxUcc, "RxIcc", diagnosticV1.RxIcc, "TxUcc", diagnosticV1.TxUcc, "TxIcc", diagnosticV1.TxIcc));
+                                        writer.WriteLine(string.Format("          {0} {1:F2} W        {2} {3}           {4} {5:F2} C",                                   "PWR", diagnosticV1.PWR, "SWR", diagnosticV1.SWR, "TEMP", diagnosticV1.TEMP));
                                         break;
                                 }
                                 writer.WriteLine();
