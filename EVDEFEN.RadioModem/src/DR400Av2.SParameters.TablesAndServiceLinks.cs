@@ -784,8 +784,7 @@ namespace EVDEFEN.RadioModem
         public partial class Service
         {
             /// <summary>
-            /// The pause in milliseconds after each network exchange. The same value is also sent
-            /// as the command byte when the air protocol is read.
+            /// The pause in milliseconds after each network exchange.
             /// </summary>
             private const int ETHERNET_WAIT = 100;
             private const int ONE_BLOCK_SIZE = 512;

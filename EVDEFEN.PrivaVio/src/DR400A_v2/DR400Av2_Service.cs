@@ -14,7 +14,6 @@ using EVDEFEN.PrivaVio.Dialogs;
 using EVDEFEN.PrivaVio.DR400A_v2.View;
 
 using static EVDEFEN.RadioModem.DR400Av2.Service;
-using static EVDEFEN.RadioModem.DR400Av2;
 using static EVDEFEN.RadioModem.DR400Av2.SParameters;
 
 
