@@ -65,25 +65,9 @@ namespace EVDEFEN.PrivaVio
                                             if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
                                                 // Source levels are converted to the older DR400
-                                                // RadioV1 scale. 0x00 becomes 0x06 and 0x01 becomes
-                                                // 0x08. 0x02 to 0x08 each step up by seven, giving
-                                                // 0x09 to 0x0F. 0x09 to 0x0E all clamp to 0x10. For
-                                                // example, a source of 0x03 is written as 0x0A. A
-                                                // source outside 0x00..0x0E matches no case and
-                                                // leaves the channel value as it was.
-                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
-                                                {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
-                                                }
+                                                // RadioV1 scale (ConvertSquelchV1). A source outside
+                                                // 0x00..0x0E leaves the channel value as it was.
+                                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( Byte )ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel );
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
@@ -94,19 +78,7 @@ namespace EVDEFEN.PrivaVio
                                             // above 15 gives a negative index and throws.
                                             if( ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) >= 0 && ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel != ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel ) )
                                             {
-                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel )
-                                                {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
-                                                }
+                                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( Byte )ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av2 ).AllParameters.Parameters.RadioModem.SquelchLevel );
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
@@ -170,19 +142,7 @@ namespace EVDEFEN.PrivaVio
                                                 // DR400AV2 branch. For example, 0x05 is written as
                                                 // 0x0C, and 0x0A is written as 0x10. Values above
                                                 // 0x0E leave the channel unchanged.
-                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
-                                                {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
-                                                }
+                                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( Byte )ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel );
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
@@ -193,19 +153,7 @@ namespace EVDEFEN.PrivaVio
                                                 // This applies the same table, switching directly on
                                                 // the source field. For example, 0x00 becomes 0x06
                                                 // in the mirrored entry.
-                                                switch( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel )
-                                                {
-                                                    case 0x00: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x06; break;
-                                                    case 0x01: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x08; break;
-                                                    case 0x02: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x09; break;
-                                                    case 0x03: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0A; break;
-                                                    case 0x04: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0B; break;
-                                                    case 0x05: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0C; break;
-                                                    case 0x06: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0D; break;
-                                                    case 0x07: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0E; break;
-                                                    case 0x08: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x0F; break;
-                                                    case 0x09: case 0x0A: case 0x0B: case 0x0C: case 0x0D: case 0x0E: ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = 0x10; break;
-                                                }
+                                                ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.RadioV1.Channels[ 15 - ( RadioModemContainer.RMC.Controls[i].RadioModem as DR400 ).AllParameters.Modem.ActiveChannel ].SquelchLevel = ( Byte )ConvertSquelchV1( ( RadioModemContainer.RMC.Active.RadioModem as DR400Av1 ).AllParameters.Parameters.Radio.SquelchLevel );
                                                 RadioModemContainer.RMC.Controls[ i ].Changed = true;
                                             }
                                         }
@@ -232,7 +180,9 @@ namespace EVDEFEN.PrivaVio
         }
 
         // Returns the DR400 RadioV1 level for a source level, or -1 when the source is
-        // outside 0x00..0x0E.
+        // outside 0x00..0x0E. 0x00 becomes 0x06 and 0x01 becomes 0x08. 0x02 to 0x08 each step
+        // up by seven, giving 0x09 to 0x0F. 0x09 to 0x0E all clamp to 0x10. For example, a
+        // source of 0x03 is written as 0x0A.
         private static int ConvertSquelchV1( Byte source )
         {
             switch( source )
