@@ -2602,6 +2602,8 @@ namespace EVDEFEN.RadioModem {
                         byte[] radioArray = new byte[16 * 14];
                         byte[] sendArray = new byte[1];
                         serialPort = Service.InitSerialRadioV1Service(this.portName);
+                        // The radio did not answer the handshake or the port did not open: nothing to close.
+                        if (serialPort == null) return null;
                         for (int channel = 0; (channel < 16); channel++) {
                             for (int index = 0; (index < 14); index++) {
                                 // Each byte costs three exchanges: the read command, the address,
@@ -2652,6 +2654,8 @@ namespace EVDEFEN.RadioModem {
                         byte[] radioChannel = new byte[14];
                         byte[] sendArray = new byte[1];
                         serialPort = Service.InitSerialRadioV1Service(this.portName);
+                        // The radio did not answer the handshake or the port did not open: nothing to close.
+                        if (serialPort == null) return null;
                         for (int i = 0; (i < 14); i++) {
                             sendArray[0] = 0x50;
                             serialPort.Write(sendArray, 0, sendArray.Length);
@@ -2818,6 +2822,8 @@ namespace EVDEFEN.RadioModem {
                     try {
                         byte[] sendArray = new byte[1];
                         serialPort = Service.InitSerialRadioV1Service(this.portName);
+                        // The radio did not answer the handshake or the port did not open: nothing to close.
+                        if (serialPort == null) return false;
                         for (int channel = 0; (channel < 16); channel++) {
                             for (int index = 0; (index < 14); index++) {
                                 sendArray[0] = 0x51;
@@ -2869,6 +2875,8 @@ namespace EVDEFEN.RadioModem {
                     try {
                         byte[] sendArray = new byte[1];
                         serialPort = Service.InitSerialRadioV1Service(this.portName);
+                        // The radio did not answer the handshake or the port did not open: nothing to close.
+                        if (serialPort == null) return false;
                         for (int i = 0; (i < 14); i++) {
                             sendArray[0] = 0x51;
                             serialPort.Write(sendArray, 0, sendArray.Length);

@@ -385,6 +385,12 @@ namespace EVDEFEN.Tests
                 Assert.Contains(Run(form, "readToolStripMenuItem"), s => s.Contains("Modem parameters were not read."));
                 Thread.Sleep(1200);   // the DR400Av1 stand-in leaves its echo after a second of silence
             }
+            // No radio v1 behind a port that does not open: its reads give null and its writes false.
+            var none = new DR400.Service.SerialLocal(Dev + "/ttyUSB9");
+            Assert.Null(none.ReadRadioV1Parameters());
+            Assert.Null(none.ReadRadioV1Channel(0));
+            Assert.False(none.WriteRadioV1Parameters(new byte[16 * 14]));
+            Assert.False(none.WriteRadioV1Channel(0, new byte[14]));
         }
 
         [Fact]
