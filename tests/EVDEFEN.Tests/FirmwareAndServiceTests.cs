@@ -369,37 +369,56 @@ namespace EVDEFEN.Tests
             }
         }
 
-        /// <summary>The Tester reaches the i-th unit's data port at TesterUnitIpAddress + i; the stand-in serves four, so the
-        /// fifth entry's UDP messages get no echo and that unit is reported as failed while the others pass.</summary>
+        /// <summary>The Tester reaches the i-th unit's data port at TesterUnitIpAddress + i; the stand-in serves four. Over TCP
+        /// the fifth closes after half a reply and the sixth refuses the connection; over UDP neither echoes. Those two units
+        /// are reported as failed while the others pass.</summary>
         [Fact]
         public void TesterReportsAUnitThatDoesNotEchoAsFailed()
         {
             Modems(Av2Port);
             Action restore = Keep(new DR400Av2.Service.SerialLocal(Av2Port));
             restore += Keep(new DR400Av2.Service.SerialRemote(Av2Port, 1, new DR400Av2 { RM_ID = 3 }.RemoteInfo(), EServiceDataStructureVersion.None));
+            var fifth = new TcpListener(IPAddress.Parse("127.0.0.5"), 5959);
+            fifth.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    for (byte[] message = new byte[40]; ; )
+                        using (TcpClient c = fifth.AcceptTcpClient())
+                        {
+                            Stream s = c.GetStream();
+                            for (int n = 0, read = 1; n < message.Length && read > 0; n += read) read = s.Read(message, n, message.Length - n);
+                            s.Write(message, 0, 20);
+                        }
+                }
+                catch (Exception) { }   // the listener stopped
+            }) { IsBackground = true }.Start();
             try
             {
                 using (new ModalAnswerer())
                 using (var view = new DR400Av2_TestInterfacesView())
                 {
                     view.Show();
-                    F<AddressBoxes>(view, "addressBoxes1").Address = new ushort[] { 3, 3, 3, 3, 3 };
+                    F<AddressBoxes>(view, "addressBoxes1").Address = new ushort[] { 3, 3, 3, 3, 3, 3 };
                     F<NumericUpDown>(view, "numericCount").Value = 3;   // three misses in a row drop a unit
                     F<NumericUpDown>(view, "numericLength").Value = 40;
                     F<CheckBox>(view, "checkBoxDefault").Checked = false;
                     CheckedListBox tests = F<CheckedListBox>(view, "checkedListBox1");
                     for (int i = 0; i < tests.Items.Count; i++)
-                        tests.SetItemChecked(i, i == 5);   // 9 600  ETH (UDP)
+                        tests.SetItemChecked(i, i == 2 || i == 5);   // 19 200  ETH (TCP), 9 600  ETH (UDP)
                     Call(view, "buttonStart_Click");
                     ListView rows = F<ListView>(view, "listView1");
-                    Assert.True(Until(() => rows.Items.Cast<ListViewItem>().Any(r => r.SubItems[2].Text == "Finished"), 90));
+                    Assert.True(Until(() => rows.Items.Cast<ListViewItem>().Any(r => r.SubItems[2].Text == "Finished"), 120));
                     var results = rows.Items.Cast<ListViewItem>().Where(r => r.BackColor != System.Drawing.Color.Empty && r.ForeColor != System.Drawing.SystemColors.GrayText).ToList();
-                    Assert.Equal(new[] { "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  3 / 3", "9 600  ETH  Zrušený" }, results.Select(r => r.SubItems[2].Text));
-                    Assert.Equal(System.Drawing.Color.Red, results.Last().BackColor);
+                    Assert.Equal(new[] { "19 200", "9 600" }.SelectMany(t => Enumerable.Repeat(t + "  ETH  3 / 3", 4).Concat(Enumerable.Repeat(t + "  ETH  Zrušený", 2))),
+                        results.Select(r => r.SubItems[2].Text));
+                    Assert.All(results.Where(r => r.SubItems[2].Text.EndsWith("Zrušený")), r => Assert.Equal(System.Drawing.Color.Red, r.BackColor));
                 }
             }
             finally
             {
+                fifth.Stop();
                 restore();
             }
         }

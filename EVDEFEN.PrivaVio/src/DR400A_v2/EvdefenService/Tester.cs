@@ -801,9 +801,15 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
 
                                 Int32 offset = 0;
                                 // A TCP read may return fewer bytes than asked for, so reading
-                                // repeats until the whole message has arrived.
+                                // repeats until the whole message has arrived. A read of 0 bytes
+                                // means the unit closed the connection: the message is missed.
                                 while (offset < DlzkaSpravy)
-                                    offset += stream.Read(receivData, offset, (Int32)DlzkaSpravy - offset);
+                                {
+                                    Int32 read = stream.Read(receivData, offset, (Int32)DlzkaSpravy - offset);
+                                    if (read == 0)
+                                        throw new System.IO.IOException("Connection closed");
+                                    offset += read;
+                                }
 
                                 if (CompareArray(sendData,receivData))
                                     correct++;
@@ -814,7 +820,9 @@ namespace EVDEFEN.PrivaVio.DR400A_v2.EvdefenService
                                 // A pause after each message before the next connection is opened.
                                 Thread.Sleep(200);
                             }
-                            catch (System.IO.IOException)
+                            // An unreachable unit fails in Connect with a SocketException; it
+                            // is counted as a missed message like a read that timed out.
+                            catch (Exception e) when (e is System.IO.IOException || e is SocketException)
                             {
                                 missed++;
                                 phy.Close();
