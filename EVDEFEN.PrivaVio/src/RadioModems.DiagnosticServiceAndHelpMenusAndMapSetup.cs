@@ -378,7 +378,7 @@ namespace EVDEFEN.PrivaVio
                 {
                     newToolStripMenuItem_Click(null, EventArgs.Empty);
                     this.Refresh();
-                    System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new ProjectBinder() };
                     CryptoStream csr = new CryptoStream(stream, new DESCryptoServiceProvider().CreateDecryptor(desKey, desIV), CryptoStreamMode.Read);
                     ArrayList list = (ArrayList)formatter.Deserialize(csr);
                     projectProperties = (ProjectProperties)formatter.Deserialize(csr);

@@ -28,6 +28,23 @@ namespace EVDEFEN.PrivaVio
         private byte[] desKey = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08 };
         private byte[] desIV  = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
+        /// <summary>
+        /// Lets an opened or imported project name only the types a saved project holds: the
+        /// program's and the modem library's own, and the ArrayList, Point and Size they are kept
+        /// in. Any other type ends the read before it is built.
+        /// </summary>
+        private sealed class ProjectBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type != null && (type.Assembly == typeof(RadioModems).Assembly || type.Assembly == typeof(IRadioModem).Assembly
+                    || type == typeof(ArrayList) || type == typeof(Point) || type == typeof(Size)))
+                    return type;
+                throw new SerializationException("Not a project type: " + typeName);
+            }
+        }
+
         private float zoom = 1f;
 
         public RadioModems(string[] args)
@@ -164,7 +181,7 @@ namespace EVDEFEN.PrivaVio
                         this.newToolStripMenuItem_Click(null, EventArgs.Empty);
                         this.Refresh();
 
-                        IFormatter formatter = new BinaryFormatter();
+                        IFormatter formatter = new BinaryFormatter { Binder = new ProjectBinder() };
                         DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                         CryptoStream stream = new CryptoStream(fs, des.CreateDecryptor(this.desKey, this.desIV), CryptoStreamMode.Read);
                         ArrayList array = (ArrayList)formatter.Deserialize(stream);
@@ -209,7 +226,7 @@ namespace EVDEFEN.PrivaVio
                         file = fs.Name;
                         String[] projectName = file.Split('\\', '/');
                         projectName = projectName[projectName.Length - 1].Split('.');
-                        if (projectName[1] == "kwp")
+                        if (projectName[projectName.Length - 1] == "kwp")
                         {
                             file = file.Remove(file.Length-3);
                             file += "krm";

@@ -58,6 +58,24 @@ namespace EVDEFEN.Tests
             return DialogResult.OK;
         }
 
+        // The project file's format: the graphs one after another through the program's DES key.
+        private static void WriteProject(string path, params object[] graphs)
+        {
+            using (var fs = File.Create(path))
+            using (var cs = new CryptoStream(fs, new DESCryptoServiceProvider().CreateEncryptor(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new byte[8]), CryptoStreamMode.Write))
+                foreach (object graph in graphs) new BinaryFormatter().Serialize(cs, graph);
+        }
+
+        // A serializable type that a project never holds; Built counts the instances a read makes.
+        [Serializable]
+        public class NotAProjectType : System.Runtime.Serialization.ISerializable
+        {
+            public static int Built;
+            public NotAProjectType() { }
+            protected NotAProjectType(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { Built++; }
+            public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
@@ -112,19 +130,26 @@ namespace EVDEFEN.Tests
                 Assert.Equal(0x0103, conn[0].Address);
                 Assert.StartsWith("two - ", form.Text);
             }
+            // A file naming a type that no project holds is refused before that type is built.
+            WriteProject(path, new ArrayList { new NotAProjectType() }, new PrivaVio.View.ProjectProperties());
+            using (var answers = new ModalAnswerer())
+            using (var form = NewForm(path))
+            {
+                Call(form, "RadioModems_Load", form, EventArgs.Empty);
+                Assert.Single(answers.Seen);
+                Assert.Equal(0, NotAProjectType.Built);
+                Assert.Empty(RadioModemContainer.RMC.Controls);
+            }
         }
 
         [Fact]
         public void ImportTakesTheModemListFromAKwpAndNamesTheProjectKrm()
         {
             Directory.CreateDirectory(Dir);
-            string path = Path.Combine(Dir, "old.kwp");
+            string path = Path.Combine(Dir, "old.site.kwp");
             var old = new DR400Av2 { RM_ID = 0x0205, RM_Name = "Hill" };
             old.AllOtherParameters = null;
-            var list = new ArrayList { new RadioModemControl(old) { Position = new Point(900, 50) } };
-            using (var fs = File.Create(path))
-            using (var cs = new CryptoStream(fs, new DESCryptoServiceProvider().CreateEncryptor(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new byte[8]), CryptoStreamMode.Write))
-                new BinaryFormatter().Serialize(cs, list);
+            WriteProject(path, new ArrayList { new RadioModemControl(old) { Position = new Point(900, 50) } });
             using (var answers = new ModalAnswerer { Answer = f => FileDialogAnswer(f, path) })
             using (var form = NewForm())
             {
@@ -137,8 +162,14 @@ namespace EVDEFEN.Tests
                 var pp = Field<PrivaVio.View.ProjectProperties>(form, "projectProperties");
                 Assert.Equal(900 + 252, pp.ProjectSize.Width);
                 Assert.Equal(pp.GetCoordinate(c.Position, 0).Longitude, c.Coordinate.Longitude);
-                Assert.Equal(Path.Combine(Dir, "old.krm"), Field<string>(form, "file"));
+                Assert.Equal(Path.Combine(Dir, "old.site.krm"), Field<string>(form, "file"));
                 Assert.StartsWith("old - ", form.Text);
+
+                WriteProject(path, new ArrayList { new NotAProjectType() });
+                answers.Answer = f => All(f).OfType<ComboBox>().Any() ? FileDialogAnswer(f, path) : DialogResult.OK;
+                Click(form, "importToolStripMenuItem");
+                Assert.Equal(0, NotAProjectType.Built);
+                Assert.Empty(RadioModemContainer.RMC.Controls);
             }
         }
 
